@@ -1,0 +1,7 @@
+/// <summary>
+/// This holds only a player identifier and has no behaviour.
+/// </summary>
+public class USpeakPlayer
+{
+    public string PlayerID;
+}
