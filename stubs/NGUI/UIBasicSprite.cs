@@ -1,6 +1,47 @@
-// Stand-in for NGUI's UIBasicSprite (not the plug-in): base of sprites and textures.
+// Stand-in for NGUI's UIBasicSprite (not the plug-in): base of sprites and textures, keeps type, flip and fill settings.
 using UnityEngine;
 
 public abstract partial class UIBasicSprite : UIWidget
 {
+    public enum Type
+    {
+    }
+
+    public enum FillDirection
+    {
+        LeftToRight = 0,
+        RightToLeft = 1,
+        BottomToTop = 2,
+        TopToBottom = 3,
+    }
+
+    public enum AdvancedType
+    {
+        Invisible = 0,
+        Sliced = 1,
+        Tiled = 2,
+    }
+
+    public enum Flip
+    {
+        Nothing = 0,
+        Horizontally = 1,
+        Vertically = 2,
+        Both = 3,
+    }
+
+    public UIBasicSprite.Type type;
+    public UIBasicSprite.Flip flip = UIBasicSprite.Flip.Nothing;
+    public UIBasicSprite.FillDirection fillDirection;
+    public UIBasicSprite.AdvancedType centerType = UIBasicSprite.AdvancedType.Sliced;
+    public bool invert;
+    public bool fillGeometry = true;
+
+    protected float mFillAmount = 1f;
+
+    public float fillAmount
+    {
+        get { return mFillAmount; }
+        set { mFillAmount = Mathf.Clamp01(value); }
+    }
 }

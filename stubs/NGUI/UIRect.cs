@@ -1,6 +1,47 @@
-// Stand-in for NGUI's UIRect (not the plug-in): base of widgets and panels, keeps the values set on it.
+// Stand-in for NGUI's UIRect (not the plug-in): base of widgets and panels, keeps its alpha and caches its transform.
 using UnityEngine;
 
 public abstract partial class UIRect : MonoBehaviour
 {
+    public enum AnchorUpdate
+    {
+        OnEnable = 0,
+        OnUpdate = 1,
+        OnStart = 2,
+    }
+
+    protected float mAlpha = 1f;
+
+    public virtual float alpha
+    {
+        get { return mAlpha; }
+        set { mAlpha = value; }
+    }
+
+    /// <summary>
+    /// Alpha multiplied by the alpha of the parent rects.
+    /// </summary>
+    public virtual float finalAlpha
+    {
+        get
+        {
+            UIRect parent = (transform.parent != null) ? transform.parent.GetComponentInParent<UIRect>() : null;
+            return (parent != null) ? parent.finalAlpha * alpha : alpha;
+        }
+        set { alpha = value; }
+    }
+
+    public Transform cachedTransform
+    {
+        get { return transform; }
+    }
+
+    public GameObject cachedGameObject
+    {
+        get { return gameObject; }
+    }
+
+    public virtual void MarkAsChanged()
+    {
+    }
 }

@@ -1,0 +1,31 @@
+// Stand-in for NGUI's InvBaseItem (not the plug-in): keeps the values set on it.
+using System.Collections.Generic;
+using UnityEngine;
+
+public partial class InvBaseItem
+{
+    public enum Slot
+    {
+        None = 0,
+        Weapon = 1,
+        Shield = 2,
+        Body = 3,
+        Shoulders = 4,
+        Bracers = 5,
+        Boots = 6,
+        Trinket = 7,
+        _LastDoNotUse = 8,
+    }
+
+    public int id16;
+    public string description;
+    public InvBaseItem.Slot slot;
+    public int minItemLevel;
+    public int maxItemLevel;
+    public List<InvStat> stats;
+    public GameObject attachment;
+    public Color color;
+    public UIAtlas iconAtlas;
+    public string iconName;
+}
+

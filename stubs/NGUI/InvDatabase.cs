@@ -1,0 +1,15 @@
+// Stand-in for NGUI's InvDatabase (not the plug-in): keeps the values set on it.
+using System.Collections.Generic;
+using UnityEngine;
+
+public partial class InvDatabase : MonoBehaviour
+{
+    public int databaseID;
+    public List<InvBaseItem> items;
+    public UIAtlas iconAtlas;
+    public static InvDatabase[] list { get; private set; }
+    public static void FindByID(int p0) { }
+    public static void FindByName(string p0) { }
+    public static void FindItemID(InvBaseItem p0) { }
+}
+

@@ -1,0 +1,32 @@
+// Stand-in for NGUI's InvGameItem (not the plug-in): keeps the values set on it.
+using System.Collections.Generic;
+using UnityEngine;
+
+public partial class InvGameItem
+{
+    public enum Quality
+    {
+        Broken = 0,
+        Cursed = 1,
+        Damaged = 2,
+        Worn = 3,
+        Sturdy = 4,
+        Polished = 5,
+        Improved = 6,
+        Crafted = 7,
+        Superior = 8,
+        Enchanted = 9,
+        Epic = 10,
+        Legendary = 11,
+        _LastDoNotUse = 12,
+    }
+
+    public InvGameItem.Quality quality;
+    public int itemLevel;
+    public int baseItemID { get; protected set; }
+    public InvBaseItem baseItem { get; protected set; }
+    public float statMultiplier { get; protected set; }
+    public Color color { get; protected set; }
+    public List<InvStat> CalculateStats() { return default(List<InvStat>); }
+}
+

@@ -1,0 +1,8 @@
+// Stand-in for NGUI's OpenURLOnClick (not the plug-in): keeps the values set on it.
+using System.Collections.Generic;
+using UnityEngine;
+
+public partial class OpenURLOnClick : MonoBehaviour
+{
+}
+

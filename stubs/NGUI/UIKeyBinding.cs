@@ -1,0 +1,22 @@
+// Stand-in for NGUI's UIKeyBinding (not the plug-in): keeps the values set on it.
+using System.Collections.Generic;
+using UnityEngine;
+
+public partial class UIKeyBinding : MonoBehaviour
+{
+    public enum Action
+    {
+        PressAndClick = 0,
+        Select = 1,
+        All = 2,
+    }
+    public enum Modifier
+    {
+    }
+
+    public KeyCode keyCode;
+    public UIKeyBinding.Modifier modifier;
+    public UIKeyBinding.Action action;
+    public static void IsBound(KeyCode p0) { }
+}
+
