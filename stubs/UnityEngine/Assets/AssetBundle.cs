@@ -1,0 +1,143 @@
+// Stand-in for the engine's AssetBundle (not Unity): the bytes are a zip archive whose entries are the assets, given as TextAssets.
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.IO.Compression;
+
+namespace UnityEngine
+{
+    public sealed partial class AssetBundle : Object
+    {
+        readonly List<KeyValuePair<string, byte[]>> m_Entries = new List<KeyValuePair<string, byte[]>>();
+        bool m_Unloaded;
+
+        AssetBundle() { }
+
+        internal static AssetBundle FromBytes(byte[] binary)
+        {
+            if (binary == null) return null;
+            AssetBundle b = new AssetBundle();
+            try
+            {
+                using (MemoryStream ms = new MemoryStream(binary))
+                using (ZipArchive zip = new ZipArchive(ms, ZipArchiveMode.Read))
+                {
+                    foreach (ZipArchiveEntry e in zip.Entries)
+                    {
+                        if (e.FullName.EndsWith("/")) continue;
+                        using (Stream s = e.Open())
+                        using (MemoryStream o = new MemoryStream())
+                        {
+                            s.CopyTo(o);
+                            b.m_Entries.Add(new KeyValuePair<string, byte[]>(e.FullName, o.ToArray()));
+                        }
+                    }
+                }
+            }
+            catch (InvalidDataException)
+            {
+                Debug.LogError("Error while loading AssetBundle: the data is not an asset bundle.");
+                return null;
+            }
+            return b;
+        }
+
+        public static AssetBundleCreateRequest CreateFromMemory(byte[] binary)
+        {
+            AssetBundleCreateRequest r = new AssetBundleCreateRequest();
+            r.m_Bundle = FromBytes(binary);
+            return r;
+        }
+        public static AssetBundle CreateFromMemoryImmediate(byte[] binary) { return FromBytes(binary); }
+        public static AssetBundle CreateFromFile(string path)
+        {
+            if (path == null || !File.Exists(path)) return null;
+            return FromBytes(File.ReadAllBytes(path));
+        }
+
+        static string AssetName(string entry)
+        {
+            string n = entry.Replace('\\', '/');
+            int slash = n.LastIndexOf('/');
+            if (slash >= 0) n = n.Substring(slash + 1);
+            if (n.EndsWith(".bytes", StringComparison.OrdinalIgnoreCase)) n = n.Substring(0, n.Length - 6);
+            else if (n.EndsWith(".txt", StringComparison.OrdinalIgnoreCase)) n = n.Substring(0, n.Length - 4);
+            return n;
+        }
+
+        static bool Accepts(Type type)
+        {
+            return type == null || type.IsAssignableFrom(typeof(TextAsset));
+        }
+
+        public Object mainAsset
+        {
+            get
+            {
+                if (m_Unloaded || m_Entries.Count == 0) return null;
+                return new TextAsset(AssetName(m_Entries[0].Key), m_Entries[0].Value);
+            }
+        }
+
+        public bool Contains(string name)
+        {
+            if (m_Unloaded || name == null) return false;
+            string wanted = AssetName(name);
+            foreach (KeyValuePair<string, byte[]> e in m_Entries)
+            {
+                if (string.Equals(AssetName(e.Key), wanted, StringComparison.OrdinalIgnoreCase)) return true;
+            }
+            return false;
+        }
+
+        public Object Load(string name, Type type)
+        {
+            if (m_Unloaded || name == null || !Accepts(type)) return null;
+            string wanted = AssetName(name);
+            foreach (KeyValuePair<string, byte[]> e in m_Entries)
+            {
+                string n = AssetName(e.Key);
+                if (string.Equals(n, wanted, StringComparison.OrdinalIgnoreCase)) return new TextAsset(n, e.Value);
+            }
+            return null;
+        }
+        public Object Load(string name) { return Load(name, typeof(Object)); }
+        public T Load<T>(string name) where T : Object { return Load(name, typeof(T)) as T; }
+        public Object LoadAsset(string name, Type type) { return Load(name, type); }
+        public Object LoadAsset(string name) { return Load(name, typeof(Object)); }
+        public T LoadAsset<T>(string name) where T : Object { return Load(name, typeof(T)) as T; }
+
+        public AssetBundleRequest LoadAsync(string name, Type type)
+        {
+            AssetBundleRequest r = new AssetBundleRequest();
+            r.m_Asset = Load(name, type);
+            return r;
+        }
+
+        public Object[] LoadAll(Type type)
+        {
+            List<Object> r = new List<Object>();
+            if (m_Unloaded || !Accepts(type)) return r.ToArray();
+            foreach (KeyValuePair<string, byte[]> e in m_Entries)
+            {
+                r.Add(new TextAsset(AssetName(e.Key), e.Value));
+            }
+            return r.ToArray();
+        }
+        public Object[] LoadAll() { return LoadAll(typeof(Object)); }
+
+        public string[] GetAllAssetNames()
+        {
+            List<string> r = new List<string>();
+            foreach (KeyValuePair<string, byte[]> e in m_Entries) r.Add(e.Key);
+            return r.ToArray();
+        }
+
+        public void Unload(bool unloadAllLoadedObjects)
+        {
+            m_Unloaded = true;
+            m_Entries.Clear();
+            m_Destroyed = true;
+        }
+    }
+}

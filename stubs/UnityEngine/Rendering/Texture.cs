@@ -1,0 +1,245 @@
+// Stand-in for the engine's textures (not Unity): sizes, settings and pixels kept in memory; nothing is drawn.
+using System;
+
+namespace UnityEngine
+{
+    public partial class Texture : Object
+    {
+        internal int m_Width;
+        internal int m_Height;
+
+        public static int masterTextureLimit { get; set; }
+        public static AnisotropicFiltering anisotropicFiltering { get; set; }
+        public static void SetGlobalAnisotropicFilteringLimits(int forcedMin, int globalMax) { }
+
+        public virtual int width
+        {
+            get { return m_Width; }
+            set { m_Width = value; }
+        }
+        public virtual int height
+        {
+            get { return m_Height; }
+            set { m_Height = value; }
+        }
+        public FilterMode filterMode { get; set; } = FilterMode.Bilinear;
+        public int anisoLevel { get; set; } = 1;
+        public TextureWrapMode wrapMode { get; set; } = TextureWrapMode.Repeat;
+        public float mipMapBias { get; set; }
+        public Vector2 texelSize { get { return new Vector2(m_Width > 0 ? 1f / m_Width : 0f, m_Height > 0 ? 1f / m_Height : 0f); } }
+
+        public IntPtr GetNativeTexturePtr() { return IntPtr.Zero; }
+        public int GetNativeTextureID() { return m_InstanceID; }
+    }
+
+    public sealed partial class Texture2D : Texture
+    {
+        Color[] m_Pixels;
+        byte[] m_Encoded;
+        TextureFormat m_Format = TextureFormat.ARGB32;
+        bool m_MipMap = true;
+
+        public Texture2D(int width, int height)
+        {
+            m_Width = width;
+            m_Height = height;
+            m_Pixels = new Color[Math.Max(0, width * height)];
+        }
+        public Texture2D(int width, int height, TextureFormat format, bool mipmap) : this(width, height)
+        {
+            m_Format = format;
+            m_MipMap = mipmap;
+        }
+        public Texture2D(int width, int height, TextureFormat format, bool mipmap, bool linear) : this(width, height, format, mipmap) { }
+
+        public TextureFormat format { get { return m_Format; } }
+        public int mipmapCount { get { return m_MipMap ? 1 + (int)Math.Floor(Math.Log(Math.Max(1, Math.Max(m_Width, m_Height)), 2)) : 1; } }
+        public static Texture2D whiteTexture { get { Texture2D t = new Texture2D(4, 4); t.SetPixels(Fill(16, Color.white)); return t; } }
+        public static Texture2D blackTexture { get { Texture2D t = new Texture2D(4, 4); t.SetPixels(Fill(16, Color.black)); return t; } }
+
+        static Color[] Fill(int n, Color c)
+        {
+            Color[] r = new Color[n];
+            for (int i = 0; i < n; i++) r[i] = c;
+            return r;
+        }
+
+        public Color GetPixel(int x, int y)
+        {
+            if (m_Width <= 0 || m_Height <= 0) return Color.clear;
+            x = Mathf.Clamp(x, 0, m_Width - 1);
+            y = Mathf.Clamp(y, 0, m_Height - 1);
+            return m_Pixels[y * m_Width + x];
+        }
+        public void SetPixel(int x, int y, Color color)
+        {
+            if (x < 0 || y < 0 || x >= m_Width || y >= m_Height) return;
+            m_Pixels[y * m_Width + x] = color;
+        }
+        public Color GetPixelBilinear(float u, float v)
+        {
+            return GetPixel((int)(u * m_Width), (int)(v * m_Height));
+        }
+        public Color[] GetPixels() { return (Color[])m_Pixels.Clone(); }
+        public Color[] GetPixels(int miplevel) { return GetPixels(); }
+        public Color[] GetPixels(int x, int y, int blockWidth, int blockHeight)
+        {
+            Color[] r = new Color[blockWidth * blockHeight];
+            for (int j = 0; j < blockHeight; j++)
+                for (int i = 0; i < blockWidth; i++)
+                    r[j * blockWidth + i] = GetPixel(x + i, y + j);
+            return r;
+        }
+        public Color32[] GetPixels32()
+        {
+            Color32[] r = new Color32[m_Pixels.Length];
+            for (int i = 0; i < r.Length; i++) r[i] = m_Pixels[i];
+            return r;
+        }
+        public void SetPixels(Color[] colors)
+        {
+            if (colors == null) return;
+            Array.Copy(colors, m_Pixels, Math.Min(colors.Length, m_Pixels.Length));
+        }
+        public void SetPixels(Color[] colors, int miplevel) { SetPixels(colors); }
+        public void SetPixels(int x, int y, int blockWidth, int blockHeight, Color[] colors)
+        {
+            for (int j = 0; j < blockHeight; j++)
+                for (int i = 0; i < blockWidth; i++)
+                    SetPixel(x + i, y + j, colors[j * blockWidth + i]);
+        }
+        public void SetPixels32(Color32[] colors)
+        {
+            if (colors == null) return;
+            for (int i = 0; i < colors.Length && i < m_Pixels.Length; i++) m_Pixels[i] = colors[i];
+        }
+        public void Apply() { }
+        public void Apply(bool updateMipmaps) { }
+        public void Apply(bool updateMipmaps, bool makeNoLongerReadable) { }
+        public bool Resize(int width, int height)
+        {
+            m_Width = width;
+            m_Height = height;
+            m_Pixels = new Color[Math.Max(0, width * height)];
+            return true;
+        }
+        public bool Resize(int width, int height, TextureFormat format, bool hasMipMap)
+        {
+            m_Format = format;
+            m_MipMap = hasMipMap;
+            return Resize(width, height);
+        }
+        public void Compress(bool highQuality) { }
+
+        // PNG/JPG sizes are read from the header; the bytes are kept as they are.
+        public bool LoadImage(byte[] data)
+        {
+            if (data == null || data.Length < 24) return false;
+            int w = 0, h = 0;
+            if (data[0] == 0x89 && data[1] == 0x50 && data[2] == 0x4E && data[3] == 0x47)
+            {
+                w = (data[16] << 24) | (data[17] << 16) | (data[18] << 8) | data[19];
+                h = (data[20] << 24) | (data[21] << 16) | (data[22] << 8) | data[23];
+            }
+            else if (data[0] == 0xFF && data[1] == 0xD8)
+            {
+                int i = 2;
+                while (i + 9 < data.Length)
+                {
+                    if (data[i] != 0xFF)
+                    {
+                        i++;
+                        continue;
+                    }
+                    byte marker = data[i + 1];
+                    int len = (data[i + 2] << 8) | data[i + 3];
+                    if (marker >= 0xC0 && marker <= 0xC3)
+                    {
+                        h = (data[i + 5] << 8) | data[i + 6];
+                        w = (data[i + 7] << 8) | data[i + 8];
+                        break;
+                    }
+                    i += 2 + len;
+                }
+            }
+            if (w <= 0 || h <= 0) return false;
+            Resize(w, h);
+            m_Encoded = (byte[])data.Clone();
+            return true;
+        }
+        public byte[] EncodeToPNG() { return m_Encoded != null ? (byte[])m_Encoded.Clone() : new byte[0]; }
+        public byte[] EncodeToJPG() { return EncodeToPNG(); }
+        public byte[] EncodeToJPG(int quality) { return EncodeToPNG(); }
+        public void ReadPixels(Rect source, int destX, int destY, bool recalculateMipMaps) { }
+        public void ReadPixels(Rect source, int destX, int destY) { }
+        public Rect[] PackTextures(Texture2D[] textures, int padding, int maximumAtlasSize, bool makeNoLongerReadable) { return new Rect[textures == null ? 0 : textures.Length]; }
+        public Rect[] PackTextures(Texture2D[] textures, int padding, int maximumAtlasSize) { return PackTextures(textures, padding, maximumAtlasSize, false); }
+        public Rect[] PackTextures(Texture2D[] textures, int padding) { return PackTextures(textures, padding, 2048, false); }
+    }
+
+    public sealed partial class RenderTexture : Texture
+    {
+        static RenderTexture s_Active;
+        bool m_Created;
+
+        public RenderTexture(int width, int height, int depth, RenderTextureFormat format, RenderTextureReadWrite readWrite)
+        {
+            m_Width = width;
+            m_Height = height;
+            this.depth = depth;
+            this.format = format;
+        }
+        public RenderTexture(int width, int height, int depth, RenderTextureFormat format) : this(width, height, depth, format, RenderTextureReadWrite.Default) { }
+        public RenderTexture(int width, int height, int depth) : this(width, height, depth, RenderTextureFormat.Default, RenderTextureReadWrite.Default) { }
+
+        public static RenderTexture active
+        {
+            get { return s_Active; }
+            set { s_Active = value; }
+        }
+        public int depth { get; set; }
+        public RenderTextureFormat format { get; set; }
+        public bool isPowerOfTwo { get; set; }
+        public bool isCubemap { get; set; }
+        public bool isVolume { get; set; }
+        public int volumeDepth { get; set; }
+        public int antiAliasing { get; set; } = 1;
+        public bool useMipMap { get; set; }
+        public bool generateMips { get; set; }
+        public bool enableRandomWrite { get; set; }
+        public bool sRGB { get { return false; } }
+
+        public bool Create()
+        {
+            m_Created = true;
+            return true;
+        }
+        public void Release() { m_Created = false; }
+        public bool IsCreated() { return m_Created; }
+        public void DiscardContents() { }
+        public void DiscardContents(bool discardColor, bool discardDepth) { }
+        public void MarkRestoreExpected() { }
+        public void SetGlobalShaderProperty(string propertyName) { }
+        public Vector2 GetTexelOffset() { return Vector2.zero; }
+
+        public static RenderTexture GetTemporary(int width, int height, int depthBuffer, RenderTextureFormat format, RenderTextureReadWrite readWrite, int antiAliasing)
+        {
+            RenderTexture rt = new RenderTexture(width, height, depthBuffer, format, readWrite);
+            rt.antiAliasing = antiAliasing;
+            return rt;
+        }
+        public static RenderTexture GetTemporary(int width, int height, int depthBuffer, RenderTextureFormat format, RenderTextureReadWrite readWrite) { return GetTemporary(width, height, depthBuffer, format, readWrite, 1); }
+        public static RenderTexture GetTemporary(int width, int height, int depthBuffer, RenderTextureFormat format) { return GetTemporary(width, height, depthBuffer, format, RenderTextureReadWrite.Default, 1); }
+        public static RenderTexture GetTemporary(int width, int height, int depthBuffer) { return GetTemporary(width, height, depthBuffer, RenderTextureFormat.Default, RenderTextureReadWrite.Default, 1); }
+        public static RenderTexture GetTemporary(int width, int height) { return GetTemporary(width, height, 0, RenderTextureFormat.Default, RenderTextureReadWrite.Default, 1); }
+        public static void ReleaseTemporary(RenderTexture temp) { }
+        public static bool SupportsStencil(RenderTexture rt) { return true; }
+    }
+
+    public enum AnisotropicFiltering
+    {
+        Disable = 0,
+        Enable = 1,
+        ForceEnable = 2,
+    }
+}
