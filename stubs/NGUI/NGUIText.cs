@@ -87,7 +87,7 @@ public partial class NGUIText
     public static void Align(BetterList<Vector3> p0, int p1, float p2, int p3) { }
     public static void GetExactCharacterIndex(BetterList<Vector3> p0, BetterList<int> p1, Vector2 p2) { }
     public static void GetApproximateCharacterIndex(BetterList<Vector3> p0, BetterList<int> p1, Vector2 p2) { }
-    public static void EndLine(ref StringBuilder p0) { }
+    public static void EndLine(ref System.Text.StringBuilder p0) { }
     public static void CalculatePrintedSize(string p0) { }
     public static void CalculateOffsetToFit(string p0) { }
     public static void GetEndOfLineThatFits(string p0) { }

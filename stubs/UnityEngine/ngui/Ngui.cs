@@ -1,0 +1,36 @@
+// Engine stand-in (ngui part): the components the NGUI stand-in names; they keep the values set on them.
+namespace UnityEngine
+{
+    public partial class AudioSource : Behaviour
+    {
+        public AudioClip clip;
+        public float volume = 1f;
+        public float pitch = 1f;
+    }
+
+    public partial class BoxCollider2D : Collider2D
+    {
+        public Vector2 size;
+    }
+
+    public partial class Collider2D : Behaviour
+    {
+    }
+
+    public partial class Sprite : Object
+    {
+    }
+
+    public partial class Animation : Behaviour
+    {
+    }
+
+    public partial class Animator : Behaviour
+    {
+    }
+
+    public partial class Light : Behaviour
+    {
+        public Color color = Color.white;
+    }
+}
