@@ -5,6 +5,8 @@ using UnityEngine;
 public partial class ByteReader
 {
     public bool canRead { get; protected set; }
+    public ByteReader(TextAsset p0) { }
+    public ByteReader(byte[] p0) { }
     public static ByteReader Open(string p0) { return default(ByteReader); }
     public string ReadLine() { return default(string); }
     public string ReadLine(bool p0) { return default(string); }

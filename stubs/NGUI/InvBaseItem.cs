@@ -27,5 +27,6 @@ public partial class InvBaseItem
     public Color color;
     public UIAtlas iconAtlas;
     public string iconName;
+    public string name;
 }
 

@@ -8,8 +8,8 @@ public partial class InvDatabase : MonoBehaviour
     public List<InvBaseItem> items;
     public UIAtlas iconAtlas;
     public static InvDatabase[] list { get; private set; }
-    public static void FindByID(int p0) { }
-    public static void FindByName(string p0) { }
-    public static void FindItemID(InvBaseItem p0) { }
+    public static InvBaseItem FindByID(int p0) { return default(InvBaseItem); }
+    public static InvBaseItem FindByName(string p0) { return default(InvBaseItem); }
+    public static int FindItemID(InvBaseItem p0) { return default(int); }
 }
 

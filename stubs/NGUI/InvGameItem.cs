@@ -25,8 +25,11 @@ public partial class InvGameItem
     public int itemLevel;
     public int baseItemID { get; protected set; }
     public InvBaseItem baseItem { get; protected set; }
+    public string name { get; protected set; }
     public float statMultiplier { get; protected set; }
     public Color color { get; protected set; }
+    public InvGameItem(int p0) { }
+    public InvGameItem(int p0, InvBaseItem p1) { }
     public List<InvStat> CalculateStats() { return default(List<InvStat>); }
 }
 

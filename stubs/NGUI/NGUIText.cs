@@ -68,31 +68,31 @@ public partial class NGUIText
     public static void Update() { }
     public static void Update(bool p0) { }
     public static void Prepare(string p0) { }
-    public static void GetSymbol(string p0, int p1, int p2) { }
-    public static void GetGlyphWidth(int p0, int p1) { }
-    public static void GetGlyph(int p0, int p1) { }
-    public static void ParseAlpha(string p0, int p1) { }
-    public static void ParseColor(string p0, int p1) { }
-    public static void ParseColor24(string p0, int p1) { }
-    public static void ParseColor32(string p0, int p1) { }
-    public static void EncodeColor(Color p0) { }
-    public static void EncodeColor(string p0, Color p1) { }
-    public static void EncodeAlpha(float p0) { }
-    public static void EncodeColor24(Color p0) { }
-    public static void EncodeColor32(Color p0) { }
-    public static void ParseSymbol(string p0, ref int p1) { }
-    public static void ParseSymbol(string p0, ref int p1, BetterList<Color> p2, bool p3, ref int p4, ref bool p5, ref bool p6, ref bool p7, ref bool p8, ref bool p9) { }
-    public static void IsHex(char p0) { }
-    public static void StripSymbols(string p0) { }
+    public static BMSymbol GetSymbol(string p0, int p1, int p2) { return default(BMSymbol); }
+    public static float GetGlyphWidth(int p0, int p1) { return default(float); }
+    public static NGUIText.GlyphInfo GetGlyph(int p0, int p1) { return default(NGUIText.GlyphInfo); }
+    public static float ParseAlpha(string p0, int p1) { return default(float); }
+    public static Color ParseColor(string p0, int p1) { return default(Color); }
+    public static Color ParseColor24(string p0, int p1) { return default(Color); }
+    public static Color ParseColor32(string p0, int p1) { return default(Color); }
+    public static string EncodeColor(Color p0) { return default(string); }
+    public static string EncodeColor(string p0, Color p1) { return default(string); }
+    public static string EncodeAlpha(float p0) { return default(string); }
+    public static string EncodeColor24(Color p0) { return default(string); }
+    public static string EncodeColor32(Color p0) { return default(string); }
+    public static bool ParseSymbol(string p0, ref int p1) { return default(bool); }
+    public static bool ParseSymbol(string p0, ref int p1, BetterList<Color> p2, bool p3, ref int p4, ref bool p5, ref bool p6, ref bool p7, ref bool p8, ref bool p9) { return default(bool); }
+    public static bool IsHex(char p0) { return default(bool); }
+    public static string StripSymbols(string p0) { return default(string); }
     public static void Align(BetterList<Vector3> p0, int p1, float p2, int p3) { }
-    public static void GetExactCharacterIndex(BetterList<Vector3> p0, BetterList<int> p1, Vector2 p2) { }
-    public static void GetApproximateCharacterIndex(BetterList<Vector3> p0, BetterList<int> p1, Vector2 p2) { }
+    public static int GetExactCharacterIndex(BetterList<Vector3> p0, BetterList<int> p1, Vector2 p2) { return default(int); }
+    public static int GetApproximateCharacterIndex(BetterList<Vector3> p0, BetterList<int> p1, Vector2 p2) { return default(int); }
     public static void EndLine(ref System.Text.StringBuilder p0) { }
-    public static void CalculatePrintedSize(string p0) { }
-    public static void CalculateOffsetToFit(string p0) { }
-    public static void GetEndOfLineThatFits(string p0) { }
-    public static void WrapText(string p0, out string p1, bool p2) { p1 = default(string); }
-    public static void WrapText(string p0, out string p1, bool p2, bool p3) { p1 = default(string); }
+    public static Vector2 CalculatePrintedSize(string p0) { return default(Vector2); }
+    public static int CalculateOffsetToFit(string p0) { return default(int); }
+    public static string GetEndOfLineThatFits(string p0) { return default(string); }
+    public static bool WrapText(string p0, out string p1, bool p2) { p1 = default(string); return default(bool); }
+    public static bool WrapText(string p0, out string p1, bool p2, bool p3) { p1 = default(string); return default(bool); }
     public static void Print(string p0, BetterList<Vector3> p1, BetterList<Vector2> p2, BetterList<Color32> p3) { }
     public static void PrintApproximateCharacterPositions(string p0, BetterList<Vector3> p1, BetterList<int> p2) { }
     public static void PrintExactCharacterPositions(string p0, BetterList<Vector3> p1, BetterList<int> p2) { }

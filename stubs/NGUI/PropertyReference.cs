@@ -5,8 +5,11 @@ using UnityEngine;
 public partial class PropertyReference
 {
     public Component target;
+    public string name;
     public bool isValid { get; protected set; }
     public bool isEnabled { get; protected set; }
+    public PropertyReference() { }
+    public PropertyReference(Component p0, string p1) { }
     public System.Type GetPropertyType() { return default(System.Type); }
     public bool Set(object p0) { return default(bool); }
     public void Set(Component p0, string p1) { }

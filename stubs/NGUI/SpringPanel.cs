@@ -10,6 +10,6 @@ public partial class SpringPanel : MonoBehaviour
     public Vector3 target;
     public float strength;
     public SpringPanel.OnFinished onFinished;
-    public static void Begin(GameObject p0, Vector3 p1, float p2) { }
+    public static SpringPanel Begin(GameObject p0, Vector3 p1, float p2) { return default(SpringPanel); }
 }
 

@@ -23,7 +23,7 @@ public partial class TweenHeight : UITweener
         value = Mathf.RoundToInt(from * (1f - factor) + to * factor);
     }
 
-    public static void Begin(UIWidget widget, float duration, int height)
+    public static TweenHeight Begin(UIWidget widget, float duration, int height)
     {
         TweenHeight comp = UITweener.Begin<TweenHeight>(widget.gameObject, duration);
         comp.from = widget.height;
@@ -33,6 +33,7 @@ public partial class TweenHeight : UITweener
             comp.Sample(1f, true);
             comp.enabled = false;
         }
+        return comp;
     }
 
     public override void SetStartToCurrentValue()

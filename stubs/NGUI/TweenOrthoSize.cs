@@ -22,7 +22,7 @@ public partial class TweenOrthoSize : UITweener
         value = from * (1f - factor) + to * factor;
     }
 
-    public static void Begin(GameObject go, float duration, float to)
+    public static TweenOrthoSize Begin(GameObject go, float duration, float to)
     {
         TweenOrthoSize comp = UITweener.Begin<TweenOrthoSize>(go, duration);
         comp.from = comp.value;
@@ -32,6 +32,7 @@ public partial class TweenOrthoSize : UITweener
             comp.Sample(1f, true);
             comp.enabled = false;
         }
+        return comp;
     }
 
     public override void SetStartToCurrentValue()

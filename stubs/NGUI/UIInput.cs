@@ -4,6 +4,7 @@ using UnityEngine;
 
 public partial class UIInput : MonoBehaviour
 {
+    public delegate char OnValidate(string text, int charIndex, char addedChar);
     public enum InputType
     {
         Standard = 0,
@@ -54,7 +55,7 @@ public partial class UIInput : MonoBehaviour
     public Color selectionColor;
     public List<EventDelegate> onSubmit;
     public List<EventDelegate> onChange;
-    public System.Func<object, object, object, char> onValidate;
+    public UIInput.OnValidate onValidate;
     public string defaultText;
     public bool inputShouldBeHidden { get; protected set; }
     public string value;

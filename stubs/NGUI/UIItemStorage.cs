@@ -12,7 +12,7 @@ public partial class UIItemStorage : MonoBehaviour
     public int spacing;
     public int padding;
     public List<InvGameItem> items { get; protected set; }
-    public void GetItem(int p0) { }
-    public void Replace(int p0, InvGameItem p1) { }
+    public InvGameItem GetItem(int p0) { return default(InvGameItem); }
+    public InvGameItem Replace(int p0, InvGameItem p1) { return default(InvGameItem); }
 }
 

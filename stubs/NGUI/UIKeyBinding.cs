@@ -17,6 +17,6 @@ public partial class UIKeyBinding : MonoBehaviour
     public KeyCode keyCode;
     public UIKeyBinding.Modifier modifier;
     public UIKeyBinding.Action action;
-    public static void IsBound(KeyCode p0) { }
+    public static bool IsBound(KeyCode p0) { return default(bool); }
 }
 

@@ -4,7 +4,7 @@ using UnityEngine;
 
 public partial class UIPlayAnimation : MonoBehaviour
 {
-    public UIPlayAnimation current;
+    public static UIPlayAnimation current;
     public Animation target;
     public Animator animator;
     public string clipName;

@@ -50,8 +50,8 @@ public partial class UIScrollView : MonoBehaviour
     public bool shouldMoveHorizontally { get; protected set; }
     public bool shouldMoveVertically { get; protected set; }
     public Vector3 currentMomentum;
-    public void RestrictWithinBounds(bool p0) { }
-    public void RestrictWithinBounds(bool p0, bool p1, bool p2) { }
+    public bool RestrictWithinBounds(bool p0) { return default(bool); }
+    public bool RestrictWithinBounds(bool p0, bool p1, bool p2) { return default(bool); }
     public void DisableSpring() { }
     public void UpdateScrollbars() { }
     public void UpdateScrollbars(bool p0) { }
@@ -66,6 +66,6 @@ public partial class UIScrollView : MonoBehaviour
     public void Drag() { }
     public void Scroll(float p0) { }
     public void OnPan(Vector2 p0) { }
-    public void RestrictWithinView(Transform p0, bool p1, bool p2, bool p3) { }
+    public bool RestrictWithinView(Transform p0, bool p1, bool p2, bool p3) { return default(bool); }
 }
 
