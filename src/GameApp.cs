@@ -275,6 +275,16 @@ public class GameApp : MonoBehaviour
         }
 	}
     
+    void LateUpdate()
+    {
+        CallMethod(LateUpdateRef);
+    }
+
+    void OnApplicationQuit()
+    {
+        CallMethod(OnApplicationQuitRef);
+    }
+
     /// <summary>
     /// Once fixed_update returns false, this is switched off and stays off until needToFixUpdate is
     /// set again.
