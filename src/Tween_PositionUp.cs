@@ -30,7 +30,7 @@ public class Tween_PositionUp : MonoBehaviour {
 			transform.position = pos;
 		}
 		
-		if(passTime > duration){
+		if(passTime > 1){
 			
 			transform.localPosition = Vector3.zero;
 			gameObject.SetActive(false);

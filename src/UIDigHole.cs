@@ -65,7 +65,7 @@ public class UIDigHole
         if (!maskTexture)
         {
             mTD = td;
-            Global.resourceManager.RequestResource(maskTexturePath, typeof(GameObject), OnResourceLoaded);
+            Global.resourceManager.RequestResource(maskTexturePath, typeof(Texture2D), OnResourceLoaded);
         }
         else
         {

@@ -75,7 +75,7 @@ public partial class HUDText : MonoBehaviour
         label.text = text;
 
         Entry e = new Entry();
-        e.time = Time.realtimeSinceStartup + value;
+        e.time = Time.unscaledTime + value;
         e.start = position;
         e.label = label;
         mList.Add(e);
@@ -112,7 +112,7 @@ public partial class HUDText : MonoBehaviour
 
     void Update()
     {
-        float now = Time.realtimeSinceStartup;
+        float now = Time.unscaledTime;
         float end = Mathf.Max(Mathf.Max(End(offsetXCurve), End(offsetYCurve)), Mathf.Max(End(alphaCurve), End(scaleCurve)));
         for (int i = mList.Count; i > 0; )
         {
