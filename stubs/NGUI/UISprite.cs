@@ -50,8 +50,16 @@ public partial class UISprite : UIBasicSprite
         get { return atlas != null && atlas.premultipliedAlpha; }
     }
 
+    /// <summary>
+    /// The sprite's data in its atlas. With useMutiAtlas (or NGUITools.mAutoUseMutiAtlas) and no
+    /// atlas, the atlas is taken from NGUITools' shared list by sprite name.
+    /// </summary>
     public UISpriteData GetAtlasSprite()
     {
+        if (atlas == null && (useMutiAtlas || NGUITools.mAutoUseMutiAtlas) && !string.IsNullOrEmpty(spriteName))
+        {
+            atlas = NGUITools.GetAtlasBySpriteName(spriteName);
+        }
         if (atlas == null || string.IsNullOrEmpty(spriteName))
         {
             return null;
