@@ -52,11 +52,6 @@ public abstract partial class UITweener : MonoBehaviour
         set { mFactor = Mathf.Clamp01(value); }
     }
 
-    protected virtual void Start()
-    {
-        Update();
-    }
-
     /// <summary>
     /// Advances the factor by the frame's time (real time when ignoreTimeScale is set) and samples.
     /// </summary>

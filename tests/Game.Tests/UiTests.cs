@@ -1,0 +1,241 @@
+// The game's own UI components (tweens, number group, infinite move, frame animation) run through the engine stand-in's frames.
+using System;
+using UnityEngine;
+using Xunit;
+
+public sealed class UiScene : IDisposable
+{
+    public UiScene()
+    {
+        // One frame first, so the frame time is set before a component starts.
+        Frames(1);
+    }
+
+    public GameObject Make(string name)
+    {
+        return new GameObject(name);
+    }
+
+    /// <summary>
+    /// Runs frames (1/30 s each).
+    /// </summary>
+    public void Frames(int count)
+    {
+        for (int i = 0; i < count; i++)
+        {
+            EngineLoop.Frame();
+        }
+    }
+
+    public void Dispose()
+    {
+        foreach (GameObject obj in UnityEngine.Object.FindObjectsOfType<GameObject>())
+        {
+            UnityEngine.Object.DestroyImmediate(obj);
+        }
+    }
+}
+
+public class UiTests
+{
+    private static void Near(float expected, float actual, float tolerance = 0.01f)
+    {
+        Assert.True(Mathf.Abs(expected - actual) <= tolerance, "expected " + expected + " but was " + actual);
+    }
+
+    private static Transform Point(UiScene scene, Vector3 pos, Vector3 scale)
+    {
+        Transform t = scene.Make("point").transform;
+        t.position = pos;
+        t.localScale = scale;
+        return t;
+    }
+
+    [Fact]
+    public void NumberGroup_LaysOutOneSpritePerDigit()
+    {
+        using (var scene = new UiScene())
+        {
+            GameObject go = scene.Make("number");
+            NumberGroup group = go.AddComponent<NumberGroup>();
+            group.numberColor = "Gold_";
+            group.value = 352;
+            scene.Frames(1);
+
+            UISprite[] sprites = go.GetComponentsInChildren<UISprite>();
+            Assert.Equal(3, sprites.Length);
+            Assert.Equal(new[] { "Gold_3", "Gold_5", "Gold_2" }, Array.ConvertAll(sprites, s => s.spriteName));
+            // Centre anchor, gap 25: the digits sit at -25, 0, 25.
+            Assert.Equal(new[] { -25f, 0f, 25f }, Array.ConvertAll(sprites, s => s.transform.localPosition.x));
+
+            group.value = 7;
+            Assert.Equal("Gold_7", sprites[0].spriteName);
+            Assert.True(sprites[0].gameObject.activeSelf);
+            Assert.False(sprites[1].gameObject.activeSelf);
+            Assert.False(sprites[2].gameObject.activeSelf);
+        }
+    }
+
+    [Fact]
+    public void Tween_Transform_MovesFromToAndEnds()
+    {
+        using (var scene = new UiScene())
+        {
+            Transform from = Point(scene, new Vector3(0f, 0f, 0f), Vector3.one);
+            Transform to = Point(scene, new Vector3(30f, 0f, 0f), new Vector3(2f, 2f, 2f));
+            Transform next = Point(scene, new Vector3(60f, 0f, 0f), Vector3.one);
+            GameObject go = scene.Make("moved");
+            Tween_Transform tween = go.AddComponent<Tween_Transform>();
+
+            tween.Begin(1f, from, to, next, 0);
+            scene.Frames(14);
+            // 15 steps of 1/30 s with the linear curve: half way.
+            Near(15f, go.transform.position.x, 0.1f);
+            Near(1.5f, go.transform.localScale.x, 0.01f);
+            Assert.True(tween.enabled);
+
+            scene.Frames(20);
+            Near(30f, go.transform.position.x);
+            Near(2f, go.transform.localScale.x);
+            Assert.False(tween.enabled);
+        }
+    }
+
+    [Fact]
+    public void Tween_Alpha_FadesTheSpriteAndStops()
+    {
+        using (var scene = new UiScene())
+        {
+            GameObject go = scene.Make("sprite");
+            UISprite sprite = go.AddComponent<UISprite>();
+            Tween_Alpha tween = go.AddComponent<Tween_Alpha>();
+
+            tween.Begin(0.5f, 1f, 0.2f, 0f, 0);
+            scene.Frames(30);
+            Near(0.2f, sprite.alpha);
+            Assert.False(tween.enabled);
+
+            tween.Begin(0f, 1f, 0.6f, 0f, 0);
+            Near(0.6f, sprite.alpha);
+        }
+    }
+
+    [Fact]
+    public void Tween_PositionUp_RisesForItsDurationThenHides()
+    {
+        using (var scene = new UiScene())
+        {
+            Transform target = Point(scene, new Vector3(5f, 1f, 0f), Vector3.one);
+            GameObject go = scene.Make("label");
+            Tween_PositionUp up = go.AddComponent<Tween_PositionUp>();
+            up.height = 3f;
+            up.duration = 2f;
+            up.SetTarget(target);
+
+            scene.Frames(30);
+            // One second of two: half the height.
+            Near(5f, go.transform.position.x);
+            Near(2.5f, go.transform.position.y, 0.05f);
+            Assert.True(go.activeSelf);
+
+            // Ends after the duration (2 s), not after duration squared.
+            scene.Frames(35);
+            Assert.False(go.activeSelf);
+            Assert.True(go.GetComponent<Tween_PositionUp>() == null);
+        }
+    }
+
+    [Fact]
+    public void Tween_AutoHide_FadesWidgetsThenHides()
+    {
+        using (var scene = new UiScene())
+        {
+            GameObject go = scene.Make("panel");
+            GameObject child = scene.Make("widget");
+            child.transform.parent = go.transform;
+            UISprite sprite = child.AddComponent<UISprite>();
+            Tween_AutoHide hide = go.AddComponent<Tween_AutoHide>();
+            Assert.False(go.activeSelf);
+
+            go.SetActive(true);
+            hide.autoHideTime = 1f;
+            scene.Frames(29);
+            Near(1f, sprite.alpha);
+
+            scene.Frames(10);
+            Assert.True(sprite.alpha < 0.5f);
+            Assert.True(go.activeSelf);
+
+            hide.Hover(true);
+            Near(1f, sprite.alpha);
+            hide.Hover(false);
+            scene.Frames(62);
+            Assert.False(go.activeSelf);
+        }
+    }
+
+    [Fact]
+    public void Tween_Decay_HP_TrailsTheSlider()
+    {
+        using (var scene = new UiScene())
+        {
+            GameObject bar = scene.Make("bar");
+            UISlider slider = bar.AddComponent<UISlider>();
+            GameObject trail = scene.Make("trail");
+            trail.transform.parent = bar.transform;
+            UISprite sprite = trail.AddComponent<UISprite>();
+            trail.AddComponent<Tween_Decay_HP>();
+
+            slider.value = 0.5f;
+            scene.Frames(1);
+            // Each frame closes 10% of the gap from 1 to 0.5.
+            Near(0.95f, sprite.drawRegion.z, 0.001f);
+            scene.Frames(100);
+            Near(0.5f, sprite.drawRegion.z, 0.002f);
+        }
+    }
+
+    [Fact]
+    public void UIInfiniteMove_DriftsAndWraps()
+    {
+        using (var scene = new UiScene())
+        {
+            GameObject go = scene.Make("cloud");
+            go.transform.localPosition = new Vector3(10f, 4f, 0f);
+            UIInfiniteMove move = go.AddComponent<UIInfiniteMove>();
+            move.speedX = 30f;
+            move.maxDisX = 20;
+
+            scene.Frames(15);
+            // 15 frames at 30 units/s: 15 units.
+            Near(25f, go.transform.localPosition.x, 0.05f);
+            scene.Frames(15);
+            // 30 units wrap at 20: 10.
+            Near(20f, go.transform.localPosition.x, 0.05f);
+            Near(4f, go.transform.localPosition.y);
+        }
+    }
+
+    [Fact]
+    public void UIAnim_StepsThroughItsFramesAndStops()
+    {
+        using (var scene = new UiScene())
+        {
+            GameObject go = scene.Make("anim");
+            UISprite sprite = go.AddComponent<UISprite>();
+            UIAnim anim = go.AddComponent<UIAnim>();
+            anim.spriteNamePrefix = "fx_";
+            anim.frameSum = 4;
+            anim.timePerFrame = 0.1f;
+            anim.loop = false;
+
+            scene.Frames(1);
+            Assert.Equal("fx_0", sprite.spriteName);
+            scene.Frames(6);
+            Assert.Equal("fx_2", sprite.spriteName);
+            scene.Frames(10);
+            Assert.Equal("fx_3", sprite.spriteName);
+            Assert.False(anim.isPlaying);
+        }
+    }
+}
