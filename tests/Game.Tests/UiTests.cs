@@ -1,5 +1,6 @@
 // The game's own UI components (tweens, number group, infinite move, frame animation) run through the engine stand-in's frames.
 using System;
+using LuaInterface;
 using UnityEngine;
 using Xunit;
 
@@ -236,6 +237,49 @@ public class UiTests
             scene.Frames(10);
             Assert.Equal("fx_3", sprite.spriteName);
             Assert.False(anim.isPlaying);
+        }
+    }
+
+    [Fact]
+    public void UILabelOpenURLOnClick_CallsLuaWithTheUrlUnderTheClick()
+    {
+        using (var scene = new UiScene())
+        {
+            LuaScriptMgr mgr = new LuaScriptMgr(false);
+            try
+            {
+                mgr.lua.DoString("function onurl(go, url) clicked = url; clicked_go = go end");
+                GameObject go = scene.Make("link");
+                UILabel label = go.AddComponent<UILabel>();
+                label.width = 80;
+                label.height = 20;
+                // Printed "see here": 8 characters over 80 units, "here" from x 0 to 40.
+                label.text = "see [url=http://a.b/c]here[/url]";
+                UILabelOpenURLOnClick link = go.AddComponent<UILabelOpenURLOnClick>();
+                link.funcOnClick = mgr.lua.GetFunction("onurl");
+                UIEventListener listener = go.AddComponent<UIEventListener>();
+                link.eventLis = listener;
+                int plainClicks = 0;
+                listener.onClick = g => plainClicks++;
+                scene.Frames(1);
+
+                UICamera.lastWorldPosition = new Vector3(25f, 0f, 0f);
+                go.SendMessage("OnClick");
+                Assert.Equal("http://a.b/c", mgr.lua["clicked"]);
+                Assert.Same(go, mgr.lua["clicked_go"]);
+                Assert.Equal(0, plainClicks);
+
+                scene.Frames(1);
+                mgr.lua.DoString("clicked = nil");
+                UICamera.lastWorldPosition = new Vector3(-25f, 0f, 0f);
+                go.SendMessage("OnClick");
+                Assert.Null(mgr.lua["clicked"]);
+                Assert.Equal(1, plainClicks);
+            }
+            finally
+            {
+                mgr.lua.Dispose();
+            }
         }
     }
 }
