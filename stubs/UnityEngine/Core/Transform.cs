@@ -259,7 +259,10 @@ namespace UnityEngine
             position = point + q * (position - point);
             rotation = q * rotation;
         }
-        public void RotateAround(Vector3 axis, float angle) { Rotate(axis, angle, Space.World); }
+        [Obsolete("use Transform.Rotate instead.")]
+        public void RotateAround(Vector3 axis, float angle) { Rotate(axis, angle * Mathf.Rad2Deg, Space.World); }
+        [Obsolete("use Transform.Rotate instead.")]
+        public void RotateAroundLocal(Vector3 axis, float angle) { Rotate(axis, angle * Mathf.Rad2Deg, Space.Self); }
 
         public void LookAt(Vector3 worldPosition, Vector3 worldUp)
         {
