@@ -256,7 +256,7 @@ namespace UnityEngine
                     if (f.IsInitOnly || f.IsLiteral) continue;
                     if (!engine)
                     {
-                        if ((f.Attributes & FieldAttributes.NotSerialized) != 0) continue;
+                        if (((int)f.Attributes & 0x80) != 0) continue;
                         if (!f.IsPublic && f.GetCustomAttributes(typeof(SerializeField), true).Length == 0) continue;
                         if (typeof(Delegate).IsAssignableFrom(f.FieldType)) continue;
                     }
