@@ -1,4 +1,3 @@
-using LuaFramework;
 
 //二进制文件
 public class BinaryFile

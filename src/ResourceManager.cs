@@ -615,6 +615,7 @@ public class ResourceManager : MonoBehaviour
 		load.download_path = req.download_path;
         load.name = req.name;
         load.nameHash = load.name.GetHashCode();
+        load.resName = req.resName;
         load.type = req.type;
         load.obj = obj;
 
@@ -693,6 +694,10 @@ public class ResourceManager : MonoBehaviour
         if (errMsg == null && obj == null && bytes != null)
         {
             _loadingStep = 1;
+            if (req.is_encrypt)
+            {
+                bytes = TextDecrypt(bytes);
+            }
             AssetBundle ret = AssetBundle.CreateFromMemoryImmediate(bytes);   // 加载文件，生成资源
             if (Global.show_CSharp_debug_log)
             {
@@ -710,6 +715,7 @@ public class ResourceManager : MonoBehaviour
         load.id = req.id;
         load.name = req.name;
         load.nameHash = load.name.GetHashCode();
+        load.resName = req.resName;
         load.type = req.type;
         load.obj = obj;
         load.destroy_count = 0;
@@ -752,7 +758,7 @@ public class ResourceManager : MonoBehaviour
 		if(null == uri)
 		{
 			Debuger.LogError("error: _DownloadResource.req download path is null.");
-			yield return 0;
+			yield break;
 		}
         _loadingStep = 1;
         www = new WWW(uri);
