@@ -31,7 +31,7 @@ public class MainPlayerCamera : MonoBehaviour
             _t.transform.position = lookAtPosition;
             _t.transform.rotation = target.transform.rotation;
             _t.transform.localScale = target.transform.localScale;
-            Quaternion currentRotation = Quaternion.Euler(target.transform.rotation.x, target.transform.rotation.y + cameraAngel, target.transform.rotation.z);
+            Quaternion currentRotation = Quaternion.Euler(target.transform.eulerAngles.x, target.transform.eulerAngles.y + cameraAngel, target.transform.eulerAngles.z);
             // Pushes the camera back by distance from the look-at point; LookAt below then turns
             // it to face that point.
             transform.position += currentRotation * new Vector3(0, 0, -distance);
