@@ -79,7 +79,7 @@ public class PieceBufferWrap
 		try
 		{
 			// This is a static field, so no instance is read from the stack.
-			LuaScriptMgr.Push(L, PieceBuffer.piece_size_s);
+			LuaScriptMgr.Push(L, PieceBuffer.piece_size);
 		}
 		catch(Exception e)
 		{

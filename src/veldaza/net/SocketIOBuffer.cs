@@ -133,8 +133,11 @@ namespace veldaza.net
             int sum = 0;
             foreach (PieceBuffer pieceBuffer in pieces)
             {
-                if (pieceBuffer.readAvail() < 1 || len < 1)
+                if (len < 1)
                     break;
+                // read() drops a drained full first piece only on the next read, so skip it here.
+                if (pieceBuffer.readAvail() < 1)
+                    continue;
                 // The read offset is saved and then restored, so peek copies the data without
                 // consuming it. dataSize is not touched.
                 int i = pieceBuffer.rp;

@@ -1,0 +1,215 @@
+// The game's TCP client (veldaza.net): frames on the wire, reassembly, breathe() dispatch, errors.
+using System;
+using System.Collections.Generic;
+using System.Net;
+using System.Net.Sockets;
+using System.Threading;
+using veldaza.net;
+using Xunit;
+
+public class NetTests
+{
+    private sealed class LogLines : ILogger
+    {
+        public readonly List<string> Lines = new List<string>();
+        public void SetLevel(uint level) { }
+        public void Log(string fmt, params object[] args) { Lines.Add(string.Format(fmt, args)); }
+        public void Log(uint level, string fmt, params object[] args) { Log(fmt, args); }
+        public void Flush() { }
+    }
+
+    // A connected client and the server side of its connection.
+    private static JgClientTcpSocket Connect(out Socket server, out TcpListener listener)
+    {
+        listener = new TcpListener(IPAddress.Loopback, 0);
+        listener.Start();
+        var client = new JgClientTcpSocket();
+        Assert.True(client.connect("127.0.0.1", ((IPEndPoint)listener.LocalEndpoint).Port));
+        server = listener.AcceptSocket();
+        server.ReceiveTimeout = 5000;
+        for (int i = 0; i < 200 && !client.IsConnected; i++)
+        {
+            client.breathe(10);
+            Thread.Sleep(5);
+        }
+        Assert.True(client.IsConnected);
+        return client;
+    }
+
+    private static byte[] ReadExactly(Socket s, int n)
+    {
+        byte[] b = new byte[n];
+        for (int got = 0; got < n; )
+        {
+            int r = s.Receive(b, got, n - got, SocketFlags.None);
+            Assert.True(r > 0, "connection closed early");
+            got += r;
+        }
+        return b;
+    }
+
+    // One frame as the server reads it: (cmd, payload).
+    private static Tuple<int, byte[]> ReadFrame(Socket s)
+    {
+        byte[] head = ReadExactly(s, 8);
+        int doubled = BitConverter.ToUInt16(head, 0);
+        Assert.Equal(0, doubled & 1);
+        return Tuple.Create((int)BitConverter.ToUInt16(head, 2), ReadExactly(s, doubled >> 1));
+    }
+
+    private static byte[] Frame(int cmd, byte[] data, int offset, int len)
+    {
+        byte[] f = new byte[8 + len];
+        BitConverter.GetBytes((ushort)(len << 1)).CopyTo(f, 0);
+        BitConverter.GetBytes((ushort)cmd).CopyTo(f, 2);
+        Array.Copy(data, offset, f, 8, len);
+        return f;
+    }
+
+    private static byte[] Pattern(int n)
+    {
+        byte[] b = new byte[n];
+        for (int i = 0; i < n; i++)
+        {
+            b[i] = (byte)(i * 7 + 3);
+        }
+        return b;
+    }
+
+    private static void BreatheUntil(JgClientTcpSocket client, Func<bool> done)
+    {
+        for (int i = 0; i < 200 && !done(); i++)
+        {
+            client.breathe(10);
+            Thread.Sleep(5);
+        }
+    }
+
+    [Fact]
+    public void SendWritesShortFramesAndSplitsLongMessages()
+    {
+        Socket server;
+        TcpListener listener;
+        JgClientTcpSocket client = Connect(out server, out listener);
+        try
+        {
+            byte[] shortMsg = Pattern(100);
+            Assert.True(client.send(42, shortMsg));
+            var f = ReadFrame(server);
+            Assert.Equal(42, f.Item1);
+            Assert.Equal(shortMsg, f.Item2);
+
+            byte[] longMsg = Pattern(3000);
+            Assert.True(client.send(300, longMsg));
+            var first = ReadFrame(server);
+            Assert.Equal(1, first.Item1);
+            Assert.Equal(1016, first.Item2.Length);
+            Assert.Equal(3000, BitConverter.ToUInt16(first.Item2, 0) >> 1);
+            Assert.Equal(300, BitConverter.ToUInt16(first.Item2, 2));
+            var middle = ReadFrame(server);
+            var last = ReadFrame(server);
+            Assert.Equal(1, middle.Item1);
+            Assert.Equal(1016, middle.Item2.Length);
+            Assert.Equal(2, last.Item1);
+            Assert.Equal(976, last.Item2.Length);
+            var whole = new List<byte>(first.Item2.AsSpan(8).ToArray());
+            whole.AddRange(middle.Item2);
+            whole.AddRange(last.Item2);
+            Assert.Equal(longMsg, whole.ToArray());
+        }
+        finally
+        {
+            client.close();
+            server.Close();
+            listener.Stop();
+        }
+    }
+
+    [Fact]
+    public void ReceivedFramesReachOnPacketWholeAfterBreathe()
+    {
+        Socket server;
+        TcpListener listener;
+        JgClientTcpSocket client = Connect(out server, out listener);
+        try
+        {
+            var got = new List<Tuple<int, byte[]>>();
+            client.onPacket = (s, p) => got.Add(Tuple.Create(p.Command, p.readData(p.Length)));
+
+            byte[] shortMsg = Pattern(20);
+            byte[] longMsg = Pattern(2100);
+            var wire = new List<byte>(Frame(7, shortMsg, 0, 20));
+            byte[] firstPiece = new byte[8 + 1008];
+            BitConverter.GetBytes((ushort)(2100 << 1)).CopyTo(firstPiece, 0);
+            BitConverter.GetBytes((ushort)77).CopyTo(firstPiece, 2);
+            Array.Copy(longMsg, 0, firstPiece, 8, 1008);
+            wire.AddRange(Frame(1, firstPiece, 0, firstPiece.Length));
+            wire.AddRange(Frame(1, longMsg, 1008, 1000));
+            wire.AddRange(Frame(2, longMsg, 2008, 92));
+            byte[] bytes = wire.ToArray();
+            // Sent in two parts that cut a frame, so the tail waits for the next read.
+            server.Send(bytes, 0, 1500, SocketFlags.None);
+            BreatheUntil(client, () => got.Count > 0);
+            Assert.Single(got);
+            server.Send(bytes, 1500, bytes.Length - 1500, SocketFlags.None);
+            BreatheUntil(client, () => got.Count > 1);
+
+            Assert.Equal(2, got.Count);
+            Assert.Equal(7, got[0].Item1);
+            Assert.Equal(shortMsg, got[0].Item2);
+            Assert.Equal(77, got[1].Item1);
+            Assert.Equal(longMsg, got[1].Item2);
+        }
+        finally
+        {
+            client.close();
+            server.Close();
+            listener.Stop();
+        }
+    }
+
+    [Fact]
+    public void BrokenSplitClosesAndIsLoggedAndSendWhenClosedFails()
+    {
+        var log = new LogLines();
+        Logger.logger = log;
+        Socket server;
+        TcpListener listener;
+        JgClientTcpSocket client = Connect(out server, out listener);
+        try
+        {
+            bool closed = false;
+            client.onClosed = s => closed = true;
+            // An end piece (cmd 2) with no start piece before it.
+            server.Send(Frame(2, Pattern(10), 0, 10));
+            BreatheUntil(client, () => closed);
+
+            Assert.True(closed);
+            Assert.False(client.IsConnected);
+            Assert.Contains(log.Lines, l => l.Contains("unexpected AssembleEnd packet"));
+            Assert.False(client.send(5, Pattern(10)));
+            Assert.False(new JgClientTcpSocket().send(5, Pattern(10)));
+        }
+        finally
+        {
+            Logger.logger = null;
+            client.close();
+            server.Close();
+            listener.Stop();
+        }
+    }
+
+    [Fact]
+    public void PeekSeesDataAfterAFullPieceWasReadExactly()
+    {
+        var buff = new SocketIOBuffer();
+        byte[] data = Pattern(PieceBuffer.piece_size + 5);
+        buff.write(data, 0, data.Length);
+        byte[] first = new byte[PieceBuffer.piece_size];
+        Assert.Equal(first.Length, buff.read(first, 0, first.Length));
+
+        byte[] rest = new byte[5];
+        Assert.Equal(5, buff.peek(rest, 0, 5));
+        Assert.Equal(data.AsSpan(PieceBuffer.piece_size).ToArray(), rest);
+    }
+}
