@@ -52,18 +52,13 @@ public abstract partial class UITweener : MonoBehaviour
         set { mFactor = Mathf.Clamp01(value); }
     }
 
-    protected virtual void Start()
-    {
-        Update();
-    }
-
     /// <summary>
     /// Advances the factor by the frame's time (real time when ignoreTimeScale is set) and samples.
     /// </summary>
     protected void Update()
     {
         float delta = ignoreTimeScale ? Time.unscaledDeltaTime : Time.deltaTime;
-        float time = ignoreTimeScale ? Time.realtimeSinceStartup : Time.time;
+        float time = ignoreTimeScale ? Time.unscaledTime : Time.time;
 
         if (!mStarted)
         {
