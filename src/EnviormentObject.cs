@@ -1,8 +1,8 @@
 using UnityEngine;
 
 // Own class, from its callers (EnviormentManager) and EnviormentObjectWrap: a scene's environment
-// settings. Partial: only what EnviormentManager calls so far (Dirty, UpdateEnv,
-// AirDistortionMaterial); the rest comes with the environment issue.
+// settings. This part: what EnviormentManager calls (Dirty, UpdateEnv, AirDistortionMaterial);
+// the rest is in EnviormentObject.Env.cs.
 public partial class EnviormentObject : MonoBehaviour
 {
     /// <summary>
@@ -22,10 +22,12 @@ public partial class EnviormentObject : MonoBehaviour
 
     public void UpdateEnv()
     {
+        StepEnv();
         if (!mDirty)
         {
             return;
         }
         mDirty = false;
+        ApplyEnv();
     }
 }

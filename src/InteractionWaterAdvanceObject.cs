@@ -173,7 +173,7 @@ public class InteractionWaterAdvanceObject : MonoBehaviour {
 	}
 	
 	private void UpdateCameraOrthoSize(){
-		if(heightCalCam){
+		if(heightCurCam){
 			// The plane is 10 units per unit of scale, so half its depth is 5 * scale.z; aspect
 			// matches width to depth.
 			heightCurCam.orthographicSize = 5 * transform.localScale.z;

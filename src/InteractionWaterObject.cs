@@ -165,7 +165,7 @@ public class InteractionWaterObject : MonoBehaviour {
 	}
 	
 	private void UpdateCameraOrthoSize(){
-		if(heightCalCam){
+		if(heightCurCam){
 			// Half the plane depth at 5 units per unit of scale, with aspect matching width to
 			// depth.
 			heightCurCam.orthographicSize = 5 * transform.localScale.z;

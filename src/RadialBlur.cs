@@ -64,7 +64,8 @@ public class RadialBlur : MonoBehaviour
 			// With 4 samples, totalTime 2 and 1 second elapsed, indexf is 1.5: index 1, a 0.5, so
 			// the value is halfway between samples 1 and 2.
 			float indexf = elaspeTime/totalTime*(amountData.Length-1);
-			int index = (int)indexf;
+			// At exactly totalTime indexf is the last sample; the pair stops at the last two (a 1).
+			int index = Mathf.Min((int)indexf, amountData.Length - 2);
 			float a = indexf - index;
 			float value = amountData[index] * (1-a) + amountData[index+1] * a;
 
