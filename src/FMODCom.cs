@@ -95,8 +95,12 @@ public class FMODCom : MonoBehaviour
 	/// <summary>
 	/// Stops every tracked event immediately and empties the list.
 	/// </summary>
-	void Destroy()
+	void OnDestroy()
 	{
+		if (this.m_soundList == null)
+		{
+			return;
+		}
 		foreach(KeyValuePair<string, EventInstance> kv in this.m_soundList)
 		{
 			kv.Value.stop(STOP_MODE.IMMEDIATE);			

@@ -368,7 +368,8 @@ public class VoiceChatMgr:MonoBehaviour
             LuaDLL.lua_rawgeti(l, LuaIndexes.LUA_REGISTRYINDEX, m_onVoiceChatSpeechResult);
             // The Lua speech handler is called after both success and failure, with result and
             // text.
-            LuaScriptMgr.Push(l, new object[] { data3.result, data3.text });
+            LuaScriptMgr.Push(l, data3.result);
+            LuaScriptMgr.Push(l, data3.text);
             LuaDLL.lua_pcall(l, 2, 0, nArgs);
 
             LuaDLL.lua_settop(l, oldTop);
