@@ -82,10 +82,10 @@ namespace YunvaIM
             File.WriteAllBytes(path, new byte[0]);
             recordPath = path;
             recording = true;
-            recordStartTime = Time.realtimeSinceStartup;
+            recordStartTime = Time.unscaledTime;
         }
 
-        // Answers with the file and the whole seconds since RecordStartRequest.
+        // Answers with the file and the whole seconds of engine time since RecordStartRequest.
         public void RecordStopRequest(Action<ImRecordStopResp> callback)
         {
             ImRecordStopResp resp = new ImRecordStopResp();
@@ -93,7 +93,7 @@ namespace YunvaIM
             {
                 recording = false;
                 resp.strfilepath = recordPath;
-                resp.time = (uint)Mathf.Max(0f, Time.realtimeSinceStartup - recordStartTime);
+                resp.time = (uint)Mathf.Max(0f, Time.unscaledTime - recordStartTime);
             }
             Answer(ProtocolEnum.IM_RECORD_STOP_RESP, callback, resp);
         }

@@ -1,0 +1,178 @@
+// Sound, voice chat, platform SDK and the Lua inspector, run against the game's Lua state.
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Reflection;
+using FMOD.Studio;
+using UnityEngine;
+using Xunit;
+
+public class SdkTests
+{
+    private static Dictionary<string, string> Scripts(string main)
+    {
+        return new Dictionary<string, string>
+        {
+            ["LuaScripts/LuaScriptLoadList"] = "LuaScripts/main.lua\n",
+            ["LuaScripts/main.lua"] = main + "\nreturn {}\n",
+        };
+    }
+
+    private static PLAYBACK_STATE State(EventInstance eve)
+    {
+        PLAYBACK_STATE state;
+        eve.getPlaybackState(out state);
+        return state;
+    }
+
+    [Fact]
+    public void FmodComPlaysRepeatsWithAFadeAndStopsANamedEvent()
+    {
+        using (var run = new ScriptRun(Scripts("")))
+        {
+            run.Frames(2);
+            var obj = new GameObject("FModManagerBySoundMgr");
+            FMODCom sound = obj.AddComponent<FMODCom>();
+            var list = (Dictionary<string, EventInstance>)typeof(FMODCom)
+                .GetField("m_soundList", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(sound);
+
+            sound.Play("event:/ui/click");
+            EventInstance first = list["event:/ui/click"];
+            Assert.Equal(PLAYBACK_STATE.PLAYING, State(first));
+
+            sound.Play("event:/ui/click");
+            EventInstance second = list["event:/ui/click"];
+            Assert.NotSame(first, second);
+            Assert.Equal(PLAYBACK_STATE.STOPPING, State(first));
+            Assert.Equal(PLAYBACK_STATE.PLAYING, State(second));
+            run.Frames(1);
+            Assert.Equal(PLAYBACK_STATE.STOPPED, State(first));
+
+            sound.Stop("event:/ui/click");
+            Assert.False(list.ContainsKey("event:/ui/click"));
+            run.Frames(1);
+            Assert.Equal(PLAYBACK_STATE.STOPPED, State(second));
+
+            sound.Play("event:/music");
+            EventInstance music = list["event:/music"];
+            UnityEngine.Object.DestroyImmediate(obj);
+            Assert.Equal(PLAYBACK_STATE.STOPPED, State(music));
+            Assert.Empty(list);
+        }
+    }
+
+    [Fact]
+    public void AVoiceRecordingEndsInTheLuaUploadResultWithItsDuration()
+    {
+        string folder = Path.Combine(Path.GetTempPath(), "voice-" + Guid.NewGuid().ToString("N"));
+        var files = Scripts(
+            "function VoiceChatSDKInitResult(code) init_code = code end\n" +
+            "function UIChat_VoiceChatSpeechResult(result, text) speech_result = result; speech_text = text end\n" +
+            "function UIChat_VoiceChatUploadResult(result, sec, url, text) upload_result = result; upload_sec = sec; upload_url = url; upload_text = text end\n" +
+            "function UIChat_VoiceChatPlayResult(result) play_result = result end\n" +
+            "function UIChat_SetVoiceVolume(v) volume = v end\n");
+        using (var run = new ScriptRun(files))
+        {
+            run.Frames(2);
+            VoiceChatMgr voice = VoiceChatMgr.GetInstance();
+            voice.InitVoiceChatMgr(1001, folder, true);
+            Assert.Equal(0.0, run["init_code"]);
+            voice.LoginVoiceChatServer("token", "1", "a;b", 0);
+            MonoSingleton<YunvaIM.YunVaImSDK>.instance.recognisedText = "hello";
+
+            voice.StartRecord();
+            float start = Time.unscaledTime;
+            while (Time.unscaledTime - start < 2.2f)
+            {
+                run.Frames(1);
+            }
+            voice.StopRecord();
+
+            Assert.Equal(0.0, run["speech_result"]);
+            Assert.Equal("hello", run["speech_text"]);
+            Assert.Equal(0.0, run["upload_result"]);
+            Assert.Equal(2.0, run["upload_sec"]);
+            Assert.Equal("hello", run["upload_text"]);
+            string url = (string)run["upload_url"];
+            Assert.StartsWith("file://", url);
+            Assert.True(File.Exists(new Uri(url).LocalPath));
+
+            voice.PlayRecordWithURL(url);
+            Assert.Equal(0.0, run["play_result"]);
+        }
+        Directory.Delete(folder, true);
+    }
+
+    [Fact]
+    public void SdkLoginAndPayCallbacksReachTheLuaHandlers()
+    {
+        var files = Scripts(
+            "function G_YHSDKLoginFunction(s) logins = (logins or 0) + 1; login = s end\n" +
+            "function G_YHSDKPayFunction(s) pays = (pays or 0) + 1; pay = s end\n");
+        using (var run = new ScriptRun(files))
+        {
+            run.Frames(2);
+            TorbetiaSDK sdk = TorbetiaSDK.getInstance();
+            sdk.login();
+            Assert.Null(run["login"]);
+
+            sdk.loginSuccessCB("u42,ok,s99");
+            var login = LitJson.JsonMapper.ToObject((string)run["login"]);
+            Assert.Equal("u42", (string)login["uid"]);
+            Assert.Equal("s99", (string)login["sid"]);
+            Assert.Equal("1", (string)login["isSuccess"]);
+
+            sdk.pay(new PayData { productId = "p1", roleId = "r1", serverId = 3 });
+            Assert.Null(run["pay"]);
+            sdk.paySuccessCB("order-7,token-8");
+            Assert.Equal("order-7", run["pay"]);
+
+            TorbetiaGameObject receiver = TorbetiaGameObject.getInstance();
+            receiver.torbetiaSDKLoginFunction("1,2,u1,t1");
+            Assert.Equal(1.0, run["logins"]);
+            receiver.torbetiaSDKLoginFunction("0,2,u1,t1");
+            Assert.Equal("0,2,u1,t1", run["login"]);
+            receiver.torbetiaSDKBuyFunction("1,2,o9");
+            Assert.Equal(1.0, run["pays"]);
+            receiver.torbetiaSDKBuyFunction("0,2,o9");
+            Assert.Equal("0,2,o9", run["pay"]);
+        }
+    }
+
+    [Fact]
+    public void LuaDebugRunsAGmCommandAndWatchesAKey()
+    {
+        var files = Scripts(
+            "function __GM_CALL_FUNC(...) gm_args = table.concat({...}, '|') end\n" +
+            "hp = 10\n");
+        using (var run = new ScriptRun(files))
+        {
+            run.Frames(2);
+            var obj = new GameObject("LuaDebug");
+            LuaDebug inspector = obj.AddComponent<LuaDebug>();
+            run.Frames(1);
+
+            inspector.cmd = "/add 5 gold";
+            inspector.DoCommand();
+            Assert.Equal("/add|5|gold", run["gm_args"]);
+            inspector.cmd = "hp = hp + 1";
+            inspector.DoCommand();
+            Assert.Equal(11.0, run["hp"]);
+
+            inspector.AddKeyByTotal("hp@return 'hp', hp@hp = tonumber(value)");
+            Assert.Equal(new List<string> { "hp" }, inspector.keys);
+            Assert.Equal("11", inspector.values[0]);
+
+            inspector.values[0] = "40";
+            inspector.CheckValue(0);
+            Assert.True(inspector.needUpdate[0]);
+            inspector.UpdateValue(0);
+            Assert.Equal(40.0, run["hp"]);
+            Assert.False(inspector.needUpdate[0]);
+
+            Global.lua.DoString("hp = 7");
+            inspector.RefreshAllValues();
+            Assert.Equal("7", inspector.values[0]);
+        }
+    }
+}
