@@ -1,9 +1,8 @@
-// Engine stand-in (ngui part): the components the NGUI stand-in names; they keep the values set on them.
+// Engine stand-in (ngui part): the members the NGUI stand-in names that the engine has not got; they keep the values set on them.
 namespace UnityEngine
 {
     public partial class AudioSource : Behaviour
     {
-        public AudioClip clip;
         public float volume = 1f;
         public float pitch = 1f;
     }
@@ -18,14 +17,6 @@ namespace UnityEngine
     }
 
     public partial class Sprite : Object
-    {
-    }
-
-    public partial class Animation : Behaviour
-    {
-    }
-
-    public partial class Animator : Behaviour
     {
     }
 
