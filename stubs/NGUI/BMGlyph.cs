@@ -13,7 +13,7 @@ public partial class BMGlyph
     public int offsetY;
     public int advance;
     public int channel;
-    public List<int> kerning;
+    public List<int> kerning = new List<int>();
     public int GetKerning(int p0) { return default(int); }
     public void SetKerning(int p0, int p1) { }
     public void Trim(int p0, int p1, int p2, int p3) { }

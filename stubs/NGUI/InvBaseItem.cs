@@ -22,7 +22,7 @@ public partial class InvBaseItem
     public InvBaseItem.Slot slot;
     public int minItemLevel;
     public int maxItemLevel;
-    public List<InvStat> stats;
+    public List<InvStat> stats = new List<InvStat>();
     public GameObject attachment;
     public Color color;
     public UIAtlas iconAtlas;

@@ -5,7 +5,7 @@ using UnityEngine;
 public partial class InvDatabase : MonoBehaviour
 {
     public int databaseID;
-    public List<InvBaseItem> items;
+    public List<InvBaseItem> items = new List<InvBaseItem>();
     public UIAtlas iconAtlas;
     public static InvDatabase[] list { get; private set; }
     public static InvBaseItem FindByID(int p0) { return default(InvBaseItem); }

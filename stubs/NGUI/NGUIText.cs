@@ -62,8 +62,8 @@ public partial class NGUIText
     public static float finalLineHeight;
     public static float baseline;
     public static bool useSymbols;
-    public static BetterList<Vector3> symbolVerts;
-    public static BetterList<Vector2> symbolUVs;
+    public static BetterList<Vector3> symbolVerts = new BetterList<Vector3>();
+    public static BetterList<Vector2> symbolUVs = new BetterList<Vector2>();
     public static string symbolText;
     public static void Update() { }
     public static void Update(bool p0) { }

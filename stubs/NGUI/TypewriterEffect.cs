@@ -11,7 +11,7 @@ public partial class TypewriterEffect : MonoBehaviour
     public float delayOnNewLine;
     public UIScrollView scrollView;
     public bool keepFullDimensions;
-    public List<EventDelegate> onFinished;
+    public List<EventDelegate> onFinished = new List<EventDelegate>();
     public bool isActive { get; protected set; }
     public void ResetToBeginning() { }
     public void Finish() { }

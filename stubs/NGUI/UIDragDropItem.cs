@@ -16,7 +16,7 @@ public partial class UIDragDropItem : MonoBehaviour
     public bool cloneOnDrag;
     public float pressAndHoldDelay;
     public bool interactable;
-    public static List<UIDragDropItem> draggedItems;
+    public static List<UIDragDropItem> draggedItems = new List<UIDragDropItem>();
     public void StartDragging() { }
     public void StopDragging(GameObject p0) { }
 }

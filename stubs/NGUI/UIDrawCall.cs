@@ -11,12 +11,12 @@ public partial class UIDrawCall : MonoBehaviour
     public UIPanel panel;
     public Texture2D clipTexture;
     public bool alwaysOnScreen;
-    public BetterList<Vector3> verts;
-    public BetterList<Vector3> norms;
-    public BetterList<Vector4> tans;
-    public BetterList<Vector2> uvs0;
-    public BetterList<Vector2> uvs1;
-    public BetterList<Color32> cols;
+    public BetterList<Vector3> verts = new BetterList<Vector3>();
+    public BetterList<Vector3> norms = new BetterList<Vector3>();
+    public BetterList<Vector4> tans = new BetterList<Vector4>();
+    public BetterList<Vector2> uvs0 = new BetterList<Vector2>();
+    public BetterList<Vector2> uvs1 = new BetterList<Vector2>();
+    public BetterList<Color32> cols = new BetterList<Color32>();
     public bool isDirty;
     public bool mIsScreenBlur;
     public System.Action<object> onRender;

@@ -5,19 +5,19 @@ using UnityEngine;
 public partial class UIEventTrigger : MonoBehaviour
 {
     public static UIEventTrigger current;
-    public List<EventDelegate> onHoverOver;
-    public List<EventDelegate> onHoverOut;
-    public List<EventDelegate> onPress;
-    public List<EventDelegate> onRelease;
-    public List<EventDelegate> onSelect;
-    public List<EventDelegate> onDeselect;
-    public List<EventDelegate> onClick;
-    public List<EventDelegate> onDoubleClick;
-    public List<EventDelegate> onDragStart;
-    public List<EventDelegate> onDragEnd;
-    public List<EventDelegate> onDragOver;
-    public List<EventDelegate> onDragOut;
-    public List<EventDelegate> onDrag;
+    public List<EventDelegate> onHoverOver = new List<EventDelegate>();
+    public List<EventDelegate> onHoverOut = new List<EventDelegate>();
+    public List<EventDelegate> onPress = new List<EventDelegate>();
+    public List<EventDelegate> onRelease = new List<EventDelegate>();
+    public List<EventDelegate> onSelect = new List<EventDelegate>();
+    public List<EventDelegate> onDeselect = new List<EventDelegate>();
+    public List<EventDelegate> onClick = new List<EventDelegate>();
+    public List<EventDelegate> onDoubleClick = new List<EventDelegate>();
+    public List<EventDelegate> onDragStart = new List<EventDelegate>();
+    public List<EventDelegate> onDragEnd = new List<EventDelegate>();
+    public List<EventDelegate> onDragOver = new List<EventDelegate>();
+    public List<EventDelegate> onDragOut = new List<EventDelegate>();
+    public List<EventDelegate> onDrag = new List<EventDelegate>();
     public bool isColliderEnabled { get; protected set; }
 }
 

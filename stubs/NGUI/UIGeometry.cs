@@ -4,9 +4,9 @@ using UnityEngine;
 
 public partial class UIGeometry
 {
-    public BetterList<Vector3> verts;
-    public BetterList<Vector2> uvs;
-    public BetterList<Color32> cols;
+    public BetterList<Vector3> verts = new BetterList<Vector3>();
+    public BetterList<Vector2> uvs = new BetterList<Vector2>();
+    public BetterList<Color32> cols = new BetterList<Color32>();
     public bool hasVertices { get; protected set; }
     public bool hasTransformed { get; protected set; }
     public void Clear() { }

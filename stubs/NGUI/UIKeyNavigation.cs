@@ -12,7 +12,7 @@ public partial class UIKeyNavigation : MonoBehaviour
         Explicit = global::Constraint.Explicit,
     }
 
-    public static BetterList<UIKeyNavigation> list;
+    public static BetterList<UIKeyNavigation> list = new BetterList<UIKeyNavigation>();
     public UIKeyNavigation.Constraint constraint;
     public GameObject onUp;
     public GameObject onDown;

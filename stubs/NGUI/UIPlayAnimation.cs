@@ -14,7 +14,7 @@ public partial class UIPlayAnimation : MonoBehaviour
     public bool clearSelection;
     public AnimationOrTween.EnableCondition ifDisabledOnPlay;
     public AnimationOrTween.DisableCondition disableWhenFinished;
-    public List<EventDelegate> onFinished;
+    public List<EventDelegate> onFinished = new List<EventDelegate>();
     public void Play(bool p0) { }
     public void Play(bool p0, bool p1) { }
     public void PlayForward() { }

@@ -14,7 +14,7 @@ public partial class UIPlayTween : MonoBehaviour
     public AnimationOrTween.EnableCondition ifDisabledOnPlay;
     public AnimationOrTween.DisableCondition disableWhenFinished;
     public bool includeChildren;
-    public List<EventDelegate> onFinished;
+    public List<EventDelegate> onFinished = new List<EventDelegate>();
     public void Play(bool p0) { }
     public void ResetToBeginning() { }
 }

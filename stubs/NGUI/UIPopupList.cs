@@ -28,8 +28,8 @@ public partial class UIPopupList : UIWidgetContainer
     public string highlightSprite;
     public UIPopupList.Position position;
     public NGUIText.Alignment alignment;
-    public List<System.String> items;
-    public List<System.Object> itemData;
+    public List<System.String> items = new List<System.String>();
+    public List<System.Object> itemData = new List<System.Object>();
     public Vector2 padding;
     public Color textColor;
     public Color backgroundColor;
@@ -37,7 +37,7 @@ public partial class UIPopupList : UIWidgetContainer
     public bool isAnimated;
     public bool isLocalized;
     public UIPopupList.OpenOn openOn;
-    public List<EventDelegate> onChange;
+    public List<EventDelegate> onChange = new List<EventDelegate>();
     public GameObject source;
     public Object ambigiousFont;
     public static bool isOpen { get; private set; }

@@ -22,7 +22,7 @@ public partial class UIScrollView : MonoBehaviour
     }
 
     public bool considerInactive;
-    public static BetterList<UIScrollView> list;
+    public static BetterList<UIScrollView> list = new BetterList<UIScrollView>();
     public UIScrollView.Movement movement;
     public UIScrollView.DragEffect dragEffect;
     public bool restrictWithinPanel;

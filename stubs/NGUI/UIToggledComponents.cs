@@ -4,8 +4,8 @@ using UnityEngine;
 
 public partial class UIToggledComponents : MonoBehaviour
 {
-    public List<MonoBehaviour> activate;
-    public List<MonoBehaviour> deactivate;
+    public List<MonoBehaviour> activate = new List<MonoBehaviour>();
+    public List<MonoBehaviour> deactivate = new List<MonoBehaviour>();
     public void Toggle() { }
 }
 

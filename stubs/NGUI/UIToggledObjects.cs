@@ -4,8 +4,8 @@ using UnityEngine;
 
 public partial class UIToggledObjects : MonoBehaviour
 {
-    public List<GameObject> activate;
-    public List<GameObject> deactivate;
+    public List<GameObject> activate = new List<GameObject>();
+    public List<GameObject> deactivate = new List<GameObject>();
     public void Toggle() { }
 }
 
