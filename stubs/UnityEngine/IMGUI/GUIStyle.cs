@@ -24,7 +24,7 @@ namespace UnityEngine
         public Texture image { get; set; }
         public string tooltip { get; set; }
 
-        public static GUIContent none { get { return new GUIContent(""); } }
+        public static GUIContent none = new GUIContent("");
     }
 
     public sealed partial class GUIStyleState

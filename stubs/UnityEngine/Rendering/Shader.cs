@@ -11,7 +11,7 @@ namespace UnityEngine
         internal static readonly Dictionary<string, object> s_Globals = new Dictionary<string, object>();
         static readonly HashSet<string> s_Keywords = new HashSet<string>();
 
-        Shader() { }
+        public Shader() { }
 
         public static Shader Find(string name)
         {
@@ -79,6 +79,7 @@ namespace UnityEngine
         public static void SetGlobalMatrix(int nameID, Matrix4x4 mat) { SetGlobal(IDToName(nameID), mat); }
         public static void SetGlobalTexGenMode(string propertyName, TexGenMode mode) { SetGlobal(propertyName, mode); }
         public static void SetGlobalTextureMatrixName(string propertyName, string matrixName) { SetGlobal(propertyName, matrixName); }
+        public static void SetGlobalBuffer(string propertyName, ComputeBuffer buffer) { SetGlobal(propertyName, buffer); }
         internal static float GetGlobalFloat(string name) { return GetGlobal<float>(name); }
 
         public static void EnableKeyword(string keyword) { lock (s_Keywords) s_Keywords.Add(keyword); }

@@ -140,5 +140,56 @@ namespace UnityEngine
         public static string compositionString { get { return ""; } }
         public static Vector2 compositionCursorPos { get; set; }
         public static bool eatKeyPressOnTextFieldFocus { get; set; }
+        public static IMECompositionMode imeCompositionMode { get; set; }
+        static readonly Gyroscope s_Gyro = new Gyroscope();
+        static readonly LocationService s_Location = new LocationService();
+        static readonly Compass s_Compass = new Compass();
+        public static Gyroscope gyro { get { return s_Gyro; } }
+        public static LocationService location { get { return s_Location; } }
+        public static Compass compass { get { return s_Compass; } }
+    }
+
+    public sealed partial class Gyroscope
+    {
+        public Vector3 rotationRate { get { return Vector3.zero; } }
+        public Vector3 rotationRateUnbiased { get { return Vector3.zero; } }
+        public Vector3 gravity { get { return new Vector3(0f, -1f, 0f); } }
+        public Vector3 userAcceleration { get { return Vector3.zero; } }
+        public Quaternion attitude { get { return Quaternion.identity; } }
+        public bool enabled { get; set; }
+        public float updateInterval { get; set; } = 0.1f;
+    }
+
+    public partial struct LocationInfo
+    {
+        public float latitude { get { return 0f; } }
+        public float longitude { get { return 0f; } }
+        public float altitude { get { return 0f; } }
+        public float horizontalAccuracy { get { return 0f; } }
+        public float verticalAccuracy { get { return 0f; } }
+        public double timestamp { get { return 0.0; } }
+    }
+
+    public sealed partial class LocationService
+    {
+        LocationServiceStatus m_Status = LocationServiceStatus.Stopped;
+
+        public bool isEnabledByUser { get { return false; } }
+        public LocationServiceStatus status { get { return m_Status; } }
+        public LocationInfo lastData { get { return new LocationInfo(); } }
+        public void Start(float desiredAccuracyInMeters, float updateDistanceInMeters) { m_Status = LocationServiceStatus.Failed; }
+        public void Start(float desiredAccuracyInMeters) { Start(desiredAccuracyInMeters, 10f); }
+        public void Start() { Start(10f, 10f); }
+        public void Stop() { m_Status = LocationServiceStatus.Stopped; }
+    }
+
+    public sealed partial class Compass
+    {
+        public float magneticHeading { get { return 0f; } }
+        public float trueHeading { get { return 0f; } }
+        public float headingAccuracy { get { return 0f; } }
+        public Vector3 rawVector { get { return Vector3.zero; } }
+        public double timestamp { get { return 0.0; } }
+        public bool enabled { get; set; }
     }
 }
