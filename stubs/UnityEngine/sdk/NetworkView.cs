@@ -3,12 +3,6 @@ using System.Reflection;
 
 namespace UnityEngine
 {
-    public enum RPCMode
-    {
-        All,
-        AllBuffered,
-    }
-
     public sealed partial class NetworkView : Behaviour
     {
         public bool isMine
