@@ -628,14 +628,47 @@ namespace LuaInterface
         }
 
         // ---- modules (Debian's lua-cjson and lua-socket; need Lua's symbols loaded globally, see the static ctor) ----
-        [DllImport(CJSONDLL, CallingConvention = CallingConvention.Cdecl)]
-        public static extern int luaopen_cjson(IntPtr L);
+        [DllImport(CJSONDLL, CallingConvention = CallingConvention.Cdecl, EntryPoint = "luaopen_cjson")]
+        private static extern int luaopen_cjson_native(IntPtr L);
 
-        [DllImport(SOCKETDLL, CallingConvention = CallingConvention.Cdecl)]
-        public static extern int luaopen_socket_core(IntPtr L);
+        [DllImport(SOCKETDLL, CallingConvention = CallingConvention.Cdecl, EntryPoint = "luaopen_socket_core")]
+        private static extern int luaopen_socket_core_native(IntPtr L);
 
-        [DllImport(MIMEDLL, CallingConvention = CallingConvention.Cdecl)]
-        public static extern int luaopen_mime_core(IntPtr L);
+        [DllImport(MIMEDLL, CallingConvention = CallingConvention.Cdecl, EntryPoint = "luaopen_mime_core")]
+        private static extern int luaopen_mime_core_native(IntPtr L);
+
+        /// <summary>Opens lua-cjson; the module table is left on the stack and kept as package.loaded["cjson"].</summary>
+        public static int luaopen_cjson(IntPtr L)
+        {
+            return KeepLoaded(L, luaopen_cjson_native(L), "cjson");
+        }
+
+        /// <summary>Opens LuaSocket's core; kept as package.loaded["socket.core"].</summary>
+        public static int luaopen_socket_core(IntPtr L)
+        {
+            return KeepLoaded(L, luaopen_socket_core_native(L), "socket.core");
+        }
+
+        /// <summary>Opens LuaSocket's mime core; kept as package.loaded["mime.core"].</summary>
+        public static int luaopen_mime_core(IntPtr L)
+        {
+            return KeepLoaded(L, luaopen_mime_core_native(L), "mime.core");
+        }
+
+        private static int KeepLoaded(IntPtr L, int n, string name)
+        {
+            if (n >= 1 && lua_type(L, -1) == LuaTypes.LUA_TTABLE)
+            {
+                lua_getfield(L, LuaIndexes.LUA_REGISTRYINDEX, "_LOADED");
+                if (lua_type(L, -1) == LuaTypes.LUA_TTABLE)
+                {
+                    lua_pushvalue(L, -2);
+                    lua_setfield(L, -2, name);
+                }
+                lua_pop(L, 1);
+            }
+            return n;
+        }
 
         internal static byte[] CString(string s)
         {

@@ -60,20 +60,23 @@ namespace LuaInterface
                 throw new ArgumentNullException("f");
             }
             Entry e;
-            if (!map.TryGetValue(f, out e))
+            lock (map)
             {
-                e = new Entry();
-                LuaCSFunction target = f;
-                if (raw)
+                if (!map.TryGetValue(f, out e))
                 {
-                    e.thunk = L => InvokeRaw(target, L);
+                    e = new Entry();
+                    LuaCSFunction target = f;
+                    if (raw)
+                    {
+                        e.thunk = L => InvokeRaw(target, L);
+                    }
+                    else
+                    {
+                        e.thunk = L => Invoke(target, L);
+                    }
+                    e.pointer = Marshal.GetFunctionPointerForDelegate(e.thunk);
+                    map[f] = e;
                 }
-                else
-                {
-                    e.thunk = L => Invoke(target, L);
-                }
-                e.pointer = Marshal.GetFunctionPointerForDelegate(e.thunk);
-                map[f] = e;
             }
             return e;
         }

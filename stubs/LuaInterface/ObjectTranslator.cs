@@ -76,9 +76,12 @@ namespace LuaInterface
         {
             this.interpreter = interpreter;
             mainState = L;
-            id = ++lastId;
-            translators[id] = this;
-            last = this;
+            lock (translators)
+            {
+                id = ++lastId;
+                translators[id] = this;
+                last = this;
+            }
 
             int top = LuaDLL.lua_gettop(L);
             LuaDLL.lua_pushnumber(L, id);
@@ -134,31 +137,24 @@ namespace LuaInterface
         /// <summary>The translator of the state L belongs to (L may be a coroutine of it).</summary>
         public static ObjectTranslator FromState(IntPtr L)
         {
-            if (translators.Count == 1 && last != null)
+            lock (translators)
             {
-                return last;
+                if (translators.Count == 1 && last != null)
+                {
+                    return last;
+                }
             }
             LuaDLL.lua_getfield(L, LuaIndexes.LUA_REGISTRYINDEX, IdKey);
             int key = (int)LuaDLL.lua_tonumber(L, -1);
             LuaDLL.lua_pop(L, 1);
-            ObjectTranslator t;
-            if (translators.TryGetValue(key, out t))
+            lock (translators)
             {
-                return t;
-            }
-            return last;
-        }
-
-        internal void Forget()
-        {
-            translators.Remove(id);
-            if (last == this)
-            {
-                last = null;
-                foreach (ObjectTranslator t in translators.Values)
+                ObjectTranslator t;
+                if (translators.TryGetValue(key, out t))
                 {
-                    last = t;
+                    return t;
                 }
+                return last;
             }
         }
 
