@@ -108,7 +108,7 @@ namespace LuaInterface
             catch (Exception ex)
             {
                 pending = null;
-                Console.Error.WriteLine("lua: " + MessageOf(ex));
+                UnityEngine.Debug.LogError("lua: " + MessageOf(ex));
                 return 0;
             }
         }

@@ -98,7 +98,7 @@ namespace LuaInterface
         private static readonly LuaCSFunction logFunction = new LuaCSFunction(LogError);
 
         /// <summary>Gives `debug.logerror` (LuaState's error handler) a default that prints the message with a traceback
-        /// (Console.Error), and defers to whatever function a script later stores in debug.logerror.</summary>
+        /// (UnityEngine.Debug.LogError), and defers to whatever function a script later stores in debug.logerror.</summary>
         internal static void InstallLogError(IntPtr L)
         {
             int top = LuaDLL.lua_gettop(L);
@@ -124,7 +124,7 @@ namespace LuaInterface
 
         private static int LogError(IntPtr L)
         {
-            Console.Error.WriteLine(LuaDLL.lua_tostring(L, 1));
+            UnityEngine.Debug.LogError(LuaDLL.lua_tostring(L, 1));
             return 0;
         }
 

@@ -32,7 +32,6 @@ namespace LuaInterface
         public static int panic(IntPtr L)
         {
             string reason = string.Format("unprotected error in call to Lua API ({0})", LuaDLL.lua_tostring(L, -1));
-            Console.Error.WriteLine(reason);
             UnityEngine.Debug.LogError(reason);
             return 0;
         }
