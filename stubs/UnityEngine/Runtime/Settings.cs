@@ -35,7 +35,6 @@ namespace UnityEngine
 
     public sealed partial class RenderSettings : Object
     {
-        public static bool fog { get; set; }
         public static FogMode fogMode { get; set; } = FogMode.ExponentialSquared;
         public static Color fogColor { get; set; } = new Color(0.5f, 0.5f, 0.5f, 1f);
         public static float fogDensity { get; set; } = 0.01f;

@@ -46,10 +46,8 @@ namespace UnityEngine
         public NetworkStateSynchronization stateSynchronization { get; set; } = NetworkStateSynchronization.ReliableDeltaCompressed;
         public NetworkViewID viewID { get; set; }
         public int group { get; set; }
-        public bool isMine { get { return viewID.isMine; } }
         public NetworkPlayer owner { get { return viewID.owner; } }
 
-        public void RPC(string name, RPCMode mode, params object[] args) { }
         public void RPC(string name, NetworkPlayer target, params object[] args) { }
         public bool SetScope(NetworkPlayer player, bool relevancy) { return false; }
         public static NetworkView Find(NetworkViewID viewID)

@@ -18,7 +18,6 @@ namespace UnityEngine
     public sealed partial class BoxCollider2D : Collider2D
     {
         public Vector2 center { get; set; }
-        public Vector2 size { get; set; } = Vector2.one;
     }
 
     public sealed partial class Rigidbody2D : Component
