@@ -52,18 +52,16 @@ public static class GameHost
     }
 
     /// <summary>
-    /// The scene: the UI root with the camera the code looks up (tag UICamera, child UICamera), a
+    /// The scene: the UI root tagged UICamera with its child camera UICamera, as Global looks them up, a
     /// main camera, then the app object with the services that GameApp's Awake already uses.
     /// </summary>
     public static GameObject BuildScene(bool launcher)
     {
         var uiRoot = new GameObject("UI Root");
+        uiRoot.tag = "UICamera";
         uiRoot.AddComponent<UIRoot>();
-        var uiCameraHolder = new GameObject("UICameraHolder");
-        uiCameraHolder.tag = "UICamera";
-        uiCameraHolder.transform.parent = uiRoot.transform;
         var uiCamera = new GameObject("UICamera");
-        uiCamera.transform.parent = uiCameraHolder.transform;
+        uiCamera.transform.parent = uiRoot.transform;
         uiCamera.AddComponent<Camera>();
         uiCamera.AddComponent<UICamera>();
 

@@ -400,7 +400,7 @@ namespace UnityEngine
                 if (mb != null) EngineLoop.Unregister(mb);
             }
             Transform p = m_Transform.m_Parent;
-            if ((object)p != null) p.m_Children.Remove(m_Transform);
+            if ((object)p != null) p.m_Children.RemoveAll(t => (object)t == (object)m_Transform);
             m_Destroyed = true;
             EngineLoop.Unregister(this);
         }
