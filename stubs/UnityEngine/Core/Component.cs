@@ -67,7 +67,7 @@ namespace UnityEngine
                 EngineLoop.Unregister(mb);
             }
             m_Destroyed = true;
-            if ((object)m_GameObject != null) m_GameObject.m_Components.Remove(this);
+            if ((object)m_GameObject != null) m_GameObject.m_Components.RemoveRef(this);
         }
     }
 

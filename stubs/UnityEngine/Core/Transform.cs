@@ -122,7 +122,7 @@ namespace UnityEngine
             Vector3 pos = position;
             Quaternion rot = rotation;
             Vector3 scale = lossyScale;
-            if ((object)m_Parent != null) m_Parent.m_Children.Remove(this);
+            if ((object)m_Parent != null) m_Parent.m_Children.RemoveRef(this);
             m_Parent = parent;
             if ((object)parent != null) parent.m_Children.Add(this);
             if (worldPositionStays)
@@ -196,27 +196,27 @@ namespace UnityEngine
         {
             List<Transform> s = Siblings;
             if (s == null) return;
-            s.Remove(this);
+            s.RemoveRef(this);
             s.Insert(0, this);
         }
         public void SetAsLastSibling()
         {
             List<Transform> s = Siblings;
             if (s == null) return;
-            s.Remove(this);
+            s.RemoveRef(this);
             s.Add(this);
         }
         public void SetSiblingIndex(int index)
         {
             List<Transform> s = Siblings;
             if (s == null) return;
-            s.Remove(this);
+            s.RemoveRef(this);
             s.Insert(Mathf.Clamp(index, 0, s.Count), this);
         }
         public int GetSiblingIndex()
         {
             List<Transform> s = Siblings;
-            return s == null ? 0 : s.IndexOf(this);
+            return s == null ? 0 : s.IndexOfRef(this);
         }
 
         public IEnumerator GetEnumerator() { return m_Children.ToArray().GetEnumerator(); }
