@@ -49,11 +49,49 @@ namespace LuaInterface
         }
 
         // ---- state ----
-        [DllImport(LUADLL, CallingConvention = CallingConvention.Cdecl)]
-        public static extern IntPtr luaL_newstate();
+        [DllImport(LUADLL, CallingConvention = CallingConvention.Cdecl, EntryPoint = "luaL_newstate")]
+        private static extern IntPtr luaL_newstate_native();
 
-        [DllImport(LUADLL, CallingConvention = CallingConvention.Cdecl)]
-        public static extern void lua_close(IntPtr L);
+        [DllImport(LUADLL, CallingConvention = CallingConvention.Cdecl, EntryPoint = "lua_close")]
+        private static extern void lua_close_native(IntPtr L);
+
+        private static readonly System.Collections.Generic.HashSet<IntPtr> closedStates = new System.Collections.Generic.HashSet<IntPtr>();
+
+        public static IntPtr luaL_newstate()
+        {
+            IntPtr L = luaL_newstate_native();
+            lock (closedStates)
+            {
+                closedStates.Remove(L);
+            }
+            return L;
+        }
+
+        /// <summary>Closes the state and remembers it, so late Dispose calls of its references do nothing.</summary>
+        public static void lua_close(IntPtr L)
+        {
+            lock (closedStates)
+            {
+                if (!closedStates.Add(L))
+                {
+                    return;
+                }
+            }
+            lua_close_native(L);
+        }
+
+        /// <summary>Whether L was closed through lua_close (or is null).</summary>
+        public static bool IsClosed(IntPtr L)
+        {
+            if (L == IntPtr.Zero)
+            {
+                return true;
+            }
+            lock (closedStates)
+            {
+                return closedStates.Contains(L);
+            }
+        }
 
         [DllImport(LUADLL, CallingConvention = CallingConvention.Cdecl)]
         public static extern void luaL_openlibs(IntPtr L);

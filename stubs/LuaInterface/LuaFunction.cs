@@ -56,7 +56,7 @@ namespace LuaInterface
                 while (released.Count > 0)
                 {
                     KeyValuePair<LuaState, int> r = released.Dequeue();
-                    if (r.Key.L != IntPtr.Zero)
+                    if (!LuaDLL.IsClosed(r.Key.L))
                     {
                         LuaDLL.lua_unref(r.Key.L, r.Value);
                     }
@@ -108,7 +108,7 @@ namespace LuaInterface
         {
             if (!disposed)
             {
-                if (_Reference > 0 && interpreter != null && interpreter.L != IntPtr.Zero)
+                if (_Reference > 0 && interpreter != null && !LuaDLL.IsClosed(interpreter.L))
                 {
                     LuaDLL.lua_unref(interpreter.L, _Reference);
                 }
@@ -258,7 +258,7 @@ namespace LuaInterface
 
         public void Dispose()
         {
-            if (_Reference > 0 && interpreter != null && interpreter.L != IntPtr.Zero)
+            if (_Reference > 0 && interpreter != null && !LuaDLL.IsClosed(interpreter.L))
             {
                 LuaDLL.lua_unref(interpreter.L, _Reference);
             }
