@@ -262,6 +262,11 @@ namespace LuaInterface
             LuaDLL.lua_setfield(L, mt, "__luaglue");
             LuaDLL.lua_pushstring(L, typeName);
             LuaDLL.lua_setfield(L, mt, "__name");
+            if (t != null)
+            {
+                // The class table stands for its type where a System.Type is read (GetTypeObject).
+                ObjectTranslator.RememberClassType(L, cls, t);
+            }
 
             // setup(cls, mt, getters, setters, basename, metas, typename)
             LuaDLL.lua_pushvalue(L, top + 1);

@@ -127,6 +127,10 @@ public partial class LuaScriptMgr
                     {
                         return true;
                     }
+                    if (u == typeof(Type))
+                    {
+                        return ObjectTranslator.GetClassType(L, pos) != null;
+                    }
                     string kind = ValueTypeKind(u);
                     if (kind != null)
                     {
@@ -181,6 +185,10 @@ public partial class LuaScriptMgr
         if (t == null)
         {
             return GetNetObject(L, stackPos);
+        }
+        if (t == typeof(Type))
+        {
+            return GetTypeObject(L, stackPos);
         }
         LuaTypes lt = LuaDLL.lua_type(L, stackPos);
         if (lt == LuaTypes.LUA_TTABLE)
@@ -309,6 +317,14 @@ public partial class LuaScriptMgr
         if (lt == LuaTypes.LUA_TNIL || lt == LuaTypes.LUA_TNONE)
         {
             return null;
+        }
+        if (lt == LuaTypes.LUA_TTABLE)
+        {
+            Type classType = ObjectTranslator.GetClassType(L, stackPos);
+            if (classType != null)
+            {
+                return classType;
+            }
         }
         Type type = GetLuaObject(L, stackPos) as Type;
         if (type == null)

@@ -307,6 +307,62 @@ namespace LuaInterface
             return t.FullName ?? t.Name;
         }
 
+        internal const string ClassTypesKey = "luaglue.classtypes";
+
+        private static readonly Dictionary<string, Type> classTypes = new Dictionary<string, Type>();
+
+        /// <summary>Remembers that the class table at stack index cls (made by RegisterLib) is type t.</summary>
+        internal static void RememberClassType(IntPtr L, int cls, Type t)
+        {
+            string name = MetaName(t);
+            lock (classTypes)
+            {
+                classTypes[name] = t;
+            }
+            LuaDLL.lua_getfield(L, LuaIndexes.LUA_REGISTRYINDEX, ClassTypesKey);
+            if (LuaDLL.lua_type(L, -1) != LuaTypes.LUA_TTABLE)
+            {
+                LuaDLL.lua_pop(L, 1);
+                LuaDLL.lua_newtable(L);
+                LuaDLL.lua_pushvalue(L, -1);
+                LuaDLL.lua_setfield(L, LuaIndexes.LUA_REGISTRYINDEX, ClassTypesKey);
+            }
+            LuaDLL.lua_pushvalue(L, cls);
+            LuaDLL.lua_pushstring(L, name);
+            LuaDLL.lua_rawset(L, -3);
+            LuaDLL.lua_pop(L, 1);
+        }
+
+        /// <summary>The type a class table (at idx) was registered for, or null.</summary>
+        public static Type GetClassType(IntPtr L, int idx)
+        {
+            if (LuaDLL.lua_type(L, idx) != LuaTypes.LUA_TTABLE)
+            {
+                return null;
+            }
+            int top = LuaDLL.lua_gettop(L);
+            int pos = idx < 0 ? top + idx + 1 : idx;
+            LuaDLL.lua_getfield(L, LuaIndexes.LUA_REGISTRYINDEX, ClassTypesKey);
+            if (LuaDLL.lua_type(L, -1) != LuaTypes.LUA_TTABLE)
+            {
+                LuaDLL.lua_settop(L, top);
+                return null;
+            }
+            LuaDLL.lua_pushvalue(L, pos);
+            LuaDLL.lua_rawget(L, -2);
+            string name = LuaDLL.lua_type(L, -1) == LuaTypes.LUA_TSTRING ? LuaDLL.lua_tostring(L, -1) : null;
+            LuaDLL.lua_settop(L, top);
+            if (name == null)
+            {
+                return null;
+            }
+            lock (classTypes)
+            {
+                Type t;
+                return classTypes.TryGetValue(name, out t) ? t : null;
+            }
+        }
+
         internal void ClearTypeCache()
         {
             metaNameCache.Clear();
