@@ -18,35 +18,42 @@ namespace LuaInterface
         private const string SetupChunk =
             "local rawget, rawset, error, tostring, setmetatable = rawget, rawset, error, tostring, setmetatable\n" +
             "return function(cls, mt, getters, setters, basename, metas, typename)\n" +
-            "  local function basemeta() if basename then return rawget(metas, basename) end end\n" +
+            "  mt.__class, mt.__getters, mt.__setters, mt.__basename = cls, getters, setters, basename\n" +
+            "  local function up(m) local b = rawget(m, '__basename') if b then return rawget(metas, b) end end\n" +
+            "  local function find(m, k, key)\n" +
+            "    while m do\n" +
+            "      local f = rawget(m, key)[k]\n" +
+            "      if f then return f end\n" +
+            "      m = up(m)\n" +
+            "    end\n" +
+            "  end\n" +
             "  mt.__index = function(o, k)\n" +
-            "    local v = rawget(cls, k)\n" +
-            "    if v ~= nil then return v end\n" +
-            "    local g = getters[k]\n" +
-            "    if g then return g(o, k) end\n" +
-            "    local bm = basemeta()\n" +
-            "    if bm then return bm.__index(o, k) end\n" +
+            "    local m = mt\n" +
+            "    while m do\n" +
+            "      local v = rawget(rawget(m, '__class'), k)\n" +
+            "      if v ~= nil then return v end\n" +
+            "      local g = rawget(m, '__getters')[k]\n" +
+            "      if g then return g(o, k) end\n" +
+            "      m = up(m)\n" +
+            "    end\n" +
             "    return nil\n" +
             "  end\n" +
             "  mt.__newindex = function(o, k, v)\n" +
-            "    local s = setters[k]\n" +
+            "    local s = find(mt, k, '__setters')\n" +
             "    if s then s(o, k, v) return end\n" +
-            "    local bm = basemeta()\n" +
-            "    if bm then return bm.__newindex(o, k, v) end\n" +
-            "    if getters[k] then error('field or property ' .. tostring(k) .. ' of ' .. typename .. ' is read-only', 2) end\n" +
+            "    if find(mt, k, '__getters') then error('field or property ' .. tostring(k) .. ' of ' .. typename .. ' is read-only', 2) end\n" +
             "    error('field or property ' .. tostring(k) .. ' does not exist in ' .. typename, 2)\n" +
             "  end\n" +
-            "  mt.__class = cls\n" +
             "  setmetatable(cls, {\n" +
             "    __index = function(t, k)\n" +
             "      local g = getters[k]\n" +
             "      if g then return g(t, k) end\n" +
-            "      local bm = basemeta()\n" +
-            "      if bm then return bm.__class[k] end\n" +
+            "      local bm = up(mt)\n" +
+            "      if bm then return rawget(bm, '__class')[k] end\n" +
             "      return nil\n" +
             "    end,\n" +
             "    __newindex = function(t, k, v)\n" +
-            "      local s = setters[k]\n" +
+            "      local s = find(mt, k, '__setters')\n" +
             "      if s then s(t, k, v) else rawset(t, k, v) end\n" +
             "    end,\n" +
             "  })\n" +
