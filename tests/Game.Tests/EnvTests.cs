@@ -1,0 +1,460 @@
+// The rendering components (environment, image effects, water, occlusion, particle drivers,
+// effect tools) run through the engine stand-in's frames and callbacks and set their values on
+// shaders, materials, cameras and transforms.
+using System;
+using System.Collections.Generic;
+using System.Reflection;
+using UnityEngine;
+using Xunit;
+
+public sealed class EnvScene : IDisposable
+{
+    private readonly List<GameObject> objects = new List<GameObject>();
+
+    /// <summary>
+    /// The scene object the code finds as Global.gameApp, carrying the EnviormentManager. Frames
+    /// last a quarter of a second so times in the tests add up exactly.
+    /// </summary>
+    public EnvScene()
+    {
+        Global.Reset();
+        Application.targetFrameRate = 4;
+        Time.timeScale = 1;
+        GameObject app = New("GameApp");
+        app.tag = "GameApp";
+        Manager = app.AddComponent<EnviormentManager>();
+    }
+
+    public EnviormentManager Manager { get; private set; }
+
+    public GameObject New(string name, GameObject parent = null)
+    {
+        GameObject go = new GameObject(name);
+        if (parent != null)
+        {
+            go.transform.parent = parent.transform;
+        }
+        objects.Add(go);
+        return go;
+    }
+
+    public T Add<T>(string name) where T : Component
+    {
+        return New(name).AddComponent<T>();
+    }
+
+    public void Frames(int count)
+    {
+        for (int i = 0; i < count; i++)
+        {
+            EngineLoop.Frame();
+        }
+    }
+
+    /// <summary>
+    /// The end of a camera's render: each enabled script on the camera object that has
+    /// OnRenderImage gets the frame, found by name as the engine finds its messages.
+    /// </summary>
+    public static void RenderImage(GameObject cameraObject, RenderTexture source, RenderTexture dest)
+    {
+        foreach (MonoBehaviour mb in cameraObject.GetComponents<MonoBehaviour>())
+        {
+            MethodInfo m = mb.GetType().GetMethod("OnRenderImage", BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic);
+            if (m != null && mb.enabled)
+            {
+                m.Invoke(mb, new object[] { source, dest });
+            }
+        }
+    }
+
+    public void Dispose()
+    {
+        for (int i = objects.Count - 1; i >= 0; i--)
+        {
+            if (objects[i] != null)
+            {
+                UnityEngine.Object.DestroyImmediate(objects[i]);
+            }
+        }
+        Time.timeScale = 1;
+        Application.targetFrameRate = -1;
+        Global.Reset();
+    }
+}
+
+public class EnvTests
+{
+    private static void Near(float expected, float actual)
+    {
+        Assert.True(Math.Abs(expected - actual) < 1e-4f, "expected " + expected + " got " + actual);
+    }
+
+    private static void Near(Vector4 expected, Vector4 actual)
+    {
+        Assert.True((expected - actual).magnitude < 1e-4f, "expected " + expected + " got " + actual);
+    }
+
+    [Fact]
+    public void EnviormentSendsSunCameraFogAndLightToTheShaders()
+    {
+        using (var scene = new EnvScene())
+        {
+            GameObject cam = scene.New("Main Camera");
+            cam.tag = "MainCamera";
+            cam.AddComponent<Camera>();
+            cam.transform.eulerAngles = new Vector3(0, 90, 0);
+            GameObject sun = scene.New("Sun");
+            sun.AddComponent<Light>();
+            sun.transform.eulerAngles = new Vector3(90, 0, 0);
+            Enviorment env = scene.New("Env", sun).AddComponent<Enviorment>();
+            env.fogEnabled = true;
+            env.fogDensity = 0.02f;
+            env.fogHeight = 3;
+            env.fogFalloff = 1;
+            env.fogMaxOpacity = 0.25f;
+            env.charactorAmbientLightIntensity = 2;
+            RenderSettings.fog = true;
+
+            scene.Frames(1);
+            Near(new Vector4(1, 0, 0, 0), Shader.GetGlobalVector("_CamDir"));
+            Near(new Vector4(0, -1, 0, 0), Shader.GetGlobalVector("_SunDir"));
+            Near(new Vector4(0.16f, 1, 0, 0.75f), Shader.GetGlobalVector("_FogParameter"));
+            Near(new Vector4(1, 1, 1, 1), Shader.GetGlobalVector("_CharactorAmbientLight"));
+            Assert.False(RenderSettings.fog);
+
+            UnityEngine.Object.DestroyImmediate(env);
+            Near(new Vector4(0, 0, 0, 1), Shader.GetGlobalVector("_FogParameter"));
+        }
+    }
+
+    [Fact]
+    public void TriggerBlendsTheEnvironmentIntoTheShaderGlobals()
+    {
+        using (var scene = new EnvScene())
+        {
+            EnviormentObject current = scene.Add<EnviormentObject>("CurrentEnv");
+            EnviormentObject night = scene.Add<EnviormentObject>("NightEnv");
+            night.fogEnabled = true;
+            night.fogColor = new Color(0.2f, 0.2f, 0.4f, 1);
+            night.fogDensity = 0.02f;
+            night.fogFalloff = 1;
+            night.fogHeight = 3;
+            night.fogMaxOpacity = 0.25f;
+            night.charactorAmbientLightIntensity = 2;
+            scene.Manager.currentEnv = current;
+
+            EnviormentTrigger trigger = scene.Add<EnviormentTrigger>("Trigger");
+            trigger.env = night;
+            trigger.switchTime = 1;
+            GameObject player = scene.New("Player");
+            player.layer = LayerMask.NameToLayer("MainPlayer");
+            Collider body = player.AddComponent<BoxCollider>();
+
+            scene.Frames(2);
+            Near(new Vector4(0, 0, 0, 1), Shader.GetGlobalVector("_FogParameter"));
+            Near(new Vector4(0.5f, 0.5f, 0.5f, 1), Shader.GetGlobalVector("_CharactorAmbientLight"));
+
+            trigger.SendMessage("OnTriggerEnter", body);
+            scene.Frames(2);
+            // Half of the 1 s switch: intensity 1.5 on gray 0.5.
+            Near(new Vector4(0.75f, 0.75f, 0.75f, 1), Shader.GetGlobalVector("_CharactorAmbientLight"));
+
+            scene.Frames(3);
+            // density 0.02 * 2^(1 * 3), falloff, start distance, 1 - max opacity
+            Near(new Vector4(0.16f, 1, 0, 0.75f), Shader.GetGlobalVector("_FogParameter"));
+            Near(new Vector4(0.2f, 0.2f, 0.4f, 1), Shader.GetGlobalVector("_FogColor"));
+            Near(new Vector4(1, 1, 1, 1), Shader.GetGlobalVector("_CharactorAmbientLight"));
+            Near(new Vector4(0.2f, 0.2f, 0.4f, 1), current.fogColor);
+        }
+    }
+
+    [Fact]
+    public void PointLightTriggerLightsAndClearsThePlayerArea()
+    {
+        using (var scene = new EnvScene())
+        {
+            scene.Manager.currentEnv = scene.Add<EnviormentObject>("Env");
+            PointLightTrigger lamp = scene.Add<PointLightTrigger>("Lamp");
+            lamp.pointDiffuseLight0 = new Color(1, 0.5f, 0, 1);
+            lamp.pointDiffuseLightIntensity0 = 2;
+            lamp.pointLightPosition0 = new Vector3(3, 1, 4);
+            GameObject player = scene.New("Player");
+            player.layer = (int)Layers.MainPlayer;
+            Collider body = player.AddComponent<BoxCollider>();
+            scene.Frames(1);
+
+            lamp.SendMessage("OnTriggerEnter", body);
+            scene.Frames(1);
+            Near(new Vector4(2, 1, 0, 1), Shader.GetGlobalVector("_PointLightColor0"));
+            Near(new Vector4(3, 1, 4, 0), Shader.GetGlobalVector("_PointLightPosition0"));
+
+            lamp.SendMessage("OnTriggerExit", body);
+            scene.Frames(1);
+            Near(Vector4.zero, Shader.GetGlobalVector("_PointLightColor0"));
+        }
+    }
+
+    [Fact]
+    public void EnvironmentPostProcessBlursBloomAtTheDownsampledSize()
+    {
+        using (var scene = new EnvScene())
+        {
+            EnviormentObject env = scene.Add<EnviormentObject>("Env");
+            env.bloomEnable = true;
+            env.bloomDownSample = 2;
+            env.bloomBlurIterations = 2;
+            env.bloomBlurSize = 4;
+            scene.Manager.currentEnv = env;
+            GameObject cam = scene.New("Main Camera");
+            cam.AddComponent<Camera>();
+            PostProcess post = cam.AddComponent<PostProcess>();
+            post.setEnviormentObject(env, scene.Manager);
+            scene.Frames(1);
+
+            // The manager's scene texture replaces the camera's image.
+            RenderTexture sceneTex = scene.Manager.sceneTexture;
+            Assert.NotNull(sceneTex);
+            EnvScene.RenderImage(cam, new RenderTexture(64, 64, 0), null);
+
+            Material mat = env.currentPostProcessMaterial;
+            Texture bloom = mat.GetTexture("_BloomTex");
+            Assert.Equal(sceneTex.width >> 2, bloom.width);
+            Assert.Equal(sceneTex.height >> 2, bloom.height);
+            // Last blur pass: offset 4 / 2^2 + 1 = 2 full-resolution pixels.
+            Near(new Vector4(2.0f / sceneTex.width, 2.0f / sceneTex.height, 0, 0), mat.GetVector("_BloomParameter"));
+        }
+    }
+
+    [Fact]
+    public void ColorOffsetPostProcessPacksItsOffsets()
+    {
+        using (var scene = new EnvScene())
+        {
+            GameObject cam = scene.New("Camera");
+            cam.AddComponent<Camera>();
+            ColorOffsetPostProcess effect = cam.AddComponent<ColorOffsetPostProcess>();
+            effect.RedOffset = new Vector2(0.01f, 0.02f);
+            effect.BlueOffset = new Vector2(-0.01f, 0);
+            scene.Frames(1);
+
+            Material mat = (Material)typeof(ColorOffsetPostProcess).GetField("mPostProcessMaterial", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(effect);
+            EnvScene.RenderImage(cam, new RenderTexture(64, 64, 0), null);
+            Assert.Equal("PostProcess/ColorOffset", mat.shader.name);
+            Near(new Vector4(0.01f, 0.02f, -0.01f, 0), mat.GetVector("_OffsetParam"));
+        }
+    }
+
+    [Fact]
+    public void RadialBlurReachesItsLastSampleAndThenStops()
+    {
+        using (var scene = new EnvScene())
+        {
+            EnviormentObject env = scene.Add<EnviormentObject>("Env");
+            scene.Manager.currentEnv = env;
+            RadialBlur blur = scene.New("Blur").AddComponent<RadialBlur>();
+            blur.totalTime = 1;
+            blur.amountData = new float[] { 0, 0.8f, 0.4f };
+            Material probe = new Material(Shader.Find("Probe"));
+
+            scene.Frames(2);
+            env.RefreshMaterialParamater(probe);
+            Near(new Vector4(0.5f, 0.5f, 0.8f, 1), probe.GetVector("_RadialBlurParameter"));
+
+            scene.Frames(1);
+            env.RefreshMaterialParamater(probe);
+            Near(0.6f, probe.GetVector("_RadialBlurParameter").z);
+
+            // Exactly totalTime: the last sample, not a read past the end.
+            scene.Frames(1);
+            env.RefreshMaterialParamater(probe);
+            Near(new Vector4(0.5f, 0.5f, 0.4f, 1), probe.GetVector("_RadialBlurParameter"));
+
+            scene.Frames(1);
+            env.RefreshMaterialParamater(probe);
+            Near(0, probe.GetVector("_RadialBlurParameter").w);
+        }
+    }
+
+    [Fact]
+    public void MovingObjectTurnsTheWaterOnAndItStepsItsHeightTextures()
+    {
+        using (var scene = new EnvScene())
+        {
+            InteractionWaterSimulation.enable = false;
+            GameObject water = scene.New("Water");
+            water.transform.position = new Vector3(0, 2, 0);
+            water.transform.localScale = new Vector3(2, 1, 3);
+            water.AddComponent<MeshRenderer>();
+            GameObject cur = scene.New("HeightCur", water);
+            Camera curCam = cur.AddComponent<Camera>();
+            GameObject cal = scene.New("HeightCal", water);
+            cal.AddComponent<Camera>();
+            cal.AddComponent<InteractionWaterSimulation>();
+            InteractionWaterObject waterObj = water.AddComponent<InteractionWaterObject>();
+
+            Assert.True(waterObj.avail);
+            Material waterMat = water.GetComponent<MeshRenderer>().sharedMaterial;
+            Assert.Equal("InteractionWater/Water", waterMat.shader.name);
+            Assert.Equal(512, waterMat.mainTexture.width);
+            // Half the plane's depth (5 units a unit of scale), and width over depth.
+            Near(15, curCam.orthographicSize);
+            Near(2f / 3f, curCam.aspect);
+
+            GameObject boat = scene.New("Boat");
+            boat.transform.position = new Vector3(1, 2, 1);
+            int boatLayer = boat.layer;
+            boat.AddComponent<InteractionWaterMoveObject>();
+            scene.Frames(1);
+            Assert.True(InteractionWaterSimulation.enable);
+            Assert.Equal(LayerMask.NameToLayer("InteractionWaterObject"), boat.layer);
+            Assert.Same(waterObj.heightCurTexture, curCam.targetTexture);
+
+            // 15 steps a second, at most 5 owed: 3.75 after one quarter-second frame.
+            RenderTexture first = waterObj.heightCurTexture;
+            EnvScene.RenderImage(cal, first, null);
+            Near(0.75f, waterObj.internalSpeed);
+            Assert.Same(first, waterObj.heightCurTexture);
+            Near(0, waterMat.GetFloat("_Specular"));
+
+            scene.Frames(1);
+            EnvScene.RenderImage(cal, waterObj.heightCurTexture, null);
+            Near(0.5f, waterObj.internalSpeed);
+            // Seven steps in all move the ring of three on by one.
+            Assert.Same(first, waterObj.heightPrevTexture);
+            Near(waterObj.waterSpecularStrength, waterMat.GetFloat("_Specular"));
+        }
+    }
+
+    [Fact]
+    public void OcclusionFadesTheDissolveInAndOutAndRestoresTheMaterials()
+    {
+        using (var scene = new EnvScene())
+        {
+            GameObject house = scene.New("House");
+            GameObject wall = scene.New("Wall", house);
+            MeshRenderer wallRenderer = wall.AddComponent<MeshRenderer>();
+            Material stone = new Material(Shader.Find("Scene/Stone"));
+            wallRenderer.sharedMaterial = stone;
+            GameObject zone = scene.New("Zone", house);
+            OcclusionTrigger occlusion = zone.AddComponent<OcclusionTrigger>();
+            occlusion.switchTime = 1;
+            GameObject player = scene.New("Player");
+            player.layer = LayerMask.NameToLayer("MainPlayer");
+            Collider body = player.AddComponent<BoxCollider>();
+
+            zone.SendMessage("OnTriggerEnter", body);
+            Material dissolve = wallRenderer.sharedMaterial;
+            Assert.Equal("Scene/StoneOcclusion", dissolve.shader.name);
+            scene.Frames(2);
+            Near(new Vector4(2, 2, 0.1f, 0.503f), dissolve.GetVector("_DissloveFactor"));
+            scene.Frames(2);
+            Near(1, dissolve.GetVector("_DissloveFactor").w);
+
+            zone.SendMessage("OnTriggerExit", body);
+            scene.Frames(2);
+            Near(0.5f, dissolve.GetVector("_DissloveFactor").w);
+            scene.Frames(3);
+            Assert.Same(stone, wallRenderer.sharedMaterial);
+        }
+    }
+
+    [Fact]
+    public void SceneAreaShowsAndHidesItsObjectsForThePlayerLayer()
+    {
+        using (var scene = new EnvScene())
+        {
+            GameObject hall = scene.New("Hall");
+            GameObject roof = scene.New("Roof");
+            hall.SetActive(false);
+            SceneAreaTrigger area = scene.Add<SceneAreaTrigger>("Area");
+            area.AppearObjects = new GameObject[] { hall };
+            area.DisappearObjects = new GameObject[] { roof };
+            GameObject npc = scene.New("Npc");
+            Collider npcBody = npc.AddComponent<BoxCollider>();
+            GameObject player = scene.New("Player");
+            player.layer = (int)Layers.MainPlayer;
+            Collider body = player.AddComponent<BoxCollider>();
+
+            area.SendMessage("OnTriggerEnter", npcBody);
+            Assert.False(hall.activeSelf);
+            area.SendMessage("OnTriggerEnter", body);
+            Assert.True(hall.activeSelf);
+            Assert.False(roof.activeSelf);
+            area.ShowAll();
+            Assert.True(roof.activeSelf);
+        }
+    }
+
+    [Fact]
+    public void UVSequenceAndRenderQueueDriveTheirMaterials()
+    {
+        using (var scene = new EnvScene())
+        {
+            GameObject fx = scene.New("Fx");
+            ParticleSystem ps = fx.AddComponent<ParticleSystem>();
+            ParticleSystemRenderer psRenderer = fx.AddComponent<ParticleSystemRenderer>();
+            Material sheet = new Material(Shader.Find("Particles/Sheet"));
+            sheet.SetVector("_Factor", new Vector4(4, 4, 2, 0));
+            psRenderer.sharedMaterial = sheet;
+            fx.AddComponent<ParticleUVSequence>();
+            ps.startLifetime = 2;
+            ps.Play();
+
+            scene.Frames(2);
+            fx.SendMessage("OnWillRenderObject");
+            Material clone = psRenderer.sharedMaterial;
+            Assert.NotSame(sheet, clone);
+            Near(new Vector4(4, 4, 2, 0.25f), clone.GetVector("_Factor"));
+            Near(0, sheet.GetVector("_Factor").w);
+            scene.Frames(8);
+            fx.SendMessage("OnWillRenderObject");
+            Near(0.99f, clone.GetVector("_Factor").w);
+
+            GameObject group = scene.New("Group");
+            MeshRenderer mesh = scene.New("Mesh", group).AddComponent<MeshRenderer>();
+            Material glass = new Material(Shader.Find("Scene/Glass"));
+            mesh.sharedMaterial = glass;
+            CustomRenderQueue queue = group.AddComponent<CustomRenderQueue>();
+            queue.renderQueue = 3100;
+            queue.GetAllList();
+            scene.Frames(1);
+            Assert.Equal(3100, glass.renderQueue);
+            glass.renderQueue = 2000;
+            scene.Frames(1);
+            Assert.Equal(3100, glass.renderQueue);
+        }
+    }
+
+    [Fact]
+    public void EffectToolsPlayTheirParticlesAndAnimatorsAndSetTheTimeScale()
+    {
+        using (var scene = new EnvScene())
+        {
+            GameObject effect = scene.New("Effect");
+            ParticleSystem ps = scene.New("Sparks", effect).AddComponent<ParticleSystem>();
+            GameObject dancer = scene.New("Dancer", effect);
+            dancer.transform.localPosition = new Vector3(1, 2, 3);
+            Animator animator = dancer.AddComponent<Animator>();
+            ParticleAndAnimator player = effect.AddComponent<ParticleAndAnimator>();
+            player.timeScale = 0.5f;
+
+            player.PlayOnce();
+            Assert.True(ps.isPlaying);
+            Assert.False(ps.loop);
+            Assert.Equal(Vector3.zero, dancer.transform.localPosition);
+            scene.Frames(1);
+            Assert.Equal(0.5f, Time.timeScale);
+
+            AnimatorManager manager = dancer.AddComponent<AnimatorManager>();
+            AnimatorOverrideController walk = new AnimatorOverrideController();
+            walk.name = "Walk";
+            AnimatorOverrideController run = new AnimatorOverrideController();
+            run.name = "Run";
+            manager.controllors = new AnimatorOverrideController[] { null, walk, run };
+            manager.SwitchControllor("Run");
+            Assert.Same(run, animator.runtimeAnimatorController);
+            manager.SwitchControllor("Swim");
+            Assert.Same(run, animator.runtimeAnimatorController);
+        }
+    }
+}
