@@ -14,7 +14,12 @@ public class SdkTests
         return new Dictionary<string, string>
         {
             ["LuaScripts/LuaScriptLoadList"] = "LuaScripts/main.lua\n",
-            ["LuaScripts/main.lua"] = main + "\nreturn {}\n",
+            ["LuaScripts/main.lua"] = main +
+                "local app = {}\n" +
+                "for _, hook in ipairs({'awake', 'start', 'update', 'late_update', 'fixed_update', 'destroy', 'onApplicationQuit'}) do\n" +
+                "    app[hook] = function() return true end\n" +
+                "end\n" +
+                "return app\n",
         };
     }
 
@@ -30,7 +35,7 @@ public class SdkTests
     {
         using (var run = new ScriptRun(Scripts("")))
         {
-            run.Frames(2);
+            run.Frames(20);
             var obj = new GameObject("FModManagerBySoundMgr");
             FMODCom sound = obj.AddComponent<FMODCom>();
             var list = (Dictionary<string, EventInstance>)typeof(FMODCom)
@@ -73,7 +78,7 @@ public class SdkTests
             "function UIChat_SetVoiceVolume(v) volume = v end\n");
         using (var run = new ScriptRun(files))
         {
-            run.Frames(2);
+            run.Frames(20);
             VoiceChatMgr voice = VoiceChatMgr.GetInstance();
             voice.InitVoiceChatMgr(1001, folder, true);
             Assert.Equal(0.0, run["init_code"]);
@@ -111,7 +116,7 @@ public class SdkTests
             "function G_YHSDKPayFunction(s) pays = (pays or 0) + 1; pay = s end\n");
         using (var run = new ScriptRun(files))
         {
-            run.Frames(2);
+            run.Frames(20);
             TorbetiaSDK sdk = TorbetiaSDK.getInstance();
             sdk.login();
             Assert.Null(run["login"]);
@@ -147,7 +152,7 @@ public class SdkTests
             "hp = 10\n");
         using (var run = new ScriptRun(files))
         {
-            run.Frames(2);
+            run.Frames(20);
             var obj = new GameObject("LuaDebug");
             LuaDebug inspector = obj.AddComponent<LuaDebug>();
             run.Frames(1);
@@ -159,7 +164,7 @@ public class SdkTests
             inspector.DoCommand();
             Assert.Equal(11.0, run["hp"]);
 
-            inspector.AddKeyByTotal("hp@return 'hp', hp@hp = tonumber(value)");
+            inspector.AddKeyByTotal("hp@return 'hp', hp@hp = tonumber(value); return true");
             Assert.Equal(new List<string> { "hp" }, inspector.keys);
             Assert.Equal("11", inspector.values[0]);
 
