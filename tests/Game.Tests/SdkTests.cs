@@ -109,6 +109,30 @@ public class SdkTests
     }
 
     [Fact]
+    public void LocalVoiceClipsQueueUntilAPlayMessageJoinsAndPlaysThem()
+    {
+        using (var run = new ScriptRun(Scripts("")))
+        {
+            run.Frames(20);
+            var obj = new GameObject("voice");
+            obj.AddComponent<USpeaker>();
+            LocalUSpeakSender sender = obj.AddComponent<LocalUSpeakSender>();
+            LocalUSpeakSender.voiceChatBufferList.Clear();
+
+            sender.ReceiveVoiceChat(0, 100, new byte[100]);
+            sender.ReceiveVoiceChat(0, 0, null);
+            Assert.Null(obj.GetComponent<AudioSource>());
+            Assert.Equal(100, sender.bufferGrowLength);
+
+            sender.ReceiveVoiceChat(1, 60, new byte[60]);
+            AudioClip clip = obj.GetComponent<AudioSource>().clip;
+            Assert.Equal(80, clip.samples);
+            Assert.Empty(LocalUSpeakSender.voiceChatBufferList);
+            Assert.Equal(0, sender.bufferGrowLength);
+        }
+    }
+
+    [Fact]
     public void SdkLoginAndPayCallbacksReachTheLuaHandlers()
     {
         var files = Scripts(
