@@ -3,6 +3,8 @@ namespace UnityEngine
 {
     public sealed partial class AudioSource : Behaviour
     {
+        public AudioClip clip;
+
         public void Play()
         {
         }
