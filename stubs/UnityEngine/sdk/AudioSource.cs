@@ -3,7 +3,7 @@ namespace UnityEngine
 {
     public sealed partial class AudioSource : Behaviour
     {
-        public AudioClip clip;
+        public AudioClip clip { get; set; }
 
         public void Play()
         {
