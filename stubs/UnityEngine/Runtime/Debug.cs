@@ -6,6 +6,8 @@ namespace UnityEngine
     public sealed partial class Debug
     {
         static readonly object s_Lock = new object();
+        [ThreadStatic]
+        static bool s_InCallback;
 
         public static bool isDebugBuild { get { return true; } }
         public static bool developerConsoleVisible { get; set; }
@@ -18,6 +20,21 @@ namespace UnityEngine
                 Console.Out.WriteLine(prefix + message);
                 Console.Out.Flush();
             }
+            // A log written by a log callback goes to the output only, not round again.
+            if (s_InCallback) return;
+            s_InCallback = true;
+            try
+            {
+                Notify(type, message, stackTrace);
+            }
+            finally
+            {
+                s_InCallback = false;
+            }
+        }
+
+        static void Notify(LogType type, string message, string stackTrace)
+        {
             Application.LogCallback cb = Application.s_LogCallback;
             if (cb != null)
             {
