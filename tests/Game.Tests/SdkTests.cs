@@ -14,7 +14,12 @@ public class SdkTests
         return new Dictionary<string, string>
         {
             ["LuaScripts/LuaScriptLoadList"] = "LuaScripts/main.lua\n",
-            ["LuaScripts/main.lua"] = main + "\nreturn {}\n",
+            ["LuaScripts/main.lua"] = main +
+                "local app = {}\n" +
+                "for _, hook in ipairs({'awake', 'start', 'update', 'late_update', 'fixed_update', 'destroy', 'onApplicationQuit'}) do\n" +
+                "    app[hook] = function() return true end\n" +
+                "end\n" +
+                "return app\n",
         };
     }
 
@@ -30,7 +35,7 @@ public class SdkTests
     {
         using (var run = new ScriptRun(Scripts("")))
         {
-            run.Frames(2);
+            run.Frames(20);
             var obj = new GameObject("FModManagerBySoundMgr");
             FMODCom sound = obj.AddComponent<FMODCom>();
             var list = (Dictionary<string, EventInstance>)typeof(FMODCom)
@@ -73,7 +78,7 @@ public class SdkTests
             "function UIChat_SetVoiceVolume(v) volume = v end\n");
         using (var run = new ScriptRun(files))
         {
-            run.Frames(2);
+            run.Frames(20);
             VoiceChatMgr voice = VoiceChatMgr.GetInstance();
             voice.InitVoiceChatMgr(1001, folder, true);
             Assert.Equal(0.0, run["init_code"]);
@@ -104,6 +109,30 @@ public class SdkTests
     }
 
     [Fact]
+    public void LocalVoiceClipsQueueUntilAPlayMessageJoinsAndPlaysThem()
+    {
+        using (var run = new ScriptRun(Scripts("")))
+        {
+            run.Frames(20);
+            var obj = new GameObject("voice");
+            obj.AddComponent<USpeaker>();
+            LocalUSpeakSender sender = obj.AddComponent<LocalUSpeakSender>();
+            LocalUSpeakSender.voiceChatBufferList.Clear();
+
+            sender.ReceiveVoiceChat(0, 100, new byte[100]);
+            sender.ReceiveVoiceChat(0, 0, null);
+            Assert.Null(obj.GetComponent<AudioSource>());
+            Assert.Equal(100, sender.bufferGrowLength);
+
+            sender.ReceiveVoiceChat(1, 60, new byte[60]);
+            AudioClip clip = obj.GetComponent<AudioSource>().clip;
+            Assert.Equal(80, clip.samples);
+            Assert.Empty(LocalUSpeakSender.voiceChatBufferList);
+            Assert.Equal(0, sender.bufferGrowLength);
+        }
+    }
+
+    [Fact]
     public void SdkLoginAndPayCallbacksReachTheLuaHandlers()
     {
         var files = Scripts(
@@ -111,7 +140,7 @@ public class SdkTests
             "function G_YHSDKPayFunction(s) pays = (pays or 0) + 1; pay = s end\n");
         using (var run = new ScriptRun(files))
         {
-            run.Frames(2);
+            run.Frames(20);
             TorbetiaSDK sdk = TorbetiaSDK.getInstance();
             sdk.login();
             Assert.Null(run["login"]);
@@ -147,7 +176,7 @@ public class SdkTests
             "hp = 10\n");
         using (var run = new ScriptRun(files))
         {
-            run.Frames(2);
+            run.Frames(20);
             var obj = new GameObject("LuaDebug");
             LuaDebug inspector = obj.AddComponent<LuaDebug>();
             run.Frames(1);
@@ -159,7 +188,7 @@ public class SdkTests
             inspector.DoCommand();
             Assert.Equal(11.0, run["hp"]);
 
-            inspector.AddKeyByTotal("hp@return 'hp', hp@hp = tonumber(value)");
+            inspector.AddKeyByTotal("hp@return 'hp', hp@hp = tonumber(value); return true");
             Assert.Equal(new List<string> { "hp" }, inspector.keys);
             Assert.Equal("11", inspector.values[0]);
 
