@@ -7,7 +7,7 @@ namespace LuaInterface
     /// <summary>
     /// RegisterLib(L, name, type, regs, fields, baseType): a global class table `name` holds the methods (an "X_s"
     /// method is also reachable as "X" unless "X" is registered itself); its own metatable serves the field getters
-    /// and setters on the class (static fields) and falls back to the base type's class table. Instances (userdata)
+    /// and setters on the class (static fields, an "X_s" one also as "X") and falls back to the base type's class table. Instances (userdata)
     /// get the type's metatable: __index looks in the class table, then the getters, then the base type; __newindex
     /// uses the setters, then the base type. "__*" entries of regs are metamethods of the instances.
     /// </summary>
@@ -16,7 +16,7 @@ namespace LuaInterface
         internal const string SetupKey = "luaglue.setup";
 
         private const string SetupChunk =
-            "local rawget, rawset, error, tostring, setmetatable = rawget, rawset, error, tostring, setmetatable\n" +
+            "local rawget, rawset, error, tostring, setmetatable, type = rawget, rawset, error, tostring, setmetatable, type\n" +
             "return function(cls, mt, getters, setters, basename, metas, typename)\n" +
             "  mt.__class, mt.__getters, mt.__setters, mt.__basename = cls, getters, setters, basename\n" +
             "  local function up(m) local b = rawget(m, '__basename') if b then return rawget(metas, b) end end\n" +
@@ -46,14 +46,14 @@ namespace LuaInterface
             "  end\n" +
             "  setmetatable(cls, {\n" +
             "    __index = function(t, k)\n" +
-            "      local g = getters[k]\n" +
+            "      local g = getters[k] or (type(k) == 'string' and getters[k .. '_s'])\n" +
             "      if g then return g(t, k) end\n" +
             "      local bm = up(mt)\n" +
             "      if bm then return rawget(bm, '__class')[k] end\n" +
             "      return nil\n" +
             "    end,\n" +
             "    __newindex = function(t, k, v)\n" +
-            "      local s = find(mt, k, '__setters')\n" +
+            "      local s = find(mt, k, '__setters') or (type(k) == 'string' and find(mt, k .. '_s', '__setters'))\n" +
             "      if s then s(t, k, v) else rawset(t, k, v) end\n" +
             "    end,\n" +
             "  })\n" +

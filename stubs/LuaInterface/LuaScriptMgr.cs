@@ -70,13 +70,14 @@ public partial class LuaScriptMgr
     // ---------------------------------------------------------------- argument checks
 
     /// <summary>Raises a Lua error unless exactly `count` arguments were passed.</summary>
-    public static void CheckArgsCount(IntPtr L, int count)
+    public static int CheckArgsCount(IntPtr L, int count)
     {
         int n = LuaDLL.lua_gettop(L);
         if (n != count)
         {
             LuaDLL.luaL_error(L, string.Format("no overload for method takes '{0}' arguments (expected {1})", n, count));
         }
+        return n;
     }
 
     public static bool CheckTypes(IntPtr L, int begin, params Type[] types)
