@@ -70,13 +70,14 @@ public partial class LuaScriptMgr
     // ---------------------------------------------------------------- argument checks
 
     /// <summary>Raises a Lua error unless exactly `count` arguments were passed.</summary>
-    public static void CheckArgsCount(IntPtr L, int count)
+    public static int CheckArgsCount(IntPtr L, int count)
     {
         int n = LuaDLL.lua_gettop(L);
         if (n != count)
         {
             LuaDLL.luaL_error(L, string.Format("no overload for method takes '{0}' arguments (expected {1})", n, count));
         }
+        return n;
     }
 
     public static bool CheckTypes(IntPtr L, int begin, params Type[] types)
@@ -126,6 +127,10 @@ public partial class LuaScriptMgr
                     if (u == typeof(LuaTable) || u.IsArray)
                     {
                         return true;
+                    }
+                    if (u == typeof(Type))
+                    {
+                        return ObjectTranslator.GetClassType(L, pos) != null;
                     }
                     string kind = ValueTypeKind(u);
                     if (kind != null)
@@ -181,6 +186,10 @@ public partial class LuaScriptMgr
         if (t == null)
         {
             return GetNetObject(L, stackPos);
+        }
+        if (t == typeof(Type))
+        {
+            return GetTypeObject(L, stackPos);
         }
         LuaTypes lt = LuaDLL.lua_type(L, stackPos);
         if (lt == LuaTypes.LUA_TTABLE)
@@ -309,6 +318,14 @@ public partial class LuaScriptMgr
         if (lt == LuaTypes.LUA_TNIL || lt == LuaTypes.LUA_TNONE)
         {
             return null;
+        }
+        if (lt == LuaTypes.LUA_TTABLE)
+        {
+            Type classType = ObjectTranslator.GetClassType(L, stackPos);
+            if (classType != null)
+            {
+                return classType;
+            }
         }
         Type type = GetLuaObject(L, stackPos) as Type;
         if (type == null)
