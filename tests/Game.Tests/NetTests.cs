@@ -85,6 +85,15 @@ public class NetTests
         }
     }
 
+    private static void FramesUntil(ScriptRun run, Func<bool> done)
+    {
+        for (int i = 0; i < 200 && !done(); i++)
+        {
+            run.Frames(1);
+            Thread.Sleep(5);
+        }
+    }
+
     [Fact]
     public void SendWritesShortFramesAndSplitsLongMessages()
     {
@@ -195,6 +204,80 @@ public class NetTests
             Logger.logger = null;
             client.close();
             server.Close();
+            listener.Stop();
+        }
+    }
+
+    [Fact]
+    public void NetAgentSendsDefinedPacketsAndHandsReceivedOnesToLua()
+    {
+        var listener = new TcpListener(IPAddress.Loopback, 0);
+        listener.Start();
+        int port = ((IPEndPoint)listener.LocalEndpoint).Port;
+        var files = new Dictionary<string, string>
+        {
+            ["LuaScripts/LuaScriptLoadList"] = "LuaScripts/main.lua\n",
+            ["LuaScripts/main.lua"] =
+                "function debug.logerror(m) last_error = tostring(m); return m end\n" +
+                "local app = {}\n" +
+                "function app.awake() end function app.late_update() end function app.fixed_update() end\n" +
+                "function app.destroy() end function app.onApplicationQuit() end\n" +
+                "function app.start()\n" +
+                "  agent:RegPacketDefine(9, {'int32', 'string16'})\n" +
+                "  sock = JgClientTcpSocket.New()\n" +
+                "  sock.lua_onPacket = function(s, cmd, data, len)\n" +
+                "    if cmd == 9 then got_a, got_b, got_len = data[1], data[2], len\n" +
+                "    else raw_cmd, raw_v = cmd, data:readInt32() end\n" +
+                "  end\n" +
+                "  agent:InitSocket(sock, 1)\n" +
+                "  sock:connect('127.0.0.1', " + port + ")\n" +
+                "end\n" +
+                "function app.update()\n" +
+                "  if sock.IsConnected and not sent then sent = agent:SendPacket(sock, 9, {1234, 'hi'}) end\n" +
+                "end\n" +
+                "return app\n",
+        };
+        Socket server = null;
+        try
+        {
+            using (var run = new ScriptRun(files))
+            {
+                // The wraps the script uses, and the agent as Global hands it out (LuaBinder isn't built yet).
+                IntPtr L = Global.lua.L;
+                NetAgentWrap.__Register__(L);
+                ClientTcpSocketWrap.__Register__(L);
+                JgClientTcpSocketWrap.__Register__(L);
+                JgPacketWrap.__Register__(L);
+                Global.lua["agent"] = Global.netAgent;
+                FramesUntil(run, () => listener.Pending());
+                Assert.True(listener.Pending());
+                server = listener.AcceptSocket();
+                server.ReceiveTimeout = 5000;
+                FramesUntil(run, () => run["sent"] != null);
+                Assert.Null(run["last_error"]);
+                Assert.Equal(8.0, run["sent"]);
+                var f = ReadFrame(server);
+                Assert.Equal(9, f.Item1);
+                Assert.Equal(new byte[] { 0xD2, 0x04, 0, 0, 2, 0, (byte)'h', (byte)'i' }, f.Item2);
+
+                byte[] defined = { 0xF9, 0xFF, 0xFF, 0xFF, 2, 0, (byte)'o', (byte)'k' };
+                server.Send(Frame(9, defined, 0, defined.Length));
+                server.Send(Frame(5, BitConverter.GetBytes(77), 0, 4));
+                FramesUntil(run, () => run["raw_v"] != null);
+                Assert.Null(run["last_error"]);
+                Assert.Equal(-7.0, run["got_a"]);
+                Assert.Equal("ok", run["got_b"]);
+                Assert.Equal(8.0, run["got_len"]);
+                Assert.Equal(5.0, run["raw_cmd"]);
+                Assert.Equal(77.0, run["raw_v"]);
+            }
+        }
+        finally
+        {
+            if (server != null)
+            {
+                server.Close();
+            }
             listener.Stop();
         }
     }
