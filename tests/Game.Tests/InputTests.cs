@@ -32,13 +32,23 @@ public class InputTests
         typeof(Touch).GetField(field, BindingFlags.NonPublic | BindingFlags.Instance).SetValue(boxed, value);
     }
 
-    private static Dictionary<string, string> Main(string main)
+    private static Dictionary<string, string> Scripts(string main)
     {
         return new Dictionary<string, string>
         {
             ["LuaScripts/LuaScriptLoadList"] = "LuaScripts/main.lua\n",
-            ["LuaScripts/main.lua"] = main + "return {}\n",
+            ["LuaScripts/main.lua"] = main + "loaded = true\nreturn {}\n",
         };
+    }
+
+    // Runs frames until the scripts have loaded.
+    private static void Loaded(ScriptRun run)
+    {
+        for (int i = 0; i < 100 && run["loaded"] == null; i++)
+        {
+            run.Frames(1);
+        }
+        Assert.Equal(true, run["loaded"]);
     }
 
     private static void Near(Vector3 expected, Vector3 actual)
@@ -49,7 +59,7 @@ public class InputTests
     [Fact]
     public void JoystickMovesReachTheLuaGlobals()
     {
-        var files = Main(
+        var files = Scripts(
             "function On_JoystickMove(angle, x, y) moves = (moves or 0) + 1; angle_, x_, y_ = angle, x, y end\n" +
             "function On_JoystickMoveEnd() move_end = true end\n" +
             "function On_JoystickMoveCenter(x, y) end\n" +
@@ -59,7 +69,7 @@ public class InputTests
         {
             try
             {
-                run.Frames(2);
+                Loaded(run);
                 var pad = new GameObject("Joystick");
                 EasyJoystick stick = pad.AddComponent<EasyJoystick>();
                 pad.AddComponent<PlayerControlor>();
@@ -68,7 +78,7 @@ public class InputTests
 
                 Touches(Finger(0, centre.x, centre.y, TouchPhase.Began));
                 run.Frames(1);
-                Assert.Equal(true, run["touch_start"]);
+                Assert.True(Equals(true, run["touch_start"]), run.Log);
                 Assert.Null(run["moves"]);
 
                 // Pushed fully to the right: heading 90 degrees, axis (1, 0).
@@ -94,12 +104,12 @@ public class InputTests
     [Fact]
     public void ScreenPressGivesLuaTheTouchInDevicePixels()
     {
-        var files = Main("function pressed(x, y) presses = (presses or 0) + 1; px, py = x, y end\n");
+        var files = Scripts("function pressed(x, y) presses = (presses or 0) + 1; px, py = x, y end\n");
         using (var run = new ScriptRun(files))
         {
             try
             {
-                run.Frames(2);
+                Loaded(run);
                 var obj = new GameObject("Press");
                 ScreenPress press = obj.AddComponent<ScreenPress>();
                 press.onTouchBegin = Global.lua.GetFunction("pressed");
