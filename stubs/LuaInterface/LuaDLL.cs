@@ -49,11 +49,49 @@ namespace LuaInterface
         }
 
         // ---- state ----
-        [DllImport(LUADLL, CallingConvention = CallingConvention.Cdecl)]
-        public static extern IntPtr luaL_newstate();
+        [DllImport(LUADLL, CallingConvention = CallingConvention.Cdecl, EntryPoint = "luaL_newstate")]
+        private static extern IntPtr luaL_newstate_native();
 
-        [DllImport(LUADLL, CallingConvention = CallingConvention.Cdecl)]
-        public static extern void lua_close(IntPtr L);
+        [DllImport(LUADLL, CallingConvention = CallingConvention.Cdecl, EntryPoint = "lua_close")]
+        private static extern void lua_close_native(IntPtr L);
+
+        private static readonly System.Collections.Generic.HashSet<IntPtr> closedStates = new System.Collections.Generic.HashSet<IntPtr>();
+
+        public static IntPtr luaL_newstate()
+        {
+            IntPtr L = luaL_newstate_native();
+            lock (closedStates)
+            {
+                closedStates.Remove(L);
+            }
+            return L;
+        }
+
+        /// <summary>Closes the state and remembers it, so late Dispose calls of its references do nothing.</summary>
+        public static void lua_close(IntPtr L)
+        {
+            lock (closedStates)
+            {
+                if (!closedStates.Add(L))
+                {
+                    return;
+                }
+            }
+            lua_close_native(L);
+        }
+
+        /// <summary>Whether L was closed through lua_close (or is null).</summary>
+        public static bool IsClosed(IntPtr L)
+        {
+            if (L == IntPtr.Zero)
+            {
+                return true;
+            }
+            lock (closedStates)
+            {
+                return closedStates.Contains(L);
+            }
+        }
 
         [DllImport(LUADLL, CallingConvention = CallingConvention.Cdecl)]
         public static extern void luaL_openlibs(IntPtr L);
@@ -628,14 +666,47 @@ namespace LuaInterface
         }
 
         // ---- modules (Debian's lua-cjson and lua-socket; need Lua's symbols loaded globally, see the static ctor) ----
-        [DllImport(CJSONDLL, CallingConvention = CallingConvention.Cdecl)]
-        public static extern int luaopen_cjson(IntPtr L);
+        [DllImport(CJSONDLL, CallingConvention = CallingConvention.Cdecl, EntryPoint = "luaopen_cjson")]
+        private static extern int luaopen_cjson_native(IntPtr L);
 
-        [DllImport(SOCKETDLL, CallingConvention = CallingConvention.Cdecl)]
-        public static extern int luaopen_socket_core(IntPtr L);
+        [DllImport(SOCKETDLL, CallingConvention = CallingConvention.Cdecl, EntryPoint = "luaopen_socket_core")]
+        private static extern int luaopen_socket_core_native(IntPtr L);
 
-        [DllImport(MIMEDLL, CallingConvention = CallingConvention.Cdecl)]
-        public static extern int luaopen_mime_core(IntPtr L);
+        [DllImport(MIMEDLL, CallingConvention = CallingConvention.Cdecl, EntryPoint = "luaopen_mime_core")]
+        private static extern int luaopen_mime_core_native(IntPtr L);
+
+        /// <summary>Opens lua-cjson; the module table is left on the stack and kept as package.loaded["cjson"].</summary>
+        public static int luaopen_cjson(IntPtr L)
+        {
+            return KeepLoaded(L, luaopen_cjson_native(L), "cjson");
+        }
+
+        /// <summary>Opens LuaSocket's core; kept as package.loaded["socket.core"].</summary>
+        public static int luaopen_socket_core(IntPtr L)
+        {
+            return KeepLoaded(L, luaopen_socket_core_native(L), "socket.core");
+        }
+
+        /// <summary>Opens LuaSocket's mime core; kept as package.loaded["mime.core"].</summary>
+        public static int luaopen_mime_core(IntPtr L)
+        {
+            return KeepLoaded(L, luaopen_mime_core_native(L), "mime.core");
+        }
+
+        private static int KeepLoaded(IntPtr L, int n, string name)
+        {
+            if (n >= 1 && lua_type(L, -1) == LuaTypes.LUA_TTABLE)
+            {
+                lua_getfield(L, LuaIndexes.LUA_REGISTRYINDEX, "_LOADED");
+                if (lua_type(L, -1) == LuaTypes.LUA_TTABLE)
+                {
+                    lua_pushvalue(L, -2);
+                    lua_setfield(L, -2, name);
+                }
+                lua_pop(L, 1);
+            }
+            return n;
+        }
 
         internal static byte[] CString(string s)
         {

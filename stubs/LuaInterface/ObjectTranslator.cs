@@ -76,9 +76,12 @@ namespace LuaInterface
         {
             this.interpreter = interpreter;
             mainState = L;
-            id = ++lastId;
-            translators[id] = this;
-            last = this;
+            lock (translators)
+            {
+                id = ++lastId;
+                translators[id] = this;
+                last = this;
+            }
 
             int top = LuaDLL.lua_gettop(L);
             LuaDLL.lua_pushnumber(L, id);
@@ -134,31 +137,24 @@ namespace LuaInterface
         /// <summary>The translator of the state L belongs to (L may be a coroutine of it).</summary>
         public static ObjectTranslator FromState(IntPtr L)
         {
-            if (translators.Count == 1 && last != null)
+            lock (translators)
             {
-                return last;
+                if (translators.Count == 1 && last != null)
+                {
+                    return last;
+                }
             }
             LuaDLL.lua_getfield(L, LuaIndexes.LUA_REGISTRYINDEX, IdKey);
             int key = (int)LuaDLL.lua_tonumber(L, -1);
             LuaDLL.lua_pop(L, 1);
-            ObjectTranslator t;
-            if (translators.TryGetValue(key, out t))
+            lock (translators)
             {
-                return t;
-            }
-            return last;
-        }
-
-        internal void Forget()
-        {
-            translators.Remove(id);
-            if (last == this)
-            {
-                last = null;
-                foreach (ObjectTranslator t in translators.Values)
+                ObjectTranslator t;
+                if (translators.TryGetValue(key, out t))
                 {
-                    last = t;
+                    return t;
                 }
+                return last;
             }
         }
 
@@ -309,6 +305,62 @@ namespace LuaInterface
         internal static string MetaName(Type t)
         {
             return t.FullName ?? t.Name;
+        }
+
+        internal const string ClassTypesKey = "luaglue.classtypes";
+
+        private static readonly Dictionary<string, Type> classTypes = new Dictionary<string, Type>();
+
+        /// <summary>Remembers that the class table at stack index cls (made by RegisterLib) is type t.</summary>
+        internal static void RememberClassType(IntPtr L, int cls, Type t)
+        {
+            string name = MetaName(t);
+            lock (classTypes)
+            {
+                classTypes[name] = t;
+            }
+            LuaDLL.lua_getfield(L, LuaIndexes.LUA_REGISTRYINDEX, ClassTypesKey);
+            if (LuaDLL.lua_type(L, -1) != LuaTypes.LUA_TTABLE)
+            {
+                LuaDLL.lua_pop(L, 1);
+                LuaDLL.lua_newtable(L);
+                LuaDLL.lua_pushvalue(L, -1);
+                LuaDLL.lua_setfield(L, LuaIndexes.LUA_REGISTRYINDEX, ClassTypesKey);
+            }
+            LuaDLL.lua_pushvalue(L, cls);
+            LuaDLL.lua_pushstring(L, name);
+            LuaDLL.lua_rawset(L, -3);
+            LuaDLL.lua_pop(L, 1);
+        }
+
+        /// <summary>The type a class table (at idx) was registered for, or null.</summary>
+        public static Type GetClassType(IntPtr L, int idx)
+        {
+            if (LuaDLL.lua_type(L, idx) != LuaTypes.LUA_TTABLE)
+            {
+                return null;
+            }
+            int top = LuaDLL.lua_gettop(L);
+            int pos = idx < 0 ? top + idx + 1 : idx;
+            LuaDLL.lua_getfield(L, LuaIndexes.LUA_REGISTRYINDEX, ClassTypesKey);
+            if (LuaDLL.lua_type(L, -1) != LuaTypes.LUA_TTABLE)
+            {
+                LuaDLL.lua_settop(L, top);
+                return null;
+            }
+            LuaDLL.lua_pushvalue(L, pos);
+            LuaDLL.lua_rawget(L, -2);
+            string name = LuaDLL.lua_type(L, -1) == LuaTypes.LUA_TSTRING ? LuaDLL.lua_tostring(L, -1) : null;
+            LuaDLL.lua_settop(L, top);
+            if (name == null)
+            {
+                return null;
+            }
+            lock (classTypes)
+            {
+                Type t;
+                return classTypes.TryGetValue(name, out t) ? t : null;
+            }
         }
 
         internal void ClearTypeCache()
