@@ -102,6 +102,45 @@ public class InputTests
     }
 
     [Fact]
+    public void TouchReachesTheLuaHandlerRegisteredWithPlayerTouch()
+    {
+        var files = Scripts(
+            "function on_touch(kind, pos, down, count, obj, point) kinds = (kinds or '') .. kind .. ','; tx, ty, n = pos.x, pos.y, count end\n");
+        using (var run = new ScriptRun(files))
+        {
+            PlayerTouch touch = Global.playerTouchManager;
+            int fullScreen = (int)PlayerTouch.EPlayerTouchExtraLayer.ptelFullScreen;
+            try
+            {
+                Loaded(run);
+                // The calls PlayerTouchWrap makes for a script's AddTouchEventHandler.
+                touch.AddTouchEventHandler((int)EPlayerTouchEventType.ptetBegan, fullScreen, -1, Global.lua.GetFunction("on_touch"), null);
+                touch.AddTouchEventHandler((int)EPlayerTouchEventType.ptetClicked, fullScreen, -1, Global.lua.GetFunction("on_touch"), null);
+
+                Touches(Finger(0, Screen.width * 0.5f, Screen.height * 0.25f, TouchPhase.Began));
+                run.Frames(1);
+                Touches(Finger(0, Screen.width * 0.5f, Screen.height * 0.25f, TouchPhase.Ended));
+                run.Frames(1);
+                Touches();
+                run.Frames(1);
+
+                // A release with no move in between arrives as a click; positions are in design units.
+                Assert.True(EnviormentManager.mScreenWidth > 0 && EnviormentManager.mScreenWidth != Screen.width);
+                Assert.Equal((int)EPlayerTouchEventType.ptetBegan + "," + (int)EPlayerTouchEventType.ptetClicked + ",", run["kinds"]);
+                Assert.Equal(EnviormentManager.mScreenWidth * 0.5, (double)run["tx"], 2);
+                Assert.Equal(EnviormentManager.mScreenHeight * 0.25, (double)run["ty"], 2);
+                Assert.Equal(1.0, run["n"]);
+            }
+            finally
+            {
+                Touches();
+                touch.DelTouchEventHandler((int)EPlayerTouchEventType.ptetBegan, fullScreen, -1);
+                touch.DelTouchEventHandler((int)EPlayerTouchEventType.ptetClicked, fullScreen, -1);
+            }
+        }
+    }
+
+    [Fact]
     public void ScreenPressGivesLuaTheTouchInDevicePixels()
     {
         var files = Scripts("function pressed(x, y) presses = (presses or 0) + 1; px, py = x, y end\n");
