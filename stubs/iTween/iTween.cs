@@ -130,6 +130,8 @@ public partial class iTween : MonoBehaviour
     private Quaternion toRotation;
     private object currentValue;
     private float height;
+    private Vector3 appliedOffset;
+    private Vector3 lastVector;
     private Vector3 cycleCenter;
     private float cycleAngle;
     private AudioSource audioSource;
@@ -1444,6 +1446,7 @@ public partial class iTween : MonoBehaviour
                     float speed = ToFloat(args["speed"]);
                     time = speed > 0 ? Vector3.Distance(fromVector, toVector) / speed : 0;
                 }
+                lastVector = fromVector;
                 postUpdate = fromVector;
                 break;
             case "rotate":
@@ -1542,7 +1545,7 @@ public partial class iTween : MonoBehaviour
                 break;
             case "shake":
             case "punch":
-                fromVector = method == "position" ? Position : method == "rotation" ? Angles : transform.localScale;
+                appliedOffset = Vector3.zero;
                 toVector = Amount();
                 break;
             case "camerafade":
@@ -1583,9 +1586,11 @@ public partial class iTween : MonoBehaviour
                         next += Defaults.up * (height * 4 * e * (1 - e));
                     }
                 }
-                Position = next;
-                postUpdate = next;
-                lastMoveDistance = Vector3.Distance(preUpdate, postUpdate);
+                // Moved by the step, so a shake or punch on the same object adds to it.
+                Position = preUpdate + (next - lastVector);
+                lastMoveDistance = Vector3.Distance(next, lastVector);
+                lastVector = next;
+                postUpdate = Position;
                 break;
             case "rotate":
                 Angles = Unclamped(fromVector, toVector, e);
@@ -1625,23 +1630,26 @@ public partial class iTween : MonoBehaviour
         }
     }
 
+    // Moves the shake or punch offset to offset, leaving what other tweens do to the object.
     private void ApplyOffset(Vector3 offset)
     {
+        Vector3 change = offset - appliedOffset;
+        appliedOffset = offset;
         switch (method)
         {
             case "position":
-                Position = fromVector + offset;
+                Position += change;
                 break;
             case "rotation":
-                Angles = fromVector + offset;
+                Angles += change;
                 break;
             default:
-                transform.localScale = fromVector + offset;
+                transform.localScale += change;
                 break;
         }
     }
 
-    // Puts shaken or punched objects back where they were.
+    // Takes a shake's or punch's offset off again.
     private void Finish()
     {
         if (type == "shake" || type == "punch")
