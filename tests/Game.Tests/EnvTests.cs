@@ -245,6 +245,35 @@ public class EnvTests
     }
 
     [Fact]
+    public void HazeSourceTurnsTheAirDistortionOnWhileItExists()
+    {
+        using (var scene = new EnvScene())
+        {
+            GameObject haze = scene.New("HazeCamera", scene.Manager.gameObject);
+            Camera hazeCam = haze.AddComponent<Camera>();
+            haze.AddComponent<AirDistortionPostProcess>();
+            scene.Manager.airDistortionNoiseTex = new Texture2D(8, 8);
+            EnviormentObject env = scene.Add<EnviormentObject>("Env");
+            env.Refresh();
+            scene.Manager.currentEnv = env;
+            scene.Frames(1);
+            // The haze camera renders into the manager's quarter-screen texture.
+            Assert.Same(scene.Manager.airDistortionTexture, hazeCam.targetTexture);
+            Assert.Equal(Screen.width / 4, hazeCam.targetTexture.width);
+            Assert.False(scene.Manager.CheckAirDistortionAvail());
+
+            GameObject fire = scene.New("Fire");
+            fire.AddComponent<AirDistortion>();
+            scene.Frames(1);
+            Assert.True(scene.Manager.CheckAirDistortionAvail());
+
+            UnityEngine.Object.DestroyImmediate(fire);
+            scene.Frames(1);
+            Assert.False(scene.Manager.CheckAirDistortionAvail());
+        }
+    }
+
+    [Fact]
     public void RadialBlurReachesItsLastSampleAndThenStops()
     {
         using (var scene = new EnvScene())
