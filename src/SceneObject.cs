@@ -1,0 +1,7 @@
+using UnityEngine;
+
+// Own component named by SceneObjectWrap, which only hands out its type (Lua cannot create it); no member
+// of it is called from C# or Lua.
+public class SceneObject : MonoBehaviour
+{
+}
