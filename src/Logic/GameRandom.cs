@@ -50,9 +50,8 @@ namespace Logic
         /// <param name="percent">Percent.</param>
         public static bool Probability1000(int percent)
         {
-            // d runs from 0 to 999 and the test is <=, so it is true on percent+1 of 1000 values;
-            // even 0 gives 1 in 1000.
-            return ((RandonMinAndMax(0, 1000)) <= percent);
+            // d runs from 0 to 999, so this is exactly percent in 1000, as Probability100 is in 100.
+            return ((RandonMinAndMax(0, 1000)) < percent);
         }
 
     }
