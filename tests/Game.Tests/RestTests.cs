@@ -25,6 +25,7 @@ public class RestTests
                 "function app.start()\n" +
                 "  local ok, err = pcall(function()\n" + body + "\n  end)\n" +
                 "  if not ok then start_error = tostring(err) end\n" +
+                "  started = true\n" +
                 "end\n" +
                 "return app\n",
         };
@@ -43,8 +44,9 @@ public class RestTests
 
     private static void Started(ScriptRun run)
     {
-        run.Frames(5);
-        Assert.Null(run["start_error"]);
+        run.Frames(20);
+        Assert.True(run["started"] != null, run.Log);
+        Assert.True(run["start_error"] == null, run["start_error"] + "\n" + run.Log);
     }
 
     [Fact]
@@ -79,6 +81,196 @@ public class RestTests
             Assert.Equal(500.0, run["p100_all"]);
             double coins = (double)run["coins"];
             Assert.InRange(coins, 150, 350);
+        }
+    }
+
+    [Fact]
+    public void ScriptsReadAndChangeGameAppAndGlobalValues()
+    {
+        var files = new Dictionary<string, string>
+        {
+            ["LuaScripts/LuaScriptLoadList"] = "LuaScripts/main.lua\n",
+            ["LuaScripts/main.lua"] =
+                "local app = {}\n" +
+                "updates = 0\n" +
+                "function app.start()\n" +
+                "  local game = Global.gameAppScript_s\n" +
+                "  gc_before = game.frame_to_gc\n" +
+                "  game.frame_to_gc = 7\n" +
+                "  game.show_CSharp_debug_log = true\n" +
+                "  Global.debug_lua_s = true\n" +
+                "  started = true\n" +
+                "end\n" +
+                "function app.update()\n" +
+                "  updates = updates + 1\n" +
+                "  csharp_log = Global.show_CSharp_debug_log_s\n" +
+                "  if updates == 3 then Global.gameAppScript_s.updateLua = false end\n" +
+                "end\n" +
+                "return app\n",
+        };
+        using (var run = new ScriptRun(files))
+        {
+            Register(GlobalWrap.__Register__, GameAppWrap.__Register__);
+            run.Frames(30);
+
+            Assert.True(run["started"] != null, run.Log);
+            GameApp game = run.App.GetComponent<GameApp>();
+            Assert.Equal(30.0, run["gc_before"]);
+            Assert.Equal(7, game.frame_to_gc);
+            Assert.True(Global.debug_lua);
+            // GameApp hands its log switch to Global each frame; the update hook stops when a
+            // script clears updateLua.
+            Assert.Equal(true, run["csharp_log"]);
+            Assert.True(Global.show_CSharp_debug_log);
+            Assert.False(game.updateLua);
+            Assert.Equal(3.0, run["updates"]);
+        }
+    }
+
+    [Fact]
+    public void WindowManagerLoadsWindowScriptsAndPlacesAnchors()
+    {
+        var files = Scripts(
+            "local wm = Global.windowManager_s\n" +
+            "local t = wm:LoadWindowLuaFile('LuaScripts/wnd_bag.lua')\n" +
+            "bag_title = t.title\n" +
+            "same_table = (wm:GetWndLuaTable('LuaScripts/wnd_bag.lua') == t)\n" +
+            "no_table = (wm:GetWndLuaTable('LuaScripts/wnd_none.lua') == nil)\n" +
+            "missing_file = (wm:LoadWindowLuaFile('LuaScripts/wnd_none.lua') == nil)\n" +
+            "local ok, err = pcall(wm.LoadWindowLuaFile, wm, 'LuaScripts/wnd_bad.lua')\n" +
+            "bad_ok, bad_err = ok, tostring(err)\n" +
+            "top = wm:GetParentByAnchor(EWindowAnchor.waTopLeft)\n" +
+            "top_again = (wm:GetParentByAnchor(EWindowAnchor.waTopLeft) == top)\n" +
+            "wm:SetHeightOffset(40)\n" +
+            "bad_anchor = (wm:GetParentByAnchor(EWindowAnchor.waCount) == nil)\n" +
+            "wm:CreateWindowNow('NoSuchWindow', EWindowAnchor.waCenter, true)\n" +
+            "destroyed = wm:DestroyWindow('NoSuchWindow')\n");
+        files["LuaScripts/wnd_bag.lua"] = "\uFEFFlocal wnd = { title = 'Bag' }\nreturn wnd\n";
+        files["LuaScripts/wnd_bad.lua"] = "local wnd = {\n";
+        using (var run = new ScriptRun(files))
+        {
+            Register(GlobalWrap.__Register__, WindowManagerWrap.__Register__);
+            Started(run);
+
+            Assert.Equal("Bag", run["bag_title"]);
+            Assert.Equal(true, run["same_table"]);
+            Assert.Equal(true, run["no_table"]);
+            Assert.Equal(true, run["missing_file"]);
+            Assert.Equal(false, run["bad_ok"]);
+            Assert.Contains("wnd_bad.lua", (string)run["bad_err"]);
+
+            Transform top = (Transform)run["top"];
+            Assert.Equal(true, run["top_again"]);
+            Assert.Same(Global.uiCamera.transform, top.parent);
+            Assert.Equal(new Vector3(-Screen.width * 0.5f, Screen.height * 0.5f - 40, 0), top.localPosition);
+            Assert.Equal(true, run["bad_anchor"]);
+            Assert.Contains("GetParentByAnchor. anchor [9] invalid.", run.Log);
+
+            Assert.Contains("error: CreateWindow. [NoSuchWindow] prefab not found.", run.Log);
+            Assert.Equal(false, run["destroyed"]);
+        }
+    }
+
+    [Fact]
+    public void UtilityHelpersWriteReadAndPlace()
+    {
+        string file = Path.Combine(Path.GetTempPath(), "rest-" + Guid.NewGuid().ToString("N"), "sub", "note.txt");
+        using (var run = new ScriptRun(Scripts(
+            "Utility.WriteStringFile_s(note_path, 'hello file')\n" +
+            "read_back = Utility.ReadAStringFile_s(note_path)\n" +
+            "missing = Utility.ReadAStringFile_s(note_path .. '.none')\n" +
+            "size = Utility.GetFileSize_s(note_path)\n" +
+            "found = Utility.FindInAllChildren_s(root, 'Button')\n" +
+            "Utility.SetTransformPosition_s(found, 1, 2, 3, false)\n" +
+            "px, py, pz = Utility.GetTransformPosition_s(found, true)\n" +
+            "ip = Utility.IP2Number_s('127.0.0.1')\n" +
+            "not_ip = Utility.IP2Number_s('no.address')\n")))
+        {
+            var root = new GameObject("Root");
+            var panel = new GameObject("Panel");
+            panel.transform.parent = root.transform;
+            panel.transform.localPosition = new Vector3(10, 0, 0);
+            var button = new GameObject("Button");
+            button.transform.parent = panel.transform;
+            Global.lua["root"] = root.transform;
+            Global.lua["note_path"] = file;
+            Register(UtilityWrap.__Register__);
+            Started(run);
+
+            Assert.Equal("hello file", run["read_back"]);
+            Assert.Null(run["missing"]);
+            Assert.Equal(10.0, run["size"]);
+            Assert.Same(button.transform, run["found"]);
+            Assert.Equal(new Vector3(1, 2, 3), button.transform.position);
+            Assert.Equal(-9.0, run["px"]);
+            Assert.Equal(2.0, run["py"]);
+            Assert.Equal(3.0, run["pz"]);
+            Assert.Equal(2130706433.0, run["ip"]);
+            Assert.Equal(0.0, run["not_ip"]);
+        }
+        Directory.Delete(Path.GetDirectoryName(Path.GetDirectoryName(file)), true);
+    }
+
+    [Fact]
+    public void UtilHelpersFindObjectsKeepValuesHashAndClick()
+    {
+        using (var run = new ScriptRun(Scripts(
+            "child = Util.Child_s(root, 'Panel/Button')\n" +
+            "peer = Util.Peer_s(child, 'Label')\n" +
+            "no_child = (Util.Child_s(root, 'Nothing') == nil)\n" +
+            "encoded = Util.Encode_s('hello')\n" +
+            "decoded = Util.Decode_s(encoded)\n" +
+            "hash = Util.md5_s('abc')\n" +
+            "numeric1, numeric2 = Util.IsNumeric_s('-12.5'), Util.IsNumeric_s('1e')\n" +
+            "number1, number2 = Util.IsNumber_s('123'), Util.IsNumber_s('-1')\n" +
+            "Util.SetInt_s('level', 12)\n" +
+            "Util.SetString_s('name', 'hero')\n" +
+            "level, name, has = Util.GetInt_s('level'), Util.GetString_s('name'), Util.HasKey_s('level')\n" +
+            "Util.RemoveData_s('name')\n" +
+            "has_name = Util.HasKey_s('name')\n" +
+            "as_int = Util.Int_s('42')\n" +
+            "local ok, err = pcall(Util.Int_s, 'forty')\n" +
+            "int_ok, int_err = ok, tostring(err)\n" +
+            "now = Util.GetTime_s()\n" +
+            "clicks = 0\n" +
+            "Util.AddClick_s(child, function(go) clicks = clicks + 1; clicked = go end)\n")))
+        {
+            var root = new GameObject("Root");
+            var panel = new GameObject("Panel");
+            panel.transform.parent = root.transform;
+            var button = new GameObject("Button");
+            button.transform.parent = panel.transform;
+            var label = new GameObject("Label");
+            label.transform.parent = panel.transform;
+            Global.lua["root"] = root;
+            Register(UtilWrap.__Register__);
+            Started(run);
+
+            Assert.Same(button, run["child"]);
+            Assert.Same(label, run["peer"]);
+            Assert.Equal(true, run["no_child"]);
+            Assert.Equal("aGVsbG8=", run["encoded"]);
+            Assert.Equal("hello", run["decoded"]);
+            Assert.Equal("900150983cd24fb0d6963f7d28e17f72", run["hash"]);
+            Assert.Equal(true, run["numeric1"]);
+            Assert.Equal(false, run["numeric2"]);
+            Assert.Equal(true, run["number1"]);
+            Assert.Equal(false, run["number2"]);
+            Assert.Equal(12.0, run["level"]);
+            Assert.Equal("hero", run["name"]);
+            Assert.Equal(true, run["has"]);
+            Assert.Equal(false, run["has_name"]);
+            Assert.Equal(12, PlayerPrefs.GetInt(Const.AppPrefix + "level"));
+            Assert.Equal(42.0, run["as_int"]);
+            Assert.Equal(false, run["int_ok"]);
+            Assert.Contains("error:", (string)run["int_err"]);
+            double now = (double)run["now"];
+            Assert.InRange(now, DateTimeOffset.UtcNow.ToUnixTimeMilliseconds() - 60000, DateTimeOffset.UtcNow.ToUnixTimeMilliseconds());
+
+            button.SendMessage("OnClick");
+            button.SendMessage("OnClick");
+            Assert.Equal(2.0, run["clicks"]);
+            Assert.Same(button, run["clicked"]);
         }
     }
 }
