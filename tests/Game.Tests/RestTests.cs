@@ -273,4 +273,104 @@ public class RestTests
             Assert.Same(button, run["clicked"]);
         }
     }
+
+    [Fact]
+    public void EventGroupsCallLuaHandlersAndPassEventsToTheGlobalHandler()
+    {
+        using (var run = new ScriptRun(Scripts(
+            "calls = {}\n" +
+            "local global = GlobalEventHandler.New_s()\n" +
+            "global:addEventHandler(1, function(sender, args) table.insert(calls, 'global:' .. tostring(sender)) end)\n" +
+            "local group = EventHandlerGroup.New_s(global)\n" +
+            "group:AddEvent(1)\n" +
+            "has1, has2 = group:hasEvent(1), group:hasEvent(2)\n" +
+            "group:addEventHandler(1, function(sender, args) table.insert(calls, 'group:' .. tostring(sender)); got_args = args end)\n" +
+            "group:addEventHandler(2, function() table.insert(calls, 'undeclared') end)\n" +
+            "group:fireEvent(1, 'hero', empty_args)\n" +
+            "group:fireEvent(2, 'hero', empty_args)\n" +
+            "global:fireEvent(3, 'nobody', empty_args)\n" +
+            "call_count = #calls\n" +
+            "first, second = calls[1], calls[2]\n" +
+            "local ok, err = pcall(group.fireEvent, group, 1, 'hero', 'not args')\n" +
+            "bad_args_ok, bad_args_err = ok, tostring(err)\n")))
+        {
+            Global.lua["empty_args"] = EventArgs.Empty;
+            Register(GlobalEventHandlerWrap.__Register__, EventHandlerGroupWrap.__Register__);
+            Started(run);
+
+            Assert.Equal(true, run["has1"]);
+            Assert.Equal(false, run["has2"]);
+            Assert.Equal(2.0, run["call_count"]);
+            Assert.Equal("group:hero", run["first"]);
+            Assert.Equal("global:hero", run["second"]);
+            Assert.Same(EventArgs.Empty, run["got_args"]);
+            Assert.Contains("event [2] not declared", run.Log);
+            Assert.Equal(false, run["bad_args_ok"]);
+            Assert.StartsWith("error:", (string)run["bad_args_err"]);
+        }
+    }
+
+    [Fact]
+    public void AWindowHandsItsUIEventsToLua()
+    {
+        using (var run = new ScriptRun(Scripts(
+            "local tbl = { name = 'bag' }\n" +
+            "clicks, presses = 0, 0\n" +
+            "function tbl:on_ok(go) clicks = clicks + 1; click_self = self.name; click_go = go end\n" +
+            "function tbl:on_press(go, pressed) presses = presses + 1; press_state = pressed end\n" +
+            "wnd:OnInit(tbl)\n" +
+            "reg_go = wnd:RegEvent(EWindowEvent.weOnClick, 'OkButton', tbl.on_ok)\n" +
+            "wnd:RegEvent(EWindowEvent.weOnPress, ok_button, tbl.on_press, { name = 'other' })\n" +
+            "missing = (wnd:RegEvent(EWindowEvent.weOnClick, 'NoSuchChild', tbl.on_ok) == nil)\n" +
+            "wnd:Hide()\n" +
+            "hidden = wnd.showing\n" +
+            "wnd:Show()\n")))
+        {
+            var window = new GameObject("WndBag");
+            GUIBaseLua wnd = window.AddComponent<GUIBaseLua>();
+            var panel = new GameObject("Panel");
+            panel.transform.parent = window.transform;
+            var button = new GameObject("OkButton");
+            button.transform.parent = panel.transform;
+            Register(GUIBaseLuaWrap.__Register__);
+            Global.lua["wnd"] = wnd;
+            Global.lua["ok_button"] = button;
+            Started(run);
+
+            Assert.Same(button, run["reg_go"]);
+            Assert.Equal(true, run["missing"]);
+            Assert.Equal(false, run["hidden"]);
+            Assert.True(wnd.showing);
+            Assert.True(window.activeSelf);
+
+            button.SendMessage("OnClick");
+            Assert.Equal(1.0, run["clicks"]);
+            Assert.Equal("bag", run["click_self"]);
+            Assert.Same(button, run["click_go"]);
+            button.SendMessage("OnPress", true);
+            Assert.Equal(true, run["press_state"]);
+
+            // While the window waits, its events are dropped; afterwards they arrive again.
+            Global.lua.DoString("wnd:Wait(0.5)");
+            button.SendMessage("OnClick");
+            Assert.Equal(1.0, run["clicks"]);
+            float start = Time.time;
+            while (Time.time - start < 0.6f)
+            {
+                run.Frames(1);
+            }
+            button.SendMessage("OnClick");
+            Assert.Equal(2.0, run["clicks"]);
+
+            Global.lua.DoString("wnd:UnRegEvent(EWindowEvent.weOnClick, 'OkButton')");
+            button.SendMessage("OnClick");
+            button.SendMessage("OnPress", false);
+            Assert.Equal(2.0, run["clicks"]);
+            Assert.Equal(false, run["press_state"]);
+
+            Global.lua.DoString("wnd:ClearEvent()");
+            button.SendMessage("OnPress", true);
+            Assert.Equal(false, run["press_state"]);
+        }
+    }
 }
