@@ -373,4 +373,163 @@ public class RestTests
             Assert.Equal(false, run["press_state"]);
         }
     }
+
+    /// <summary>
+    /// A one-thread HTTP server on 127.0.0.1: answers "<method> <path> <body>", or never answers
+    /// when `silent`.
+    /// </summary>
+    private sealed class LocalWebServer : IDisposable
+    {
+        private readonly TcpListener listener = new TcpListener(IPAddress.Loopback, 0);
+        private readonly List<TcpClient> held = new List<TcpClient>();
+        private readonly Thread thread;
+        private readonly bool silent;
+        public string LastContentType;
+
+        public LocalWebServer(bool silent = false)
+        {
+            this.silent = silent;
+            listener.Start();
+            thread = new Thread(Serve) { IsBackground = true };
+            thread.Start();
+        }
+
+        public string Url
+        {
+            get { return "http://127.0.0.1:" + ((IPEndPoint)listener.LocalEndpoint).Port; }
+        }
+
+        private void Serve()
+        {
+            try
+            {
+                while (true)
+                {
+                    TcpClient client = listener.AcceptTcpClient();
+                    if (silent)
+                    {
+                        held.Add(client);
+                        continue;
+                    }
+                    using (client)
+                    {
+                        NetworkStream stream = client.GetStream();
+                        var head = new StringBuilder();
+                        while (!head.ToString().EndsWith("\r\n\r\n"))
+                        {
+                            int b = stream.ReadByte();
+                            if (b < 0) break;
+                            head.Append((char)b);
+                        }
+                        string[] lines = head.ToString().Split("\r\n");
+                        string[] first = lines[0].Split(' ');
+                        int length = 0;
+                        foreach (string line in lines)
+                        {
+                            if (line.StartsWith("Content-Length:", StringComparison.OrdinalIgnoreCase))
+                                length = int.Parse(line.Substring(15).Trim());
+                            if (line.StartsWith("Content-Type:", StringComparison.OrdinalIgnoreCase))
+                                LastContentType = line.Substring(13).Trim();
+                        }
+                        byte[] body = new byte[length];
+                        int read = 0;
+                        while (read < length)
+                        {
+                            int n = stream.Read(body, read, length - read);
+                            if (n <= 0) break;
+                            read += n;
+                        }
+                        byte[] answer = Encoding.UTF8.GetBytes(first[0] + " " + first[1] + " " + Encoding.UTF8.GetString(body));
+                        byte[] header = Encoding.ASCII.GetBytes("HTTP/1.1 200 OK\r\nContent-Length: " + answer.Length + "\r\nConnection: close\r\n\r\n");
+                        stream.Write(header, 0, header.Length);
+                        stream.Write(answer, 0, answer.Length);
+                    }
+                }
+            }
+            catch (SocketException)
+            {
+            }
+            catch (ObjectDisposedException)
+            {
+            }
+        }
+
+        public void Dispose()
+        {
+            listener.Stop();
+            foreach (TcpClient client in held)
+            {
+                client.Dispose();
+            }
+        }
+    }
+
+    private static void FramesUntil(ScriptRun run, string luaGlobal, double seconds = 10)
+    {
+        DateTime end = DateTime.UtcNow.AddSeconds(seconds);
+        while (run[luaGlobal] == null && DateTime.UtcNow < end)
+        {
+            run.Frames(1);
+            Thread.Sleep(5);
+        }
+    }
+
+    [Fact]
+    public void WebDataAgentGetsAndPostsToLuaCallbacks()
+    {
+        using (var server = new LocalWebServer())
+        using (var run = new ScriptRun(Scripts(
+            "local agent = WebDataAgent.getInstance_s()\n" +
+            "same_agent = (agent == WebDataAgent.getInstance_s())\n" +
+            "local got = { tag = 'get' }\n" +
+            "function got:done(text, err) get_self, get_text, get_err = self.tag, text, err end\n" +
+            "agent:GetWebData(base_url .. '/list?page=2', 5, got.done, got)\n" +
+            "local posted = { tag = 'post' }\n" +
+            "function posted:done(text, err) post_self, post_text, post_err = self.tag, text, err end\n" +
+            "agent:PostWebData(base_url .. '/save', 'name=hero', '', 5, posted.done, posted)\n")))
+        {
+            Global.lua["base_url"] = server.Url;
+            Register(WebDataAgentWrap.__Register__);
+            Started(run);
+            FramesUntil(run, "get_text");
+            FramesUntil(run, "post_text");
+
+            Assert.Equal(true, run["same_agent"]);
+            Assert.Equal("get", run["get_self"]);
+            Assert.Equal("GET /list?page=2 ", run["get_text"]);
+            Assert.Null(run["get_err"]);
+            Assert.Equal("post", run["post_self"]);
+            Assert.Equal("POST /save name=hero", run["post_text"]);
+            Assert.Null(run["post_err"]);
+            Assert.Equal("application/x-www-form-urlencoded", server.LastContentType);
+        }
+    }
+
+    [Fact]
+    public void WebDataAgentReportsRefusedAndTimedOutRequests()
+    {
+        int closedPort;
+        var probe = new TcpListener(IPAddress.Loopback, 0);
+        probe.Start();
+        closedPort = ((IPEndPoint)probe.LocalEndpoint).Port;
+        probe.Stop();
+        using (var silent = new LocalWebServer(silent: true))
+        using (var run = new ScriptRun(Scripts(
+            "local agent = WebDataAgent.getInstance_s()\n" +
+            "agent:GetWebData(closed_url, 5, function(text, err) refused_text, refused_err = tostring(text), err end, nil)\n" +
+            "agent:GetWebData(silent_url, 0.3, function(text, err) slow_text, slow_err = tostring(text), err end, nil)\n")))
+        {
+            Global.lua["closed_url"] = "http://127.0.0.1:" + closedPort + "/";
+            Global.lua["silent_url"] = silent.Url + "/";
+            Register(WebDataAgentWrap.__Register__);
+            Started(run);
+            FramesUntil(run, "refused_err");
+            FramesUntil(run, "slow_err");
+
+            Assert.Equal("nil", run["refused_text"]);
+            Assert.False(string.IsNullOrEmpty((string)run["refused_err"]));
+            Assert.Equal("nil", run["slow_text"]);
+            Assert.Equal("timeout", run["slow_err"]);
+        }
+    }
 }
