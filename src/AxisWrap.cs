@@ -1,0 +1,19 @@
+using System;
+using LuaInterface;
+
+/// <summary>
+/// Registers the script table Axis with the values of UnityEngine.RectTransform.Axis.
+/// </summary>
+public class AxisWrap
+{
+	static LuaEnum[] enums = new LuaEnum[]
+	{
+		new LuaEnum("Horizontal", (int)UnityEngine.RectTransform.Axis.Horizontal),
+		new LuaEnum("Vertical", (int)UnityEngine.RectTransform.Axis.Vertical),
+	};
+
+	public static void __Register__(IntPtr L)
+	{
+		LuaScriptMgr.RegisterLib(L, "Axis", enums);
+	}
+}

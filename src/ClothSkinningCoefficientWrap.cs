@@ -1,0 +1,31 @@
+using System;
+using LuaInterface;
+
+/// <summary>
+/// Registers UnityEngine.ClothSkinningCoefficient for Lua under "ClothSkinningCoefficient" by type only: the class table with GetClassType,
+/// no members.
+/// </summary>
+public class ClothSkinningCoefficientWrap
+{
+	public static LuaMethod[] regs = new LuaMethod[]
+	{
+		new LuaMethod("GetClassType", __GetClassType__),
+		new LuaMethod("GetClassType_s", __GetClassType__),
+	};
+
+	static LuaField[] fields = new LuaField[]
+	{
+	};
+
+	[MonoPInvokeCallback(typeof(LuaCSFunction))]
+	static int __GetClassType__(IntPtr L)
+	{
+		LuaScriptMgr.Push(L, typeof(UnityEngine.ClothSkinningCoefficient));
+		return 1;
+	}
+
+	public static void __Register__(IntPtr L)
+	{
+		LuaScriptMgr.RegisterLib(L, "ClothSkinningCoefficient", typeof(UnityEngine.ClothSkinningCoefficient), regs, fields, null);
+	}
+}

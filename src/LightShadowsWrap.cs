@@ -1,0 +1,20 @@
+using System;
+using LuaInterface;
+
+/// <summary>
+/// Registers the script table LightShadows with the values of UnityEngine.LightShadows.
+/// </summary>
+public class LightShadowsWrap
+{
+	static LuaEnum[] enums = new LuaEnum[]
+	{
+		new LuaEnum("None", (int)UnityEngine.LightShadows.None),
+		new LuaEnum("Hard", (int)UnityEngine.LightShadows.Hard),
+		new LuaEnum("Soft", (int)UnityEngine.LightShadows.Soft),
+	};
+
+	public static void __Register__(IntPtr L)
+	{
+		LuaScriptMgr.RegisterLib(L, "LightShadows", enums);
+	}
+}

@@ -1,0 +1,31 @@
+using System;
+using LuaInterface;
+
+/// <summary>
+/// Registers UnityEngine.Texture2D for Lua under "Texture2D" by type only: the class table with GetClassType,
+/// no members.
+/// </summary>
+public class Texture2DWrap
+{
+	public static LuaMethod[] regs = new LuaMethod[]
+	{
+		new LuaMethod("GetClassType", __GetClassType__),
+		new LuaMethod("GetClassType_s", __GetClassType__),
+	};
+
+	static LuaField[] fields = new LuaField[]
+	{
+	};
+
+	[MonoPInvokeCallback(typeof(LuaCSFunction))]
+	static int __GetClassType__(IntPtr L)
+	{
+		LuaScriptMgr.Push(L, typeof(UnityEngine.Texture2D));
+		return 1;
+	}
+
+	public static void __Register__(IntPtr L)
+	{
+		LuaScriptMgr.RegisterLib(L, "Texture2D", typeof(UnityEngine.Texture2D), regs, fields, typeof(UnityEngine.Texture));
+	}
+}

@@ -1,0 +1,31 @@
+using System;
+using LuaInterface;
+
+/// <summary>
+/// Registers TweenScale for Lua under "TweenScale" by type only: the class table with GetClassType,
+/// no members.
+/// </summary>
+public class TweenScaleWrap
+{
+	public static LuaMethod[] regs = new LuaMethod[]
+	{
+		new LuaMethod("GetClassType", __GetClassType__),
+		new LuaMethod("GetClassType_s", __GetClassType__),
+	};
+
+	static LuaField[] fields = new LuaField[]
+	{
+	};
+
+	[MonoPInvokeCallback(typeof(LuaCSFunction))]
+	static int __GetClassType__(IntPtr L)
+	{
+		LuaScriptMgr.Push(L, typeof(TweenScale));
+		return 1;
+	}
+
+	public static void __Register__(IntPtr L)
+	{
+		LuaScriptMgr.RegisterLib(L, "TweenScale", typeof(TweenScale), regs, fields, typeof(UITweener));
+	}
+}

@@ -1,0 +1,6 @@
+// Stand-in for NGUI's UIViewport (not the plug-in): the type only, as its Lua wrap registers it.
+using UnityEngine;
+
+public partial class UIViewport : MonoBehaviour
+{
+}
