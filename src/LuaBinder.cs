@@ -803,6 +803,7 @@ public static class LuaBinder
 			// must not clash with any other case label.
 			case "GC": GCWrap.__Register__(L); break;
 			case "Encoding": EncodingWrap.__Register__(L); break;
+			case "StreamReader": StreamReaderWrap.__Register__(L); break;
 			case "DateTime": DateTimeWrap.__Register__(L); break;
 			case "Handheld": HandheldWrap.__Register__(L); break;
 			// The lookup key and the wrapper class name differ in case: "String" registers
@@ -825,6 +826,38 @@ public static class LuaBinder
 			case "TorbetiaGameObject": TorbetiaGameObjectWrap.__Register__(L); break;
 			case "TorbetiaSDK": TorbetiaSDKWrap.__Register__(L); break;
 			case "AppsFlyer": AppsFlyerWrap.__Register__(L); break;
+			case "ChatInput": ChatInputWrap.__Register__(L); break;
+			case "DownloadTexture": DownloadTextureWrap.__Register__(L); break;
+			case "EquipItems": EquipItemsWrap.__Register__(L); break;
+			case "EquipRandomItem": EquipRandomItemWrap.__Register__(L); break;
+			case "Identifier": IdentifierWrap.__Register__(L); break;
+			case "InvAttachmentPoint": InvAttachmentPointWrap.__Register__(L); break;
+			case "InvBaseItem": InvBaseItemWrap.__Register__(L); break;
+			case "InvDatabase": InvDatabaseWrap.__Register__(L); break;
+			case "InvEquipment": InvEquipmentWrap.__Register__(L); break;
+			case "InvGameItem": InvGameItemWrap.__Register__(L); break;
+			case "InvStat": InvStatWrap.__Register__(L); break;
+			case "LagPosition": LagPositionWrap.__Register__(L); break;
+			case "LagRotation": LagRotationWrap.__Register__(L); break;
+			case "LoadLevelOnClick": LoadLevelOnClickWrap.__Register__(L); break;
+			case "LookAtTarget": LookAtTargetWrap.__Register__(L); break;
+			case "OpenURLOnClick": OpenURLOnClickWrap.__Register__(L); break;
+			case "PanWithMouse": PanWithMouseWrap.__Register__(L); break;
+			case "PlayIdleAnimations": PlayIdleAnimationsWrap.__Register__(L); break;
+			case "Quality": QualityWrap.__Register__(L); break;
+			case "SetColorOnSelection": SetColorOnSelectionWrap.__Register__(L); break;
+			case "SetColorPickerColor": SetColorPickerColorWrap.__Register__(L); break;
+			case "Slot": SlotWrap.__Register__(L); break;
+			case "SpinWithMouse": SpinWithMouseWrap.__Register__(L); break;
+			case "Spin": SpinWrap.__Register__(L); break;
+			case "Tutorial5": Tutorial5Wrap.__Register__(L); break;
+			case "UIEquipmentSlot": UIEquipmentSlotWrap.__Register__(L); break;
+			case "UIItemSlot": UIItemSlotWrap.__Register__(L); break;
+			case "UIItemStorage": UIItemStorageWrap.__Register__(L); break;
+			case "UISliderColors": UISliderColorsWrap.__Register__(L); break;
+			case "UIStorageSlot": UIStorageSlotWrap.__Register__(L); break;
+			case "WindowAutoYaw": WindowAutoYawWrap.__Register__(L); break;
+			case "WindowDragTilt": WindowDragTiltWrap.__Register__(L); break;
 			// Reached for any name with no case, including null. It logs through the Unity log and
 			// returns, so the caller gets no signal beyond the log entry.
 			default:
