@@ -1,4 +1,4 @@
-// Stand-in for NGUI's UIEventTrigger (not the plug-in): keeps the values set on it.
+// Stand-in for NGUI's UIEventTrigger (not the plug-in): each UI event on its object runs its list of delegates.
 using System.Collections.Generic;
 using UnityEngine;
 
@@ -18,6 +18,74 @@ public partial class UIEventTrigger : MonoBehaviour
     public List<EventDelegate> onDragOver = new List<EventDelegate>();
     public List<EventDelegate> onDragOut = new List<EventDelegate>();
     public List<EventDelegate> onDrag = new List<EventDelegate>();
-    public bool isColliderEnabled { get; protected set; }
+    public bool isColliderEnabled
+    {
+        get
+        {
+            Collider c = GetComponent<Collider>();
+            return c != null && c.enabled;
+        }
+    }
+
+    void Run(System.Collections.Generic.List<EventDelegate> list)
+    {
+        if (current != null)
+        {
+            return;
+        }
+        current = this;
+        EventDelegate.Execute(list);
+        current = null;
+    }
+
+    void OnHover(bool isOver)
+    {
+        Run(isOver ? onHoverOver : onHoverOut);
+    }
+
+    void OnPress(bool pressed)
+    {
+        Run(pressed ? onPress : onRelease);
+    }
+
+    void OnSelect(bool selected)
+    {
+        Run(selected ? onSelect : onDeselect);
+    }
+
+    void OnClick()
+    {
+        Run(onClick);
+    }
+
+    void OnDoubleClick()
+    {
+        Run(onDoubleClick);
+    }
+
+    void OnDragStart()
+    {
+        Run(onDragStart);
+    }
+
+    void OnDragEnd()
+    {
+        Run(onDragEnd);
+    }
+
+    void OnDragOver(GameObject go)
+    {
+        Run(onDragOver);
+    }
+
+    void OnDragOut(GameObject go)
+    {
+        Run(onDragOut);
+    }
+
+    void OnDrag(Vector2 delta)
+    {
+        Run(onDrag);
+    }
 }
 
