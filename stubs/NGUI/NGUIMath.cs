@@ -23,11 +23,69 @@ public partial class NGUIMath
     public static Rect MakePixelPerfect(Rect rect) { rect.xMin = Mathf.RoundToInt(rect.xMin); rect.yMin = Mathf.RoundToInt(rect.yMin); rect.xMax = Mathf.RoundToInt(rect.xMax); rect.yMax = Mathf.RoundToInt(rect.yMax); return rect; }
     public static Rect MakePixelPerfect(Rect p0, int p1, int p2) { return default(Rect); }
     public static Vector2 ConstrainRect(Vector2 p0, Vector2 p1, Vector2 p2, Vector2 p3) { return default(Vector2); }
-    public static Bounds CalculateAbsoluteWidgetBounds(Transform p0) { return default(Bounds); }
-    public static Bounds CalculateRelativeWidgetBounds(Transform p0) { return default(Bounds); }
-    public static Bounds CalculateRelativeWidgetBounds(Transform p0, Transform p1) { return default(Bounds); }
-    public static Bounds CalculateRelativeWidgetBounds(Transform p0, bool p1) { return default(Bounds); }
-    public static Bounds CalculateRelativeWidgetBounds(Transform p0, Transform p1, bool p2, bool p3) { return default(Bounds); }
+    /// <summary>
+    /// World bounds of the widgets under the transform.
+    /// </summary>
+    public static Bounds CalculateAbsoluteWidgetBounds(Transform trans)
+    {
+        return Collect(trans, null, false);
+    }
+
+    public static Bounds CalculateRelativeWidgetBounds(Transform trans)
+    {
+        return Collect(trans, trans, false);
+    }
+
+    public static Bounds CalculateRelativeWidgetBounds(Transform relativeTo, Transform content)
+    {
+        return Collect(content, relativeTo, false);
+    }
+
+    public static Bounds CalculateRelativeWidgetBounds(Transform trans, bool considerInactive)
+    {
+        return Collect(trans, trans, considerInactive);
+    }
+
+    public static Bounds CalculateRelativeWidgetBounds(Transform relativeTo, Transform content, bool considerInactive, bool considerChildren)
+    {
+        return Collect(content, relativeTo, considerInactive);
+    }
+
+    /// <summary>
+    /// Bounds of the widgets' rectangles under content, in relativeTo's space (world space without it).
+    /// </summary>
+    static Bounds Collect(Transform content, Transform relativeTo, bool considerInactive)
+    {
+        bool any = false;
+        Bounds b = new Bounds(Vector3.zero, Vector3.zero);
+        if (content == null)
+        {
+            return b;
+        }
+        foreach (UIWidget w in content.GetComponentsInChildren<UIWidget>(considerInactive))
+        {
+            Vector4 d = w.drawingDimensions;
+            Vector3[] corners = new Vector3[] { new Vector3(d.x, d.y, 0f), new Vector3(d.z, d.w, 0f) };
+            foreach (Vector3 c in corners)
+            {
+                Vector3 v = w.transform.TransformPoint(c);
+                if (relativeTo != null)
+                {
+                    v = relativeTo.InverseTransformPoint(v);
+                }
+                if (!any)
+                {
+                    b = new Bounds(v, Vector3.zero);
+                    any = true;
+                }
+                else
+                {
+                    b.Encapsulate(v);
+                }
+            }
+        }
+        return b;
+    }
     public static Vector2 SpringDampen(ref Vector2 p0, float p1, float p2) { return default(Vector2); }
     public static Vector3 SpringDampen(ref Vector3 p0, float p1, float p2) { return default(Vector3); }
     public static float SpringLerp(float strength, float deltaTime) { if (deltaTime > 1f) deltaTime = 1f; int ms = Mathf.RoundToInt(deltaTime * 1000f); deltaTime = 0.001f * strength; float cumulative = 0f; for (int i = 0; i < ms; ++i) cumulative = Mathf.Lerp(cumulative, 1f, deltaTime); return cumulative; }

@@ -1,4 +1,4 @@
-// Stand-in for NGUI's UIPlaySound (not the plug-in): keeps the values set on it.
+// Stand-in for NGUI's UIPlaySound (not the plug-in): Play hands its clip, volume and pitch to NGUITools.PlaySound.
 using System.Collections.Generic;
 using UnityEngine;
 
@@ -12,6 +12,12 @@ public partial class UIPlaySound : MonoBehaviour
     public UIPlaySound.Trigger trigger;
     public float volume;
     public float pitch;
-    public void Play() { }
+    /// <summary>
+    /// Plays the clip through NGUITools.PlaySound.
+    /// </summary>
+    public void Play()
+    {
+        NGUITools.PlaySound(audioClip, volume, pitch);
+    }
 }
 

@@ -1,4 +1,4 @@
-// Stand-in for NGUI's UIToggledComponents (not the plug-in): keeps the values set on it.
+// Stand-in for NGUI's UIToggledComponents (not the plug-in): Toggle switches its lists on or off by the UIToggle on its object.
 using System.Collections.Generic;
 using UnityEngine;
 
@@ -6,6 +6,28 @@ public partial class UIToggledComponents : MonoBehaviour
 {
     public List<MonoBehaviour> activate = new List<MonoBehaviour>();
     public List<MonoBehaviour> deactivate = new List<MonoBehaviour>();
-    public void Toggle() { }
+    /// <summary>
+    /// With the toggle on this object on, the activate list is on and the deactivate list off (and
+    /// the other way round).
+    /// </summary>
+    public void Toggle()
+    {
+        UIToggle toggle = GetComponent<UIToggle>();
+        bool val = (toggle != null) ? toggle.value : true;
+        for (int i = 0; i < activate.Count; ++i)
+        {
+            if (activate[i] != null)
+            {
+                activate[i].enabled = val;
+            }
+        }
+        for (int i = 0; i < deactivate.Count; ++i)
+        {
+            if (deactivate[i] != null)
+            {
+                deactivate[i].enabled = !val;
+            }
+        }
+    }
 }
 
