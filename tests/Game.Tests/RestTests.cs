@@ -532,4 +532,75 @@ public class RestTests
             Assert.Equal("timeout", run["slow_err"]);
         }
     }
+
+    /// <summary>
+    /// Where a shot from `start` at `velocity` under `gravity` is when its x reaches `x`.
+    /// </summary>
+    private static float HeightAt(Vector2 start, Vector2 velocity, Vector2 gravity, float x)
+    {
+        float t = (x - start.x) / velocity.x;
+        return start.y + velocity.y * t + 0.5f * gravity.y * t * t;
+    }
+
+    [Fact]
+    public void TrajectoryDirectionsReachTheTargetAndObstaclesAreFound()
+    {
+        using (var run = new ScriptRun(Scripts(
+            "local start, target, g, out = {x=0, y=0}, {x=10, y=2}, {x=0, y=-9.8}, {x=0, y=0}\n" +
+            "high_ok, high = TrajectoryCalculation.CalculationShootDirHigh_s(start, target, 15, g, out)\n" +
+            "low_ok, low = TrajectoryCalculation.CalculationShootDirLow_s(start, target, 15, g, out)\n" +
+            "far_ok = TrajectoryCalculation.CalculationShootDirHigh_s(start, {x=100, y=0}, 15, g, out)\n" +
+            "wall_hit = TrajectoryCalculation.DetactionParabolaCollide_s(start, {x=low.x*15, y=low.y*15}, g, {x=5, y=30})\n" +
+            "wall_clear = TrajectoryCalculation.DetactionParabolaCollide_s(start, {x=high.x*15, y=high.y*15}, g, {x=5, y=3})\n" +
+            "hx, hy, lx, ly = high.x, high.y, low.x, low.y\n")))
+        {
+            Register(TrajectoryCalculationWrap.__Register__);
+            Started(run);
+
+            Assert.Equal(true, run["high_ok"]);
+            Assert.Equal(true, run["low_ok"]);
+            Assert.Equal(false, run["far_ok"]);
+            var high = new Vector2((float)(double)run["hx"], (float)(double)run["hy"]);
+            var low = new Vector2((float)(double)run["lx"], (float)(double)run["ly"]);
+            Assert.InRange(high.magnitude, 0.999f, 1.001f);
+            Assert.True(high.y > low.y);
+            var g = new Vector2(0, -9.8f);
+            Assert.InRange(HeightAt(Vector2.zero, high * 15, g, 10), 1.95f, 2.05f);
+            Assert.InRange(HeightAt(Vector2.zero, low * 15, g, 10), 1.95f, 2.05f);
+            Assert.Equal(true, run["wall_hit"]);
+            Assert.Equal(false, run["wall_clear"]);
+        }
+    }
+
+    [Fact]
+    public void WrongCallsFromLuaAreErrorsScriptsCanCatch()
+    {
+        using (var run = new ScriptRun(Scripts(
+            "local function try(f, ...) local ok, err = pcall(f, ...) return ok, tostring(err) end\n" +
+            "a_ok, a_err = try(GUIBaseLua.New_s)\n" +
+            "b_ok, b_err = try(ServerParam.New_s, 1)\n" +
+            "c_ok, c_err = try(GameRandom.RandonMinAndMax_s, 1)\n" +
+            "d_ok, d_err = try(EventHandlerGroup.New_s, 'text')\n" +
+            "local sp = ServerParam.New_s()\n" +
+            "sp.loginServer = '127.0.0.1:9000'\n" +
+            "local gp = GameParam.New_s()\n" +
+            "gp.serverParam = sp\n" +
+            "login = gp.serverParam.loginServer\n" +
+            "e_ok, e_err = try(function() gp.serverParam = 'no param' end)\n")))
+        {
+            Register(GUIBaseLuaWrap.__Register__, ServerParamWrap.__Register__, GameParamWrap.__Register__,
+                GameRandomWrap.__Register__, EventHandlerGroupWrap.__Register__);
+            Started(run);
+
+            Assert.Equal(false, run["a_ok"]);
+            Assert.Contains("GUIBaseLua class does not have a constructor function", (string)run["a_err"]);
+            Assert.Equal(false, run["b_ok"]);
+            Assert.Contains("invalid arguments to method: Logic.ServerParam.New", (string)run["b_err"]);
+            Assert.Equal(false, run["c_ok"]);
+            Assert.Equal(false, run["d_ok"]);
+            Assert.Contains("invalid arguments to method: Logic.EventHandlerGroup.New", (string)run["d_err"]);
+            Assert.Equal("127.0.0.1:9000", run["login"]);
+            Assert.Equal(false, run["e_ok"]);
+        }
+    }
 }
