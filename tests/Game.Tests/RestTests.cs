@@ -603,4 +603,112 @@ public class RestTests
             Assert.Equal(false, run["e_ok"]);
         }
     }
+
+    [Fact]
+    public void LuaSetComponentsTurnAndFollowOverFrames()
+    {
+        using (var run = new ScriptRun(Scripts(
+            "spinner.rotateSpeed = 90\n" +
+            "bar.target = hero\n" +
+            "bar.height = 2\n" +
+            "bar.screenWidth = 1000\n")))
+        {
+            SlowRotate spinner = new GameObject("Spinner").AddComponent<SlowRotate>();
+            var heroObj = new GameObject("Hero");
+            GUIStateBar bar = new GameObject("HeroBar").AddComponent<GUIStateBar>();
+            Register(SlowRotateWrap.__Register__, GUIStateBarWrap.__Register__);
+            Global.lua["spinner"] = spinner;
+            Global.lua["bar"] = bar;
+            Global.lua["hero"] = heroObj.transform;
+            Started(run);
+
+            Camera cam = Global.Camera;
+            Vector3 head = cam.transform.position + cam.transform.forward * 10;
+            heroObj.transform.position = head - Vector3.up * 2;
+            float yaw = spinner.transform.eulerAngles.y;
+            float t0 = Time.time;
+            run.Frames(10);
+            float turned = Mathf.DeltaAngle(yaw, spinner.transform.eulerAngles.y);
+            Assert.InRange(turned, 90 * (Time.time - t0) - 0.5f, 90 * (Time.time - t0) + 0.5f);
+
+            Vector3 vp = cam.WorldToViewportPoint(head);
+            float height = 1000f * Screen.height / Screen.width;
+            Assert.InRange(bar.transform.localPosition.x, (vp.x - 0.5f) * 1000 - 0.01f, (vp.x - 0.5f) * 1000 + 0.01f);
+            Assert.InRange(bar.transform.localPosition.y, (vp.y - 0.5f) * height - 0.01f, (vp.y - 0.5f) * height + 0.01f);
+            Assert.Equal(Vector3.one, bar.transform.localScale);
+
+            // Behind the camera the bar shrinks away, and comes back in front of it.
+            heroObj.transform.position = cam.transform.position - cam.transform.forward * 10;
+            run.Frames(1);
+            Assert.Equal(Vector3.zero, bar.transform.localScale);
+            heroObj.transform.position = head - Vector3.up * 2;
+            run.Frames(1);
+            Assert.Equal(Vector3.one, bar.transform.localScale);
+        }
+    }
+
+    [Fact]
+    public void DragAndDropItemsCallTheirLuaFunctions()
+    {
+        using (var run = new ScriptRun(Scripts(
+            "local item = GUIDragDropBase.Get_s(card)\n" +
+            "same_item = (GUIDragDropBase.Get_s(card) == item)\n" +
+            "item.funcOnDragDropStart = function(go) started_go = go end\n" +
+            "item.funcOnDragDropRelease = function(go, surface) released_go = go; dropped_on = surface end\n" +
+            "item:StartDragging()\n")))
+        {
+            var card = new GameObject("Card");
+            var slot = new GameObject("Slot");
+            Register(GUIDragDropBaseWrap.__Register__);
+            Global.lua["card"] = card;
+            Started(run);
+
+            Assert.Equal(true, run["same_item"]);
+            Assert.Same(card, run["started_go"]);
+            UICamera.hoveredObject = slot;
+            card.SendMessage("OnDragEnd");
+            Assert.Same(card, run["released_go"]);
+            Assert.Same(slot, run["dropped_on"]);
+        }
+    }
+
+    [Fact]
+    public void ScriptsReadTextLinesAndMeasureOnTheGround()
+    {
+        using (var run = new ScriptRun(Scripts(
+            "local reader = CustomStreamReader.New_s(text_bytes)\n" +
+            "line1 = reader:ReadLine()\n" +
+            "line2 = reader:ReadLine()\n" +
+            "rest = reader:ReadToEnd()\n" +
+            "at_end = reader.EndOfStream\n" +
+            "reader:Close()\n" +
+            "dist = Extensions.Distance_s({x=0, y=0, z=0}, {x=3, y=4, z=12})\n" +
+            "dist_xz = Extensions.DistanceXZ_s({x=0, y=0, z=0}, {x=3, y=4, z=12})\n" +
+            "local flat = Extensions.ToVector2_s({x=3, y=4, z=12})\n" +
+            "fx, fy = flat.x, flat.y\n" +
+            "local back = Extensions.ToVector3_s({x=3, y=12})\n" +
+            "bx, by, bz = back.x, back.y, back.z\n" +
+            "Extensions.Layer_s(root, 5)\n")))
+        {
+            var root = new GameObject("Root");
+            var child = new GameObject("Child");
+            child.transform.parent = root.transform;
+            Register(CustomStreamReaderWrap.__Register__, ExtensionsWrap.__Register__);
+            Global.lua["text_bytes"] = Encoding.UTF8.GetBytes("\uFEFFfirst line\r\nsecond\nthe rest\n");
+            Global.lua["root"] = root;
+            Started(run);
+
+            Assert.Equal("first line", run["line1"]);
+            Assert.Equal("second", run["line2"]);
+            Assert.Equal("the rest\n", run["rest"]);
+            Assert.Equal(true, run["at_end"]);
+            Assert.InRange((double)run["dist"], 12.999, 13.001);
+            Assert.InRange((double)run["dist_xz"], 12.369, 12.370);
+            Assert.Equal(3.0, run["fx"]);
+            Assert.Equal(12.0, run["fy"]);
+            Assert.Equal(new Vector3(3, 0, 12), new Vector3((float)(double)run["bx"], (float)(double)run["by"], (float)(double)run["bz"]));
+            Assert.Equal(5, root.layer);
+            Assert.Equal(5, child.layer);
+        }
+    }
 }
