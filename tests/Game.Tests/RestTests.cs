@@ -711,4 +711,39 @@ public class RestTests
             Assert.Equal(5, child.layer);
         }
     }
+
+    [Fact]
+    public void AViewportCameraFitsBetweenItsCorners()
+    {
+        using (var run = new ScriptRun(Scripts(
+            "view.sourceCamera = source\n" +
+            "view.topLeft = top_left\n" +
+            "view.bottomRight = bottom_right\n" +
+            "view.fullSize = 4\n")))
+        {
+            Camera source = Global.Camera;
+            var viewObj = new GameObject("ViewportCamera");
+            Camera viewCam = viewObj.AddComponent<Camera>();
+            viewCam.orthographic = true;
+            GUIViewport view = viewObj.AddComponent<GUIViewport>();
+            var topLeft = new GameObject("TopLeft");
+            var bottomRight = new GameObject("BottomRight");
+            topLeft.transform.position = source.ViewportToWorldPoint(new Vector3(0.25f, 0.75f, 10));
+            bottomRight.transform.position = source.ViewportToWorldPoint(new Vector3(0.75f, 0.5f, 10));
+            Register(GUIViewportWrap.__Register__);
+            Global.lua["view"] = view;
+            Global.lua["source"] = source;
+            Global.lua["top_left"] = topLeft.transform;
+            Global.lua["bottom_right"] = bottomRight.transform;
+            Started(run);
+            run.Frames(2);
+
+            Rect rect = viewCam.rect;
+            Assert.InRange(rect.x, 0.249f, 0.251f);
+            Assert.InRange(rect.y, 0.499f, 0.501f);
+            Assert.InRange(rect.width, 0.499f, 0.501f);
+            Assert.InRange(rect.height, 0.249f, 0.251f);
+            Assert.InRange(viewCam.orthographicSize, 0.999f, 1.001f);
+        }
+    }
 }
