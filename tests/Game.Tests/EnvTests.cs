@@ -334,6 +334,44 @@ public class EnvTests
     }
 
     [Fact]
+    public void ScreenPaintKeepsItsStrokeAndThePasteShowsIt()
+    {
+        using (var scene = new EnvScene())
+        {
+            GameObject painter = scene.New("PaintCamera");
+            Camera cam = painter.AddComponent<Camera>();
+            ScreenPaint paint = painter.AddComponent<ScreenPaint>();
+            paint.paintTexture = new Texture2D(16, 16);
+            paint.screenX = 0.5f;
+            paint.screenY = 0.5f;
+            paint.size = 0.2f;
+            GameObject board = scene.New("Board", painter);
+            UITexture boardTexture = board.AddComponent<UITexture>();
+            Texture mask = new Texture2D(32, 32);
+            board.AddComponent<ScreenPaste>().maskTexture = mask;
+
+            Assert.Same(paint.rt, cam.targetTexture);
+            Assert.Equal(256, paint.rt.width);
+            Assert.Equal(CameraClearFlags.SolidColor, cam.clearFlags);
+            scene.Frames(1);
+            Assert.Same(mask, boardTexture.mainTexture);
+            Assert.Same(paint.rt, boardTexture.material.GetTexture("_PaintTex"));
+
+            EnvScene.RenderImage(painter, paint.rt, null);
+            Assert.Equal(CameraClearFlags.Nothing, cam.clearFlags);
+            Material mat = (Material)typeof(ScreenPaint).GetField("mPostProcessMaterial", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(paint);
+            // Brush scale 1 / 0.2 and its lower-left corner 0.5 - 0.1.
+            Near(new Vector4(5, 5, 0.4f, 0.4f), mat.GetVector("_ClipParam"));
+            Near(new Vector4(5, 5, 0.4f, 0.4f), mat.GetVector("_OldClipParam"));
+
+            paint.screenX = 0.52f;
+            EnvScene.RenderImage(painter, paint.rt, null);
+            Near(new Vector4(5, 5, 0.42f, 0.4f), mat.GetVector("_ClipParam"));
+            Near(new Vector4(5, 5, 0.4f, 0.4f), mat.GetVector("_OldClipParam"));
+        }
+    }
+
+    [Fact]
     public void RadialBlurReachesItsLastSampleAndThenStops()
     {
         using (var scene = new EnvScene())
