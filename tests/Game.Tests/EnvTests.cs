@@ -52,20 +52,30 @@ public sealed class EnvScene : IDisposable
     }
 
     /// <summary>
-    /// The end of a camera's render: each enabled script on the camera object that has
-    /// OnRenderImage gets the frame, found by name as the engine finds its messages.
+    /// A trigger zone (unit box at the origin) carrying T.
     /// </summary>
-    public static void RenderImage(GameObject cameraObject, RenderTexture source, RenderTexture dest)
+    public T Zone<T>(string name) where T : Component
     {
-        foreach (MonoBehaviour mb in cameraObject.GetComponents<MonoBehaviour>())
-        {
-            MethodInfo m = mb.GetType().GetMethod("OnRenderImage", BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic);
-            if (m != null && mb.enabled)
-            {
-                m.Invoke(mb, new object[] { source, dest });
-            }
-        }
+        GameObject go = New(name);
+        go.AddComponent<BoxCollider>().isTrigger = true;
+        return go.AddComponent<T>();
     }
+
+    /// <summary>
+    /// A body on the given layer, away from every zone until moved; the physics step sends the
+    /// trigger messages when it overlaps one.
+    /// </summary>
+    public GameObject Body(string name, int layer)
+    {
+        GameObject go = New(name);
+        go.layer = layer;
+        go.transform.position = Away;
+        go.AddComponent<BoxCollider>();
+        go.AddComponent<Rigidbody>();
+        return go;
+    }
+
+    public static readonly Vector3 Away = new Vector3(100, 0, 0);
 
     public void Dispose()
     {
@@ -143,18 +153,16 @@ public class EnvTests
             night.charactorAmbientLightIntensity = 2;
             scene.Manager.currentEnv = current;
 
-            EnviormentTrigger trigger = scene.Add<EnviormentTrigger>("Trigger");
+            EnviormentTrigger trigger = scene.Zone<EnviormentTrigger>("Trigger");
             trigger.env = night;
             trigger.switchTime = 1;
-            GameObject player = scene.New("Player");
-            player.layer = LayerMask.NameToLayer("MainPlayer");
-            Collider body = player.AddComponent<BoxCollider>();
+            GameObject player = scene.Body("Player", LayerMask.NameToLayer("MainPlayer"));
 
             scene.Frames(2);
             Near(new Vector4(0, 0, 0, 1), Shader.GetGlobalVector("_FogParameter"));
             Near(new Vector4(0.5f, 0.5f, 0.5f, 1), Shader.GetGlobalVector("_CharactorAmbientLight"));
 
-            trigger.SendMessage("OnTriggerEnter", body);
+            player.transform.position = Vector3.zero;
             scene.Frames(2);
             // Half of the 1 s switch: intensity 1.5 on gray 0.5.
             Near(new Vector4(0.75f, 0.75f, 0.75f, 1), Shader.GetGlobalVector("_CharactorAmbientLight"));
@@ -234,21 +242,20 @@ public class EnvTests
         using (var scene = new EnvScene())
         {
             scene.Manager.currentEnv = scene.Add<EnviormentObject>("Env");
-            PointLightTrigger lamp = scene.Add<PointLightTrigger>("Lamp");
+            PointLightTrigger lamp = scene.Zone<PointLightTrigger>("Lamp");
             lamp.pointDiffuseLight0 = new Color(1, 0.5f, 0, 1);
             lamp.pointDiffuseLightIntensity0 = 2;
             lamp.pointLightPosition0 = new Vector3(3, 1, 4);
-            GameObject player = scene.New("Player");
-            player.layer = (int)Layers.MainPlayer;
-            Collider body = player.AddComponent<BoxCollider>();
+            GameObject player = scene.Body("Player", (int)Layers.MainPlayer);
             scene.Frames(1);
+            Near(Vector4.zero, Shader.GetGlobalVector("_PointLightColor0"));
 
-            lamp.SendMessage("OnTriggerEnter", body);
+            player.transform.position = Vector3.zero;
             scene.Frames(1);
             Near(new Vector4(2, 1, 0, 1), Shader.GetGlobalVector("_PointLightColor0"));
             Near(new Vector4(3, 1, 4, 0), Shader.GetGlobalVector("_PointLightPosition0"));
 
-            lamp.SendMessage("OnTriggerExit", body);
+            player.transform.position = EnvScene.Away;
             scene.Frames(1);
             Near(Vector4.zero, Shader.GetGlobalVector("_PointLightColor0"));
         }
@@ -269,14 +276,13 @@ public class EnvTests
             cam.AddComponent<Camera>();
             PostProcess post = cam.AddComponent<PostProcess>();
             post.setEnviormentObject(env, scene.Manager);
+            Material mat = env.currentPostProcessMaterial;
+            Assert.Null(mat.GetTexture("_BloomTex"));
             scene.Frames(1);
 
-            // The manager's scene texture replaces the camera's image.
+            // The camera renders with the manager's scene texture in place of its own image.
             RenderTexture sceneTex = scene.Manager.sceneTexture;
             Assert.NotNull(sceneTex);
-            EnvScene.RenderImage(cam, new RenderTexture(64, 64, 0), null);
-
-            Material mat = env.currentPostProcessMaterial;
             Texture bloom = mat.GetTexture("_BloomTex");
             Assert.Equal(sceneTex.width >> 2, bloom.width);
             Assert.Equal(sceneTex.height >> 2, bloom.height);
@@ -295,10 +301,9 @@ public class EnvTests
             ColorOffsetPostProcess effect = cam.AddComponent<ColorOffsetPostProcess>();
             effect.RedOffset = new Vector2(0.01f, 0.02f);
             effect.BlueOffset = new Vector2(-0.01f, 0);
+            Material mat = (Material)typeof(ColorOffsetPostProcess).GetField("mPostProcessMaterial", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(effect);
             scene.Frames(1);
 
-            Material mat = (Material)typeof(ColorOffsetPostProcess).GetField("mPostProcessMaterial", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(effect);
-            EnvScene.RenderImage(cam, new RenderTexture(64, 64, 0), null);
             Assert.Equal("PostProcess/ColorOffset", mat.shader.name);
             Near(new Vector4(0.01f, 0.02f, -0.01f, 0), mat.GetVector("_OffsetParam"));
         }
@@ -356,8 +361,7 @@ public class EnvTests
             scene.Frames(1);
             Assert.Same(mask, boardTexture.mainTexture);
             Assert.Same(paint.rt, boardTexture.material.GetTexture("_PaintTex"));
-
-            EnvScene.RenderImage(painter, paint.rt, null);
+            // After its first painted frame the camera stops clearing.
             Assert.Equal(CameraClearFlags.Nothing, cam.clearFlags);
             Material mat = (Material)typeof(ScreenPaint).GetField("mPostProcessMaterial", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(paint);
             // Brush scale 1 / 0.2 and its lower-left corner 0.5 - 0.1.
@@ -365,7 +369,7 @@ public class EnvTests
             Near(new Vector4(5, 5, 0.4f, 0.4f), mat.GetVector("_OldClipParam"));
 
             paint.screenX = 0.52f;
-            EnvScene.RenderImage(painter, paint.rt, null);
+            scene.Frames(1);
             Near(new Vector4(5, 5, 0.42f, 0.4f), mat.GetVector("_ClipParam"));
             Near(new Vector4(5, 5, 0.4f, 0.4f), mat.GetVector("_OldClipParam"));
         }
@@ -427,26 +431,23 @@ public class EnvTests
             Near(15, curCam.orthographicSize);
             Near(2f / 3f, curCam.aspect);
 
+            // Still water: the height camera copies its image and no step is taken, while 15
+            // steps a second come due (3.75 after one quarter-second frame).
+            RenderTexture first = waterObj.heightCurTexture;
+            scene.Frames(1);
+            Assert.False(InteractionWaterSimulation.enable);
+            Near(3.75f, waterObj.internalSpeed);
+            Assert.Same(first, curCam.targetTexture);
+
             GameObject boat = scene.New("Boat");
             boat.transform.position = new Vector3(1, 2, 1);
-            int boatLayer = boat.layer;
             boat.AddComponent<InteractionWaterMoveObject>();
             scene.Frames(1);
             Assert.True(InteractionWaterSimulation.enable);
             Assert.Equal(LayerMask.NameToLayer("InteractionWaterObject"), boat.layer);
-            Assert.Same(waterObj.heightCurTexture, curCam.targetTexture);
-
-            // 15 steps a second, at most 5 owed: 3.75 after one quarter-second frame.
-            RenderTexture first = waterObj.heightCurTexture;
-            EnvScene.RenderImage(cal, first, null);
-            Near(0.75f, waterObj.internalSpeed);
-            Assert.Same(first, waterObj.heightCurTexture);
-            Near(0, waterMat.GetFloat("_Specular"));
-
-            scene.Frames(1);
-            EnvScene.RenderImage(cal, waterObj.heightCurTexture, null);
-            Near(0.5f, waterObj.internalSpeed);
-            // Seven steps in all move the ring of three on by one.
+            // At most 5 owed; the render steps 4 of them, the fourth step turning the specular on,
+            // and the ring of three height textures moves on by one.
+            Near(1, waterObj.internalSpeed);
             Assert.Same(first, waterObj.heightPrevTexture);
             Near(waterObj.waterSpecularStrength, waterMat.GetFloat("_Specular"));
         }
@@ -463,21 +464,22 @@ public class EnvTests
             Material stone = new Material(Shader.Find("Scene/Stone"));
             wallRenderer.sharedMaterial = stone;
             GameObject zone = scene.New("Zone", house);
+            zone.AddComponent<BoxCollider>().isTrigger = true;
             OcclusionTrigger occlusion = zone.AddComponent<OcclusionTrigger>();
             occlusion.switchTime = 1;
-            GameObject player = scene.New("Player");
-            player.layer = LayerMask.NameToLayer("MainPlayer");
-            Collider body = player.AddComponent<BoxCollider>();
+            GameObject player = scene.Body("Player", LayerMask.NameToLayer("MainPlayer"));
+            scene.Frames(1);
+            Assert.Same(stone, wallRenderer.sharedMaterial);
 
-            zone.SendMessage("OnTriggerEnter", body);
+            player.transform.position = Vector3.zero;
+            scene.Frames(2);
             Material dissolve = wallRenderer.sharedMaterial;
             Assert.Equal("Scene/StoneOcclusion", dissolve.shader.name);
-            scene.Frames(2);
             Near(new Vector4(2, 2, 0.1f, 0.503f), dissolve.GetVector("_DissloveFactor"));
             scene.Frames(2);
             Near(1, dissolve.GetVector("_DissloveFactor").w);
 
-            zone.SendMessage("OnTriggerExit", body);
+            player.transform.position = EnvScene.Away;
             scene.Frames(2);
             Near(0.5f, dissolve.GetVector("_DissloveFactor").w);
             scene.Frames(3);
@@ -493,18 +495,17 @@ public class EnvTests
             GameObject hall = scene.New("Hall");
             GameObject roof = scene.New("Roof");
             hall.SetActive(false);
-            SceneAreaTrigger area = scene.Add<SceneAreaTrigger>("Area");
+            SceneAreaTrigger area = scene.Zone<SceneAreaTrigger>("Area");
             area.AppearObjects = new GameObject[] { hall };
             area.DisappearObjects = new GameObject[] { roof };
-            GameObject npc = scene.New("Npc");
-            Collider npcBody = npc.AddComponent<BoxCollider>();
-            GameObject player = scene.New("Player");
-            player.layer = (int)Layers.MainPlayer;
-            Collider body = player.AddComponent<BoxCollider>();
+            GameObject npc = scene.Body("Npc", 0);
+            GameObject player = scene.Body("Player", (int)Layers.MainPlayer);
 
-            area.SendMessage("OnTriggerEnter", npcBody);
+            npc.transform.position = Vector3.zero;
+            scene.Frames(1);
             Assert.False(hall.activeSelf);
-            area.SendMessage("OnTriggerEnter", body);
+            player.transform.position = Vector3.zero;
+            scene.Frames(1);
             Assert.True(hall.activeSelf);
             Assert.False(roof.activeSelf);
             area.ShowAll();
@@ -517,6 +518,7 @@ public class EnvTests
     {
         using (var scene = new EnvScene())
         {
+            scene.New("Main Camera").AddComponent<Camera>();
             GameObject fx = scene.New("Fx");
             ParticleSystem ps = fx.AddComponent<ParticleSystem>();
             ParticleSystemRenderer psRenderer = fx.AddComponent<ParticleSystemRenderer>();
@@ -528,13 +530,11 @@ public class EnvTests
             ps.Play();
 
             scene.Frames(2);
-            fx.SendMessage("OnWillRenderObject");
             Material clone = psRenderer.sharedMaterial;
             Assert.NotSame(sheet, clone);
             Near(new Vector4(4, 4, 2, 0.25f), clone.GetVector("_Factor"));
             Near(0, sheet.GetVector("_Factor").w);
             scene.Frames(8);
-            fx.SendMessage("OnWillRenderObject");
             Near(0.99f, clone.GetVector("_Factor").w);
 
             GameObject group = scene.New("Group");
