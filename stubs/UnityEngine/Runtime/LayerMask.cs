@@ -3,7 +3,8 @@ namespace UnityEngine
 {
     public partial struct LayerMask
     {
-        // Builtin layers plus the ones the project's code names.
+        // Builtin layers plus the ones the project's code names; MainPlayer (17) and InteractionWaterObject (16)
+        // sit where the code uses them by number.
         static readonly string[] s_Names = new string[32];
 
         static LayerMask()
@@ -16,9 +17,9 @@ namespace UnityEngine
             s_Names[8] = "Background";
             s_Names[9] = "MyUI";
             s_Names[10] = "Controller";
-            s_Names[11] = "MainPlayer";
+            s_Names[17] = "MainPlayer";
             s_Names[12] = "AirDistortionNoScene";
-            s_Names[13] = "InteractionWaterObject";
+            s_Names[16] = "InteractionWaterObject";
         }
 
         int m_Mask;
