@@ -532,4 +532,218 @@ public class RestTests
             Assert.Equal("timeout", run["slow_err"]);
         }
     }
+
+    /// <summary>
+    /// Where a shot from `start` at `velocity` under `gravity` is when its x reaches `x`.
+    /// </summary>
+    private static float HeightAt(Vector2 start, Vector2 velocity, Vector2 gravity, float x)
+    {
+        float t = (x - start.x) / velocity.x;
+        return start.y + velocity.y * t + 0.5f * gravity.y * t * t;
+    }
+
+    [Fact]
+    public void TrajectoryDirectionsReachTheTargetAndObstaclesAreFound()
+    {
+        using (var run = new ScriptRun(Scripts(
+            "local start, target, g, out = {x=0, y=0}, {x=10, y=2}, {x=0, y=-9.8}, {x=0, y=0}\n" +
+            "high_ok, high = TrajectoryCalculation.CalculationShootDirHigh_s(start, target, 15, g, out)\n" +
+            "low_ok, low = TrajectoryCalculation.CalculationShootDirLow_s(start, target, 15, g, out)\n" +
+            "far_ok = TrajectoryCalculation.CalculationShootDirHigh_s(start, {x=100, y=0}, 15, g, out)\n" +
+            "wall_hit = TrajectoryCalculation.DetactionParabolaCollide_s(start, {x=low.x*15, y=low.y*15}, g, {x=5, y=30})\n" +
+            "wall_clear = TrajectoryCalculation.DetactionParabolaCollide_s(start, {x=high.x*15, y=high.y*15}, g, {x=5, y=3})\n" +
+            "hx, hy, lx, ly = high.x, high.y, low.x, low.y\n")))
+        {
+            Register(TrajectoryCalculationWrap.__Register__);
+            Started(run);
+
+            Assert.Equal(true, run["high_ok"]);
+            Assert.Equal(true, run["low_ok"]);
+            Assert.Equal(false, run["far_ok"]);
+            var high = new Vector2((float)(double)run["hx"], (float)(double)run["hy"]);
+            var low = new Vector2((float)(double)run["lx"], (float)(double)run["ly"]);
+            Assert.InRange(high.magnitude, 0.999f, 1.001f);
+            Assert.True(high.y > low.y);
+            var g = new Vector2(0, -9.8f);
+            Assert.InRange(HeightAt(Vector2.zero, high * 15, g, 10), 1.95f, 2.05f);
+            Assert.InRange(HeightAt(Vector2.zero, low * 15, g, 10), 1.95f, 2.05f);
+            Assert.Equal(true, run["wall_hit"]);
+            Assert.Equal(false, run["wall_clear"]);
+        }
+    }
+
+    [Fact]
+    public void WrongCallsFromLuaAreErrorsScriptsCanCatch()
+    {
+        using (var run = new ScriptRun(Scripts(
+            "local function try(f, ...) local ok, err = pcall(f, ...) return ok, tostring(err) end\n" +
+            "a_ok, a_err = try(GUIBaseLua.New_s)\n" +
+            "b_ok, b_err = try(ServerParam.New_s, 1)\n" +
+            "c_ok, c_err = try(GameRandom.RandonMinAndMax_s, 1)\n" +
+            "d_ok, d_err = try(EventHandlerGroup.New_s, 'text')\n" +
+            "local sp = ServerParam.New_s()\n" +
+            "sp.loginServer = '127.0.0.1:9000'\n" +
+            "local gp = GameParam.New_s()\n" +
+            "gp.serverParam = sp\n" +
+            "login = gp.serverParam.loginServer\n" +
+            "e_ok, e_err = try(function() gp.serverParam = 'no param' end)\n")))
+        {
+            Register(GUIBaseLuaWrap.__Register__, ServerParamWrap.__Register__, GameParamWrap.__Register__,
+                GameRandomWrap.__Register__, EventHandlerGroupWrap.__Register__);
+            Started(run);
+
+            Assert.Equal(false, run["a_ok"]);
+            Assert.Contains("GUIBaseLua class does not have a constructor function", (string)run["a_err"]);
+            Assert.Equal(false, run["b_ok"]);
+            Assert.Contains("invalid arguments to method: Logic.ServerParam.New", (string)run["b_err"]);
+            Assert.Equal(false, run["c_ok"]);
+            Assert.Equal(false, run["d_ok"]);
+            Assert.Contains("invalid arguments to method: Logic.EventHandlerGroup.New", (string)run["d_err"]);
+            Assert.Equal("127.0.0.1:9000", run["login"]);
+            Assert.Equal(false, run["e_ok"]);
+        }
+    }
+
+    [Fact]
+    public void LuaSetComponentsTurnAndFollowOverFrames()
+    {
+        using (var run = new ScriptRun(Scripts(
+            "spinner.rotateSpeed = 90\n" +
+            "bar.target = hero\n" +
+            "bar.height = 2\n" +
+            "bar.screenWidth = 1000\n")))
+        {
+            SlowRotate spinner = new GameObject("Spinner").AddComponent<SlowRotate>();
+            var heroObj = new GameObject("Hero");
+            GUIStateBar bar = new GameObject("HeroBar").AddComponent<GUIStateBar>();
+            Register(SlowRotateWrap.__Register__, GUIStateBarWrap.__Register__);
+            Global.lua["spinner"] = spinner;
+            Global.lua["bar"] = bar;
+            Global.lua["hero"] = heroObj.transform;
+            Started(run);
+
+            Camera cam = Global.Camera;
+            Vector3 head = cam.transform.position + cam.transform.forward * 10;
+            heroObj.transform.position = head - Vector3.up * 2;
+            float yaw = spinner.transform.eulerAngles.y;
+            float t0 = Time.time;
+            run.Frames(10);
+            float turned = Mathf.DeltaAngle(yaw, spinner.transform.eulerAngles.y);
+            Assert.InRange(turned, 90 * (Time.time - t0) - 0.5f, 90 * (Time.time - t0) + 0.5f);
+
+            Vector3 vp = cam.WorldToViewportPoint(head);
+            float height = 1000f * Screen.height / Screen.width;
+            Assert.InRange(bar.transform.localPosition.x, (vp.x - 0.5f) * 1000 - 0.01f, (vp.x - 0.5f) * 1000 + 0.01f);
+            Assert.InRange(bar.transform.localPosition.y, (vp.y - 0.5f) * height - 0.01f, (vp.y - 0.5f) * height + 0.01f);
+            Assert.Equal(Vector3.one, bar.transform.localScale);
+
+            // Behind the camera the bar shrinks away, and comes back in front of it.
+            heroObj.transform.position = cam.transform.position - cam.transform.forward * 10;
+            run.Frames(1);
+            Assert.Equal(Vector3.zero, bar.transform.localScale);
+            heroObj.transform.position = head - Vector3.up * 2;
+            run.Frames(1);
+            Assert.Equal(Vector3.one, bar.transform.localScale);
+        }
+    }
+
+    [Fact]
+    public void DragAndDropItemsCallTheirLuaFunctions()
+    {
+        using (var run = new ScriptRun(Scripts(
+            "local item = GUIDragDropBase.Get_s(card)\n" +
+            "same_item = (GUIDragDropBase.Get_s(card) == item)\n" +
+            "item.funcOnDragDropStart = function(go) started_go = go end\n" +
+            "item.funcOnDragDropRelease = function(go, surface) released_go = go; dropped_on = surface end\n" +
+            "item:StartDragging()\n")))
+        {
+            var card = new GameObject("Card");
+            var slot = new GameObject("Slot");
+            Register(GUIDragDropBaseWrap.__Register__);
+            Global.lua["card"] = card;
+            Started(run);
+
+            Assert.Equal(true, run["same_item"]);
+            Assert.Same(card, run["started_go"]);
+            UICamera.hoveredObject = slot;
+            card.SendMessage("OnDragEnd");
+            Assert.Same(card, run["released_go"]);
+            Assert.Same(slot, run["dropped_on"]);
+        }
+    }
+
+    [Fact]
+    public void ScriptsReadTextLinesAndMeasureOnTheGround()
+    {
+        using (var run = new ScriptRun(Scripts(
+            "local reader = CustomStreamReader.New_s(text_bytes)\n" +
+            "line1 = reader:ReadLine()\n" +
+            "line2 = reader:ReadLine()\n" +
+            "rest = reader:ReadToEnd()\n" +
+            "at_end = reader.EndOfStream\n" +
+            "reader:Close()\n" +
+            "dist = Extensions.Distance_s({x=0, y=0, z=0}, {x=3, y=4, z=12})\n" +
+            "dist_xz = Extensions.DistanceXZ_s({x=0, y=0, z=0}, {x=3, y=4, z=12})\n" +
+            "local flat = Extensions.ToVector2_s({x=3, y=4, z=12})\n" +
+            "fx, fy = flat.x, flat.y\n" +
+            "local back = Extensions.ToVector3_s({x=3, y=12})\n" +
+            "bx, by, bz = back.x, back.y, back.z\n" +
+            "Extensions.Layer_s(root, 5)\n")))
+        {
+            var root = new GameObject("Root");
+            var child = new GameObject("Child");
+            child.transform.parent = root.transform;
+            Register(CustomStreamReaderWrap.__Register__, ExtensionsWrap.__Register__);
+            Global.lua["text_bytes"] = Encoding.UTF8.GetBytes("\uFEFFfirst line\r\nsecond\nthe rest\n");
+            Global.lua["root"] = root;
+            Started(run);
+
+            Assert.Equal("first line", run["line1"]);
+            Assert.Equal("second", run["line2"]);
+            Assert.Equal("the rest\n", run["rest"]);
+            Assert.Equal(true, run["at_end"]);
+            Assert.InRange((double)run["dist"], 12.999, 13.001);
+            Assert.InRange((double)run["dist_xz"], 12.369, 12.370);
+            Assert.Equal(3.0, run["fx"]);
+            Assert.Equal(12.0, run["fy"]);
+            Assert.Equal(new Vector3(3, 0, 12), new Vector3((float)(double)run["bx"], (float)(double)run["by"], (float)(double)run["bz"]));
+            Assert.Equal(5, root.layer);
+            Assert.Equal(5, child.layer);
+        }
+    }
+
+    [Fact]
+    public void AViewportCameraFitsBetweenItsCorners()
+    {
+        using (var run = new ScriptRun(Scripts(
+            "view.sourceCamera = source\n" +
+            "view.topLeft = top_left\n" +
+            "view.bottomRight = bottom_right\n" +
+            "view.fullSize = 4\n")))
+        {
+            Camera source = Global.Camera;
+            var viewObj = new GameObject("ViewportCamera");
+            Camera viewCam = viewObj.AddComponent<Camera>();
+            viewCam.orthographic = true;
+            GUIViewport view = viewObj.AddComponent<GUIViewport>();
+            var topLeft = new GameObject("TopLeft");
+            var bottomRight = new GameObject("BottomRight");
+            topLeft.transform.position = source.ViewportToWorldPoint(new Vector3(0.25f, 0.75f, 10));
+            bottomRight.transform.position = source.ViewportToWorldPoint(new Vector3(0.75f, 0.5f, 10));
+            Register(GUIViewportWrap.__Register__);
+            Global.lua["view"] = view;
+            Global.lua["source"] = source;
+            Global.lua["top_left"] = topLeft.transform;
+            Global.lua["bottom_right"] = bottomRight.transform;
+            Started(run);
+            run.Frames(2);
+
+            Rect rect = viewCam.rect;
+            Assert.InRange(rect.x, 0.249f, 0.251f);
+            Assert.InRange(rect.y, 0.499f, 0.501f);
+            Assert.InRange(rect.width, 0.499f, 0.501f);
+            Assert.InRange(rect.height, 0.249f, 0.251f);
+            Assert.InRange(viewCam.orthographicSize, 0.999f, 1.001f);
+        }
+    }
 }
