@@ -1,4 +1,4 @@
-// Stand-in for NGUI's UIPopupList (not the plug-in): keeps the values set on it.
+// Stand-in for NGUI's UIPopupList (not the plug-in): keeps its items and their data; setting the value fires onChange.
 using System.Collections.Generic;
 using UnityEngine;
 
@@ -40,17 +40,122 @@ public partial class UIPopupList : UIWidgetContainer
     public List<EventDelegate> onChange = new List<EventDelegate>();
     public GameObject source;
     public Object ambigiousFont;
-    public static bool isOpen { get; private set; }
-    public string value;
-    public object data { get; protected set; }
-    public bool isColliderEnabled { get; protected set; }
-    public void Clear() { }
-    public void AddItem(string p0) { }
-    public void AddItem(string p0, object p1) { }
-    public void RemoveItem(string p0) { }
-    public void RemoveItemByData(object p0) { }
-    public static void Close() { }
-    public void CloseSelf() { }
-    public void Show() { }
+    static UIPopupList mOpen;
+    string mSelectedItem;
+
+    public static bool isOpen
+    {
+        get { return mOpen != null; }
+    }
+
+    /// <summary>
+    /// The chosen item: setting it fires onChange.
+    /// </summary>
+    public string value
+    {
+        get { return mSelectedItem; }
+        set
+        {
+            if (mSelectedItem != value)
+            {
+                mSelectedItem = value;
+                UIPopupList before = current;
+                current = this;
+                EventDelegate.Execute(onChange);
+                current = before;
+            }
+        }
+    }
+
+    /// <summary>
+    /// The data added with the chosen item.
+    /// </summary>
+    public object data
+    {
+        get
+        {
+            int index = items.IndexOf(mSelectedItem);
+            return (index > -1 && index < itemData.Count) ? itemData[index] : null;
+        }
+    }
+
+    public bool isColliderEnabled
+    {
+        get
+        {
+            Collider c = GetComponent<Collider>();
+            return c != null && c.enabled;
+        }
+    }
+
+    public void Clear()
+    {
+        items.Clear();
+        itemData.Clear();
+    }
+
+    public void AddItem(string text)
+    {
+        AddItem(text, null);
+    }
+
+    public void AddItem(string text, object data)
+    {
+        items.Add(text);
+        itemData.Add(data);
+    }
+
+    public void RemoveItem(string text)
+    {
+        int index = items.IndexOf(text);
+        if (index != -1)
+        {
+            items.RemoveAt(index);
+            if (index < itemData.Count)
+            {
+                itemData.RemoveAt(index);
+            }
+        }
+    }
+
+    public void RemoveItemByData(object data)
+    {
+        int index = itemData.IndexOf(data);
+        if (index != -1)
+        {
+            itemData.RemoveAt(index);
+            if (index < items.Count)
+            {
+                items.RemoveAt(index);
+            }
+        }
+    }
+
+    public static void Close()
+    {
+        if (mOpen != null)
+        {
+            mOpen.CloseSelf();
+        }
+    }
+
+    public void CloseSelf()
+    {
+        if (mOpen == this)
+        {
+            mOpen = null;
+        }
+    }
+
+    /// <summary>
+    /// Opens the list (the stand-in draws nothing; isOpen turns true).
+    /// </summary>
+    public void Show()
+    {
+        if (enabled && gameObject.activeInHierarchy && items.Count > 0)
+        {
+            mOpen = this;
+        }
+    }
 }
 

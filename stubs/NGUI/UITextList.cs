@@ -1,4 +1,4 @@
-// Stand-in for NGUI's UITextList (not the plug-in): keeps the values set on it.
+// Stand-in for NGUI's UITextList (not the plug-in): keeps its paragraphs and shows them on its label.
 using System.Collections.Generic;
 using UnityEngine;
 
@@ -12,11 +12,46 @@ public partial class UITextList : MonoBehaviour
     public UIProgressBar scrollBar;
     public UITextList.Style style;
     public int paragraphHistory;
-    public bool isValid { get; protected set; }
+    System.Collections.Generic.List<string> mParagraphs = new System.Collections.Generic.List<string>();
+
+    public bool isValid
+    {
+        get { return textLabel != null; }
+    }
     public float scrollValue;
-    public void Clear() { }
-    public void OnScroll(float p0) { }
-    public void OnDrag(Vector2 p0) { }
-    public void Add(string p0) { }
+    public void Clear()
+    {
+        mParagraphs.Clear();
+        UpdateVisibleText();
+    }
+    public void OnScroll(float val)
+    {
+        scrollValue = Mathf.Clamp01(scrollValue - val);
+    }
+    public void OnDrag(Vector2 delta)
+    {
+        scrollValue = Mathf.Clamp01(scrollValue + delta.y / 100f);
+    }
+    /// <summary>
+    /// Adds a paragraph (the oldest go past paragraphHistory) and shows them on the label, one a line.
+    /// </summary>
+    public void Add(string text)
+    {
+        mParagraphs.Add(text);
+        int max = (paragraphHistory > 0) ? paragraphHistory : 100;
+        while (mParagraphs.Count > max)
+        {
+            mParagraphs.RemoveAt(0);
+        }
+        UpdateVisibleText();
+    }
+
+    void UpdateVisibleText()
+    {
+        if (textLabel != null)
+        {
+            textLabel.text = string.Join("\n", mParagraphs.ToArray());
+        }
+    }
 }
 
