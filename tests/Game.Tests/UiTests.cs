@@ -282,4 +282,53 @@ public class UiTests
             }
         }
     }
+
+    [Fact]
+    public void UIDigHole_RequestsTheMaskAndCutsTheHoleIntoACopy()
+    {
+        var files = new System.Collections.Generic.Dictionary<string, string>
+        {
+            ["LuaScripts/LuaScriptLoadList"] = "LuaScripts/main.lua\n",
+            ["LuaScripts/main.lua"] = "return {}\n",
+        };
+        using (var run = new ScriptRun(files))
+        {
+            run.Frames(2);
+            Texture2D mask = new Texture2D(64, 32);
+            Color[] black = new Color[64 * 32];
+            for (int i = 0; i < black.Length; i++)
+            {
+                black[i] = new Color(0f, 0f, 0f, 0.8f);
+            }
+            mask.SetPixels(black);
+            GameObject go = new GameObject("guide");
+            UITexture tex = go.AddComponent<UITexture>();
+            tex.width = 128;
+            tex.height = 64;
+
+            // The mask is not loaded yet: the hole waits for ResourceManager's answer, which the
+            // test gives as ResourceManager would.
+            UIDigHole.DigHole(tex, 60, 30, 20, 10);
+            Assert.Null(tex.mainTexture);
+            bool asked = false;
+            foreach (ResourceManager.RequestUnit req in Global.resourceManager.toLoadQueue)
+            {
+                asked |= req.name == "UI/UIGuide/mask" && req.type == typeof(Texture2D);
+            }
+            Assert.True(asked);
+            UIDigHole.OnResourceLoaded(0, "UI/UIGuide/mask", typeof(Texture2D), mask);
+
+            Texture2D cut = tex.mainTexture as Texture2D;
+            Assert.NotNull(cut);
+            Assert.NotSame(mask, cut);
+            // Widget 128x64 over a 64x32 mask: the 20x10 hole centred at (60,30) becomes 10x5
+            // pixels from (25,13).
+            Assert.Equal(0f, cut.GetPixel(25, 13).a);
+            Assert.Equal(0f, cut.GetPixel(34, 17).a);
+            Near(0.8f, cut.GetPixel(24, 13).a);
+            Near(0.8f, cut.GetPixel(35, 13).a);
+            Near(0.8f, cut.GetPixel(25, 18).a);
+            Near(0.8f, cut.GetPixel(25, 12).a);
+        }
+    }
 }
