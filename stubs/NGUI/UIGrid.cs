@@ -29,7 +29,7 @@ public partial class UIGrid : UIWidgetContainer
     public bool hideInactive;
     public bool keepWithinPanel;
     public System.Action onReposition;
-    public System.Func<object, object, int> onCustomSort;
+    public System.Comparison<Transform> onCustomSort;
     public bool repositionNow;
     /// <summary>
     /// The children to lay out (active ones when hideInactive), sorted by the sorting.
@@ -60,7 +60,7 @@ public partial class UIGrid : UIWidgetContainer
         }
         else if (sorting == UIGrid.Sorting.Custom && onCustomSort != null)
         {
-            list.Sort((a, b) => onCustomSort(a, b));
+            list.Sort(onCustomSort);
         }
         return list;
     }
