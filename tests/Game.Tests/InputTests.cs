@@ -32,23 +32,24 @@ public class InputTests
         typeof(Touch).GetField(field, BindingFlags.NonPublic | BindingFlags.Instance).SetValue(boxed, value);
     }
 
-    private static Dictionary<string, string> Scripts(string main)
+    // main.lua: `main` at load, then `start` in the start hook.
+    private static Dictionary<string, string> Scripts(string main, string start = "")
     {
         return new Dictionary<string, string>
         {
             ["LuaScripts/LuaScriptLoadList"] = "LuaScripts/main.lua\n",
-            ["LuaScripts/main.lua"] = main + "loaded = true\nreturn {}\n",
+            ["LuaScripts/main.lua"] = main + "return { start = function()\n" + start + "ready = true\nend }\n",
         };
     }
 
-    // Runs frames until the scripts have loaded.
-    private static void Loaded(ScriptRun run)
+    // Runs frames until the start hook has run.
+    private static void Ready(ScriptRun run)
     {
-        for (int i = 0; i < 100 && run["loaded"] == null; i++)
+        for (int i = 0; i < 100 && run["ready"] == null; i++)
         {
             run.Frames(1);
         }
-        Assert.Equal(true, run["loaded"]);
+        Assert.True(Equals(true, run["ready"]), run.Log);
     }
 
     private static void Near(Vector3 expected, Vector3 actual)
@@ -69,7 +70,7 @@ public class InputTests
         {
             try
             {
-                Loaded(run);
+                Ready(run);
                 var pad = new GameObject("Joystick");
                 EasyJoystick stick = pad.AddComponent<EasyJoystick>();
                 pad.AddComponent<PlayerControlor>();
@@ -102,21 +103,19 @@ public class InputTests
     }
 
     [Fact]
-    public void TouchReachesTheLuaHandlerRegisteredWithPlayerTouch()
+    public void TouchReachesTheLuaHandlerAScriptRegisteredWithPlayerTouch()
     {
         var files = Scripts(
-            "function on_touch(kind, pos, down, count, obj, point) kinds = (kinds or '') .. kind .. ','; tx, ty, n = pos.x, pos.y, count end\n");
+            "function on_touch(kind, pos, down, count, obj, point) kinds = (kinds or '') .. tostring(kind) .. ','; tx, ty, n = pos.x, pos.y, count end\n",
+            "local touch = regLuaWrap('PlayerTouch').Instance()\n" +
+            "local fullScreen = regLuaWrap('EPlayerTouchExtraLayer').ptelFullScreen\n" +
+            "touch:AddTouchEventHandler(EPlayerTouchEventType.ptetBegan, fullScreen, -1, on_touch)\n" +
+            "touch:AddTouchEventHandler(EPlayerTouchEventType.ptetClicked, fullScreen, -1, on_touch)\n");
         using (var run = new ScriptRun(files))
         {
-            PlayerTouch touch = Global.playerTouchManager;
-            int fullScreen = (int)PlayerTouch.EPlayerTouchExtraLayer.ptelFullScreen;
             try
             {
-                Loaded(run);
-                // The calls PlayerTouchWrap makes for a script's AddTouchEventHandler.
-                touch.AddTouchEventHandler((int)EPlayerTouchEventType.ptetBegan, fullScreen, -1, Global.lua.GetFunction("on_touch"), null);
-                touch.AddTouchEventHandler((int)EPlayerTouchEventType.ptetClicked, fullScreen, -1, Global.lua.GetFunction("on_touch"), null);
-
+                Ready(run);
                 Touches(Finger(0, Screen.width * 0.5f, Screen.height * 0.25f, TouchPhase.Began));
                 run.Frames(1);
                 Touches(Finger(0, Screen.width * 0.5f, Screen.height * 0.25f, TouchPhase.Ended));
@@ -125,8 +124,8 @@ public class InputTests
                 run.Frames(1);
 
                 // A release with no move in between arrives as a click; positions are in design units.
-                Assert.True(EnviormentManager.mScreenWidth > 0 && EnviormentManager.mScreenWidth != Screen.width);
                 Assert.Equal((int)EPlayerTouchEventType.ptetBegan + "," + (int)EPlayerTouchEventType.ptetClicked + ",", run["kinds"]);
+                Assert.True(EnviormentManager.mScreenWidth > 0 && EnviormentManager.mScreenWidth != Screen.width);
                 Assert.Equal(EnviormentManager.mScreenWidth * 0.5, (double)run["tx"], 2);
                 Assert.Equal(EnviormentManager.mScreenHeight * 0.25, (double)run["ty"], 2);
                 Assert.Equal(1.0, run["n"]);
@@ -134,8 +133,9 @@ public class InputTests
             finally
             {
                 Touches();
-                touch.DelTouchEventHandler((int)EPlayerTouchEventType.ptetBegan, fullScreen, -1);
-                touch.DelTouchEventHandler((int)EPlayerTouchEventType.ptetClicked, fullScreen, -1);
+                int fullScreen = (int)PlayerTouch.EPlayerTouchExtraLayer.ptelFullScreen;
+                Global.playerTouchManager.DelTouchEventHandler((int)EPlayerTouchEventType.ptetBegan, fullScreen, -1);
+                Global.playerTouchManager.DelTouchEventHandler((int)EPlayerTouchEventType.ptetClicked, fullScreen, -1);
             }
         }
     }
@@ -143,15 +143,18 @@ public class InputTests
     [Fact]
     public void ScreenPressGivesLuaTheTouchInDevicePixels()
     {
-        var files = Scripts("function pressed(x, y) presses = (presses or 0) + 1; px, py = x, y end\n");
+        var files = Scripts(
+            "function pressed(x, y) presses = (presses or 0) + 1; px, py = x, y end\n" +
+            "function hook(press) press.onTouchBegin = pressed end\n",
+            "regLuaWrap('ScreenPress')\n");
         using (var run = new ScriptRun(files))
         {
             try
             {
-                Loaded(run);
-                var obj = new GameObject("Press");
-                ScreenPress press = obj.AddComponent<ScreenPress>();
-                press.onTouchBegin = Global.lua.GetFunction("pressed");
+                Ready(run);
+                ScreenPress press = new GameObject("Press").AddComponent<ScreenPress>();
+                Global.lua.GetFunction("hook").Call(press);
+                Assert.True(press.onTouchBegin != null, run.Log);
                 run.Frames(1);
 
                 Touches(Finger(0, Screen.width * 0.25f, Screen.height * 0.5f, TouchPhase.Began));
