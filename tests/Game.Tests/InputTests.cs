@@ -1,9 +1,7 @@
 // The input part's jobs run through the engine's frames: joystick -> Lua globals, screen press -> Lua,
 // the cameras and the movers.
-using System;
 using System.Collections.Generic;
 using System.Reflection;
-using LuaInterface;
 using UnityEngine;
 using Xunit;
 
@@ -38,7 +36,10 @@ public class InputTests
         return new Dictionary<string, string>
         {
             ["LuaScripts/LuaScriptLoadList"] = "LuaScripts/main.lua\n",
-            ["LuaScripts/main.lua"] = main + "return { start = function()\n" + start + "ready = true\nend }\n",
+            ["LuaScripts/main.lua"] = main +
+                "local function none() end\n" +
+                "return { awake = none, update = none, late_update = none, fixed_update = none, destroy = none,\n" +
+                "  onApplicationQuit = none, start = function()\n" + start + "ready = true\nend }\n",
         };
     }
 
