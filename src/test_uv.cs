@@ -13,10 +13,9 @@ public class test_uv : MonoBehaviour {
 	
 	// Update is called once per frame
 	void Update () {
-        // Scrolls the first material's texture offset; the step uses the fixed time step, not
-        // frame time.
-        v2.x += Time.fixedDeltaTime * xspeed;
-        v2.y += Time.fixedDeltaTime * yspeed;
+        // Scrolls the first material's texture offset by speed per second of frame time.
+        v2.x += Time.deltaTime * xspeed;
+        v2.y += Time.deltaTime * yspeed;
         renderer.materials[0].mainTextureOffset = v2;
 
 	}

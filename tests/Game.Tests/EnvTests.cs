@@ -549,6 +549,13 @@ public class EnvTests
             glass.renderQueue = 2000;
             scene.Frames(1);
             Assert.Equal(3100, glass.renderQueue);
+
+            GameObject scroller = scene.New("Scroller");
+            MeshRenderer scrollRenderer = scroller.AddComponent<MeshRenderer>();
+            scrollRenderer.sharedMaterial = new Material(Shader.Find("Scene/River"));
+            scroller.AddComponent<test_uv>().xspeed = 1;
+            scene.Frames(4);
+            Near(1f, scrollRenderer.materials[0].mainTextureOffset.x);
         }
     }
 
