@@ -39,6 +39,11 @@ namespace UnityEngine
         TextureFormat m_Format = TextureFormat.ARGB32;
         bool m_MipMap = true;
 
+        internal override void OnCloned(Object original)
+        {
+            m_Pixels = (Color[])m_Pixels.Clone();
+        }
+
         public Texture2D(int width, int height)
         {
             m_Width = width;
