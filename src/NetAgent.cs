@@ -30,6 +30,7 @@ public class NetAgent : MonoBehaviour
         m_sockets = new JgClientTcpSocket[MAX_INDEX];
         m_defines = new ListDictionary();
         m_writer = new JgBinaryWriter();
+        veldaza.net.Logger.logger = new veldaza.net.DebugLogger();
     }
 
     /// <summary>

@@ -9,15 +9,6 @@ using Xunit;
 
 public class NetTests
 {
-    private sealed class LogLines : ILogger
-    {
-        public readonly List<string> Lines = new List<string>();
-        public void SetLevel(uint level) { }
-        public void Log(string fmt, params object[] args) { Lines.Add(string.Format(fmt, args)); }
-        public void Log(uint level, string fmt, params object[] args) { Log(fmt, args); }
-        public void Flush() { }
-    }
-
     // A connected client and the server side of its connection.
     private static JgClientTcpSocket Connect(out Socket server, out TcpListener listener)
     {
@@ -180,8 +171,13 @@ public class NetTests
     [Fact]
     public void BrokenSplitClosesAndIsLoggedAndSendWhenClosedFails()
     {
-        var log = new LogLines();
-        Logger.logger = log;
+        // NetAgent gives the network layer its logger; its lines reach the game's log.
+        var agent = new UnityEngine.GameObject("net").AddComponent<NetAgent>();
+        agent.Initial();
+        Debuger.EnableLog = true;
+        var log = new System.IO.StringWriter();
+        var oldOut = Console.Out;
+        Console.SetOut(log);
         Socket server;
         TcpListener listener;
         JgClientTcpSocket client = Connect(out server, out listener);
@@ -195,13 +191,16 @@ public class NetTests
 
             Assert.True(closed);
             Assert.False(client.IsConnected);
-            Assert.Contains(log.Lines, l => l.Contains("unexpected AssembleEnd packet"));
+            Assert.Contains("unexpected AssembleEnd packet", log.ToString());
             Assert.False(client.send(5, Pattern(10)));
             Assert.False(new JgClientTcpSocket().send(5, Pattern(10)));
         }
         finally
         {
+            Console.SetOut(oldOut);
+            Debuger.EnableLog = false;
             Logger.logger = null;
+            UnityEngine.Object.DestroyImmediate(agent.gameObject);
             client.close();
             server.Close();
             listener.Stop();
