@@ -112,39 +112,16 @@ namespace LuaInterface
         /// <summary>Reads a file from the script package (Global.gameAppScript.GetLuaFile); null without a GameApp.</summary>
         public static byte[] GetLuaFile(string name)
         {
-            Type global = FindType("Global");
-            if (global == null)
-            {
-                return null;
-            }
-            object app = null;
-            PropertyInfo p = global.GetProperty("gameAppScript", BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Static);
-            if (p != null)
-            {
-                app = p.GetValue(null, null);
-            }
-            else
-            {
-                FieldInfo f = global.GetField("gameAppScript", BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Static);
-                if (f != null)
-                {
-                    app = f.GetValue(null);
-                }
-            }
+            GameApp app = Global.gameAppScript;
             if (app == null)
-            {
-                return null;
-            }
-            MethodInfo m = app.GetType().GetMethod("GetLuaFile", new Type[] { typeof(string) });
-            if (m == null)
             {
                 return null;
             }
             try
             {
-                return m.Invoke(app, new object[] { name }) as byte[];
+                return app.GetLuaFile(name);
             }
-            catch (TargetInvocationException)
+            catch (Exception)
             {
                 return null;
             }
@@ -204,33 +181,10 @@ namespace LuaInterface
             LuaDLL.lua_getglobal(L, name);
         }
 
-        private static MethodInfo bindByName;
-
-        /// <summary>Calls LuaBinder.BindByName(L, name) (found by reflection, so the glue builds before LuaBinder does).</summary>
+        /// <summary>Calls LuaBinder.BindByName(L, name).</summary>
         public static void BindByName(IntPtr L, string name)
         {
-            if (bindByName == null)
-            {
-                Type binder = FindType("LuaBinder");
-                if (binder == null)
-                {
-                    throw new LuaException("LuaBinder is not in the build; cannot bind " + name);
-                }
-                bindByName = binder.GetMethod("BindByName", BindingFlags.Public | BindingFlags.Static, null,
-                    new Type[] { typeof(IntPtr), typeof(string) }, null);
-                if (bindByName == null)
-                {
-                    throw new LuaException("LuaBinder.BindByName(IntPtr, string) not found");
-                }
-            }
-            try
-            {
-                bindByName.Invoke(null, new object[] { L, name });
-            }
-            catch (TargetInvocationException e)
-            {
-                throw e.InnerException ?? e;
-            }
+            LuaBinder.BindByName(L, name);
         }
 
         internal static Type FindType(string name)
