@@ -27,12 +27,12 @@ public class Util : MonoBehaviour
 
     public static bool NetAvailable
     {
-        get { return Application.internetReachability != NetworkReachability.NotReachable; }
+        get { return Utility.NetAvailable; }
     }
 
     public static bool IsWifi
     {
-        get { return Application.internetReachability == NetworkReachability.ReachableViaLocalAreaNetwork; }
+        get { return Utility.IsWifi; }
     }
 
     public static bool isLogin
@@ -287,7 +287,7 @@ public class Util : MonoBehaviour
     /// </summary>
     public static string GetFileText(string path)
     {
-        return File.Exists(path) ? File.ReadAllText(path) : null;
+        return Utility.ReadAStringFile(path);
     }
 
     /// <summary>
@@ -308,7 +308,7 @@ public class Util : MonoBehaviour
     /// </summary>
     public static string AppContentPath()
     {
-        return Application.streamingAssetsPath + "/";
+        return Utility.AppContentPath();
     }
 
     /// <summary>
