@@ -3,13 +3,16 @@ using LuaInterface;
 
 /// <summary>
 /// Registers UnityEngine.GameObject for Lua under "GameObject" with its base Object: New (no
-/// argument or a name), the static Find, and the name and transform properties.
+/// argument or a name), the static Find, GetComponent and AddComponent (by type name or System.Type),
+/// and the name and transform properties.
 /// </summary>
 public class GameObjectWrap
 {
 	public static LuaMethod[] regs = new LuaMethod[]
 	{
 		new LuaMethod("Find_s", Find_s),
+		new LuaMethod("GetComponent", GetComponent),
+		new LuaMethod("AddComponent", AddComponent),
 		new LuaMethod("New_s", __Create__),
 		new LuaMethod("GetClassType", __GetClassType__),
 		new LuaMethod("GetClassType_s", __GetClassType__),
@@ -74,6 +77,74 @@ public class GameObjectWrap
 			UnityEngine.GameObject o = UnityEngine.GameObject.Find(arg0);
 			LuaScriptMgr.Push(L, o);
 			return 1;
+		}
+		catch (Exception e)
+		{
+			LuaDLL.luaL_error(L, "error:" + e.Message);
+			return 0;
+		}
+	}
+
+	[MonoPInvokeCallback(typeof(LuaCSFunction))]
+	static int GetComponent(IntPtr L)
+	{
+		try
+		{
+			int count = LuaDLL.lua_gettop(L);
+
+			if (count == 2 && LuaScriptMgr.CheckTypes(L, 1, typeof(UnityEngine.GameObject), typeof(string)))
+			{
+				UnityEngine.GameObject obj = (UnityEngine.GameObject)LuaScriptMgr.GetNetObject(L, 1);
+				string arg0 = LuaScriptMgr.GetString(L, 2);
+				UnityEngine.Component o = obj.GetComponent(arg0);
+				LuaScriptMgr.Push(L, o);
+				return 1;
+			}
+			else if (count == 2 && LuaScriptMgr.CheckTypes(L, 1, typeof(UnityEngine.GameObject), typeof(Type)))
+			{
+				UnityEngine.GameObject obj = (UnityEngine.GameObject)LuaScriptMgr.GetNetObject(L, 1);
+				Type arg0 = LuaScriptMgr.GetTypeObject(L, 2);
+				UnityEngine.Component o = obj.GetComponent(arg0);
+				LuaScriptMgr.Push(L, o);
+				return 1;
+			}
+
+			LuaDLL.luaL_error(L, "invalid arguments to method: UnityEngine.GameObject.GetComponent");
+			return 0;
+		}
+		catch (Exception e)
+		{
+			LuaDLL.luaL_error(L, "error:" + e.Message);
+			return 0;
+		}
+	}
+
+	[MonoPInvokeCallback(typeof(LuaCSFunction))]
+	static int AddComponent(IntPtr L)
+	{
+		try
+		{
+			int count = LuaDLL.lua_gettop(L);
+
+			if (count == 2 && LuaScriptMgr.CheckTypes(L, 1, typeof(UnityEngine.GameObject), typeof(string)))
+			{
+				UnityEngine.GameObject obj = (UnityEngine.GameObject)LuaScriptMgr.GetNetObject(L, 1);
+				string arg0 = LuaScriptMgr.GetString(L, 2);
+				UnityEngine.Component o = obj.AddComponent(arg0);
+				LuaScriptMgr.Push(L, o);
+				return 1;
+			}
+			else if (count == 2 && LuaScriptMgr.CheckTypes(L, 1, typeof(UnityEngine.GameObject), typeof(Type)))
+			{
+				UnityEngine.GameObject obj = (UnityEngine.GameObject)LuaScriptMgr.GetNetObject(L, 1);
+				Type arg0 = LuaScriptMgr.GetTypeObject(L, 2);
+				UnityEngine.Component o = obj.AddComponent(arg0);
+				LuaScriptMgr.Push(L, o);
+				return 1;
+			}
+
+			LuaDLL.luaL_error(L, "invalid arguments to method: UnityEngine.GameObject.AddComponent");
+			return 0;
 		}
 		catch (Exception e)
 		{
