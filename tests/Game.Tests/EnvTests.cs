@@ -591,4 +591,30 @@ public class EnvTests
             Assert.Same(run, animator.runtimeAnimatorController);
         }
     }
+
+    [Fact]
+    public void ReduceLayerFlattensTheLevelDropsEmptyObjectsAndSortsByName()
+    {
+        using (var scene = new EnvScene())
+        {
+            GameObject level = scene.New("Level");
+            ReduceLayer reduce = level.AddComponent<ReduceLayer>();
+            GameObject group = scene.New("Group", level);
+            group.transform.position = new Vector3(1, 0, 0);
+            GameObject wall = scene.New("Wall", group);
+            wall.transform.localPosition = new Vector3(0, 1, 0);
+            wall.AddComponent<MeshFilter>();
+            scene.New("Lamp", group).AddComponent<Light>();
+            scene.New("Bush", level).AddComponent<MeshFilter>();
+
+            reduce.Reduce();
+            var names = new List<string>();
+            foreach (Transform child in level.transform)
+            {
+                names.Add(child.name);
+            }
+            Assert.Equal(new List<string> { "Bush", "Lamp", "Wall" }, names);
+            Assert.Equal(new Vector3(1, 1, 0), wall.transform.position);
+        }
+    }
 }

@@ -61,6 +61,7 @@ public sealed class ScriptRun : IDisposable
             UnityEngine.Object.DestroyImmediate(obj);
         }
         Global.Reset();
+        Application.CancelQuit();
         Console.SetOut(oldOut);
     }
 }

@@ -133,11 +133,12 @@ public class SdkTests
     }
 
     [Fact]
-    public void SdkLoginAndPayCallbacksReachTheLuaHandlers()
+    public void SdkLoginPayAndTheBackKeyReachTheLuaHandlers()
     {
         var files = Scripts(
             "function G_YHSDKLoginFunction(s) logins = (logins or 0) + 1; login = s end\n" +
-            "function G_YHSDKPayFunction(s) pays = (pays or 0) + 1; pay = s end\n");
+            "function G_YHSDKPayFunction(s) pays = (pays or 0) + 1; pay = s end\n" +
+            "function G_YHSDKExitGame(s) exit = s end\n");
         using (var run = new ScriptRun(files))
         {
             run.Frames(20);
@@ -165,6 +166,12 @@ public class SdkTests
             Assert.Equal(1.0, run["pays"]);
             receiver.torbetiaSDKBuyFunction("0,2,o9");
             Assert.Equal("0,2,o9", run["pay"]);
+
+            // The Android back key, pressed for one frame.
+            var keysDown = (HashSet<KeyCode>)typeof(Input).GetField("s_KeysDown", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null);
+            keysDown.Add(KeyCode.Escape);
+            run.Frames(1);
+            Assert.Equal("Exit Game", run["exit"]);
         }
     }
 

@@ -37,13 +37,13 @@ public class StartTests
             "function app.update() updates = updates + 1 end\n" +
             "function app.late_update() lates = lates + 1 end\n" +
             "function app.fixed_update() fixeds = fixeds + 1; return fixeds < 3 end\n" +
-            "function app.destroy() destroyed = true end\n" +
+            "function app.destroy() destroyed = quit and 'after quit' end\n" +
             "function app.onApplicationQuit() quit = true end\n");
         files["LuaScripts/first.lua"] = "order = lib_loaded and 'common first' or 'wrong order'\n";
         files["LuaScripts/helper.lua"] = "return { twice = function(x) return x * 2 end }\n";
         using (var run = new ScriptRun(files))
         {
-            run.Frames(20);
+            GameHost.Run(20);
 
             Assert.Equal("common first", run["order_at_awake"]);
             Assert.Equal(1.0, run["awakes"]);
@@ -53,11 +53,8 @@ public class StartTests
             Assert.True((double)run["lates"] >= (double)run["updates"]);
             Assert.Equal(3.0, run["fixeds"]);
             Assert.Null(run["errors"]);
-
-            run.App.SendMessage("OnApplicationQuit");
-            UnityEngine.Object.DestroyImmediate(run.App);
             Assert.Equal(true, run["quit"]);
-            Assert.Equal(true, run["destroyed"]);
+            Assert.Equal("after quit", run["destroyed"]);
         }
     }
 

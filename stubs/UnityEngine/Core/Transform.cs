@@ -114,7 +114,6 @@ namespace UnityEngine
         public void SetParent(Transform parent) { SetParent(parent, true); }
         public void SetParent(Transform parent, bool worldPositionStays)
         {
-            if ((object)parent == (object)m_Parent) return;
             for (Transform t = parent; (object)t != null; t = t.m_Parent)
             {
                 if ((object)t == (object)this) return;

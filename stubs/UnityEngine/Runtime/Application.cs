@@ -1,4 +1,4 @@
-// Stand-in for the engine's Application (not Unity): a Linux player whose data folders sit under the working folder.
+// Stand-in for the engine's Application (not Unity): the build's Android target, whose data folders sit under the working folder.
 using System;
 using System.IO;
 
@@ -15,7 +15,7 @@ namespace UnityEngine
         static int s_LoadedLevel;
         static string s_LoadedLevelName = "";
 
-        public static RuntimePlatform platform { get { return RuntimePlatform.LinuxPlayer; } }
+        public static RuntimePlatform platform { get { return RuntimePlatform.Android; } }
         public static bool isPlaying { get { return true; } }
         public static bool isEditor { get { return false; } }
         public static bool isWebPlayer { get { return false; } }
@@ -69,7 +69,7 @@ namespace UnityEngine
         public static string temporaryCachePath { get { return Folder("Temp", true); } }
 
         public static void Quit() { EngineLoop.RequestQuit(); }
-        public static void CancelQuit() { EngineLoop.s_QuitRequested = false; }
+        public static void CancelQuit() { EngineLoop.s_QuitRequested = EngineLoop.s_QuitSent = false; }
         public static void OpenURL(string url) { s_LastOpenedUrl = url; }
         public static void ExternalCall(string functionName, params object[] args) { }
         public static void ExternalEval(string script) { }
