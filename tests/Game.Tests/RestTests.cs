@@ -2,6 +2,7 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.IO.Compression;
 using System.Net;
 using System.Net.Sockets;
 using System.Text;
@@ -169,6 +170,31 @@ public class RestTests
             Assert.Contains("error: CreateWindow. [NoSuchWindow] prefab not found.", run.Log);
             Assert.Equal(false, run["destroyed"]);
         }
+    }
+
+    [Fact]
+    public void CreateWindowOpensTheWindowFromAPrefabInAPackage()
+    {
+        // The package UI/BagWnd as ResourceManager looks for it: a bundle holding BagWnd.prefab.
+        string package = Path.Combine(Application.dataPath, "Resources", "Zip", "ui", "bagwnd.assetbundle.bytes");
+        Directory.CreateDirectory(Path.GetDirectoryName(package));
+        using (var zip = new ZipArchive(File.Create(package), ZipArchiveMode.Create))
+        {
+            zip.CreateEntry("BagWnd.prefab");
+        }
+        using (var run = new ScriptRun(Scripts("Global.windowManager_s:CreateWindow('BagWnd', EWindowAnchor.waBottom, true)\n")))
+        {
+            Register(GlobalWrap.__Register__, WindowManagerWrap.__Register__);
+            Started(run);
+
+            Transform anchor = run.App.GetComponent<WindowManager>().GetParentByAnchor((int)EWindowAnchor.waBottom);
+            GameObject window = GameObject.Find("BagWnd");
+            Assert.NotNull(window);
+            Assert.Same(anchor, window.transform.parent);
+            Assert.True(window.activeInHierarchy);
+            Assert.DoesNotContain("prefab not found", run.Log);
+        }
+        File.Delete(package);
     }
 
     [Fact]

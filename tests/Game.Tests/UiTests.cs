@@ -1,5 +1,8 @@
 // The game's own UI components (tweens, number group, infinite move, frame animation) run through the engine stand-in's frames.
 using System;
+using System.Buffers.Binary;
+using System.IO;
+using System.IO.Compression;
 using LuaInterface;
 using UnityEngine;
 using Xunit;
@@ -291,33 +294,42 @@ public class UiTests
             ["LuaScripts/LuaScriptLoadList"] = "LuaScripts/main.lua\n",
             ["LuaScripts/main.lua"] = "return {}\n",
         };
+        // The package UI/UIGuide/mask as ResourceManager looks for it: a bundle holding mask.png.
+        string package = Path.Combine(Application.dataPath, "Resources", "Zip", "ui", "uiguide", "mask.assetbundle.bytes");
+        Directory.CreateDirectory(Path.GetDirectoryName(package));
+        using (var zip = new ZipArchive(File.Create(package), ZipArchiveMode.Create))
+        using (var entry = zip.CreateEntry("mask.png").Open())
+        {
+            byte[] png = new Texture2D(64, 32).EncodeToPNG();
+            entry.Write(png, 0, png.Length);
+        }
         using (var run = new ScriptRun(files))
         {
             run.Frames(2);
-            Texture2D mask = new Texture2D(64, 32);
+            GameObject go = new GameObject("guide");
+            UITexture tex = go.AddComponent<UITexture>();
+            tex.width = 128;
+            tex.height = 64;
+
+            // The mask is not loaded yet: the hole waits for ResourceManager to load it from the
+            // package, then is cut into a copy of the image's size (its pixels are blank).
+            UIDigHole.DigHole(tex, 60, 30, 20, 10);
+            Assert.Null(tex.mainTexture);
+            run.Frames(10);
+            Texture2D mask = (Texture2D)Global.resourceManager.GetResourceNow("UI/UIGuide/mask", typeof(Texture2D));
+            Assert.Equal(64, mask.width);
+            Assert.Equal(32, mask.height);
+            Assert.Equal(64, tex.mainTexture.width);
+            Assert.NotSame(mask, tex.mainTexture);
+
+            // With a half-dark mask, the next hole is cut at once.
             Color[] black = new Color[64 * 32];
             for (int i = 0; i < black.Length; i++)
             {
                 black[i] = new Color(0f, 0f, 0f, 0.8f);
             }
             mask.SetPixels(black);
-            GameObject go = new GameObject("guide");
-            UITexture tex = go.AddComponent<UITexture>();
-            tex.width = 128;
-            tex.height = 64;
-
-            // The mask is not loaded yet: the hole waits for ResourceManager's answer, which the
-            // test gives as ResourceManager would.
             UIDigHole.DigHole(tex, 60, 30, 20, 10);
-            Assert.Null(tex.mainTexture);
-            bool asked = false;
-            foreach (ResourceManager.RequestUnit req in Global.resourceManager.toLoadQueue)
-            {
-                asked |= req.name == "UI/UIGuide/mask" && req.type == typeof(Texture2D);
-            }
-            Assert.True(asked);
-            UIDigHole.OnResourceLoaded(0, "UI/UIGuide/mask", typeof(Texture2D), mask);
-
             Texture2D cut = tex.mainTexture as Texture2D;
             Assert.NotNull(cut);
             Assert.NotSame(mask, cut);
@@ -329,6 +341,27 @@ public class UiTests
             Near(0.8f, cut.GetPixel(35, 13).a);
             Near(0.8f, cut.GetPixel(25, 18).a);
             Near(0.8f, cut.GetPixel(25, 12).a);
+        }
+        File.Delete(package);
+    }
+
+    [Fact]
+    public void CaptureCameraTex_WritesTheCameraTextureAsAPng()
+    {
+        using (var scene = new UiScene())
+        {
+            GameObject go = scene.Make("capture");
+            go.AddComponent<Camera>().targetTexture = new RenderTexture(40, 20, 24);
+            go.AddComponent<CaptureCameraTex>();
+
+            // Off Windows "C:/capture.png" names capture.png in a folder "C:" of the working folder.
+            Directory.CreateDirectory("C:");
+            go.SendMessage("Capture");
+            byte[] png = File.ReadAllBytes("C:/capture.png");
+            Directory.Delete("C:", true);
+            Assert.Equal(new byte[] { 0x89, (byte)'P', (byte)'N', (byte)'G' }, png[0..4]);
+            Assert.Equal(40, BinaryPrimitives.ReadInt32BigEndian(png.AsSpan(16)));
+            Assert.Equal(20, BinaryPrimitives.ReadInt32BigEndian(png.AsSpan(20)));
         }
     }
 }

@@ -1,4 +1,4 @@
-// Stand-in for the engine's AssetBundle (not Unity): the bytes are a zip archive whose entries are the assets, given as TextAssets.
+// Stand-in for the engine's AssetBundle (not Unity): the bytes are a zip archive whose entries are the assets, given as Resources gives files (images, .prefab placeholders, TextAssets).
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -60,14 +60,11 @@ namespace UnityEngine
             string n = entry.Replace('\\', '/');
             int slash = n.LastIndexOf('/');
             if (slash >= 0) n = n.Substring(slash + 1);
-            if (n.EndsWith(".bytes", StringComparison.OrdinalIgnoreCase)) n = n.Substring(0, n.Length - 6);
-            else if (n.EndsWith(".txt", StringComparison.OrdinalIgnoreCase)) n = n.Substring(0, n.Length - 4);
+            foreach (string ext in new[] { ".bytes", ".txt", ".prefab", ".png", ".jpg" })
+            {
+                if (n.EndsWith(ext, StringComparison.OrdinalIgnoreCase)) return n.Substring(0, n.Length - ext.Length);
+            }
             return n;
-        }
-
-        static bool Accepts(Type type)
-        {
-            return type == null || type.IsAssignableFrom(typeof(TextAsset));
         }
 
         public Object mainAsset
@@ -75,7 +72,7 @@ namespace UnityEngine
             get
             {
                 if (m_Unloaded || m_Entries.Count == 0) return null;
-                return new TextAsset(AssetName(m_Entries[0].Key), m_Entries[0].Value);
+                return Resources.Asset(AssetName(m_Entries[0].Key), m_Entries[0].Key, m_Entries[0].Value, null);
             }
         }
 
@@ -92,12 +89,13 @@ namespace UnityEngine
 
         public Object Load(string name, Type type)
         {
-            if (m_Unloaded || name == null || !Accepts(type)) return null;
+            if (m_Unloaded || name == null) return null;
             string wanted = AssetName(name);
             foreach (KeyValuePair<string, byte[]> e in m_Entries)
             {
                 string n = AssetName(e.Key);
-                if (string.Equals(n, wanted, StringComparison.OrdinalIgnoreCase)) return new TextAsset(n, e.Value);
+                Object asset = string.Equals(n, wanted, StringComparison.OrdinalIgnoreCase) ? Resources.Asset(n, e.Key, e.Value, type) : null;
+                if (asset != null) return asset;
             }
             return null;
         }
@@ -117,10 +115,11 @@ namespace UnityEngine
         public Object[] LoadAll(Type type)
         {
             List<Object> r = new List<Object>();
-            if (m_Unloaded || !Accepts(type)) return r.ToArray();
+            if (m_Unloaded) return r.ToArray();
             foreach (KeyValuePair<string, byte[]> e in m_Entries)
             {
-                r.Add(new TextAsset(AssetName(e.Key), e.Value));
+                Object asset = Resources.Asset(AssetName(e.Key), e.Key, e.Value, type);
+                if (asset != null) r.Add(asset);
             }
             return r.ToArray();
         }

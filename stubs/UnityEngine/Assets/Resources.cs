@@ -1,4 +1,4 @@
-// Stand-in for the engine's Resources (not Unity): reads Resources/<path> (then +".bytes", +".txt") under Application.dataPath as a TextAsset.
+// Stand-in for the engine's Resources (not Unity): reads Resources/<path> (then +".bytes", +".txt", +".prefab", +".png", +".jpg") under Application.dataPath as an image, a prefab placeholder or a TextAsset (Asset).
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -7,34 +7,44 @@ namespace UnityEngine
 {
     public sealed partial class Resources
     {
-        static readonly string[] s_Extensions = { "", ".bytes", ".txt" };
+        static readonly string[] s_Extensions = { "", ".bytes", ".txt", ".prefab", ".png", ".jpg" };
 
-        static string FindFile(string path)
+        // The asset a file holds, or null when it is not of `type`: an image (.png/.jpg) is a Texture2D
+        // through LoadImage (its header's size, blank pixels), a .prefab a blank, inactive GameObject
+        // outside the scene that Instantiate copies, anything else a TextAsset.
+        internal static Object Asset(string name, string file, byte[] bytes, Type type)
         {
-            if (path == null) return null;
-            string root = Path.Combine(Application.dataPath, "Resources");
-            foreach (string ext in s_Extensions)
+            string ext = Path.GetExtension(file).ToLowerInvariant();
+            Object asset = new TextAsset(name, bytes);
+            if (ext == ".png" || ext == ".jpg")
             {
-                string full = Path.Combine(root, path + ext);
-                if (File.Exists(full)) return full;
+                Texture2D tex = new Texture2D(0, 0);
+                tex.LoadImage(bytes);
+                tex.name = name;
+                asset = tex;
             }
-            return null;
-        }
-
-        static bool Accepts(Type type)
-        {
-            return type == null || type.IsAssignableFrom(typeof(TextAsset));
+            else if (ext == ".prefab")
+            {
+                GameObject go = new GameObject(name, false);
+                go.m_ActiveSelf = false;
+                asset = go;
+            }
+            return type == null || type.IsInstanceOfType(asset) ? asset : null;
         }
 
         public static Object Load(string path, Type systemTypeInstance)
         {
-            if (!Accepts(systemTypeInstance)) return null;
-            string file = FindFile(path);
-            if (file == null) return null;
+            if (path == null) return null;
             string name = path.Replace('\\', '/');
             int slash = name.LastIndexOf('/');
             if (slash >= 0) name = name.Substring(slash + 1);
-            return new TextAsset(name, File.ReadAllBytes(file));
+            foreach (string ext in s_Extensions)
+            {
+                string full = Path.Combine(Application.dataPath, "Resources", path + ext);
+                Object asset = File.Exists(full) ? Asset(name, full, File.ReadAllBytes(full), systemTypeInstance) : null;
+                if (asset != null) return asset;
+            }
+            return null;
         }
         public static Object Load(string path) { return Load(path, typeof(Object)); }
         public static T Load<T>(string path) where T : Object { return Load(path, typeof(T)) as T; }
@@ -51,12 +61,12 @@ namespace UnityEngine
         public static Object[] LoadAll(string path, Type systemTypeInstance)
         {
             List<Object> r = new List<Object>();
-            if (!Accepts(systemTypeInstance)) return r.ToArray();
             string dir = Path.Combine(Path.Combine(Application.dataPath, "Resources"), path ?? "");
             if (!Directory.Exists(dir)) return r.ToArray();
             foreach (string f in Directory.GetFiles(dir))
             {
-                r.Add(new TextAsset(Path.GetFileNameWithoutExtension(f), File.ReadAllBytes(f)));
+                Object asset = Asset(Path.GetFileNameWithoutExtension(f), f, File.ReadAllBytes(f), systemTypeInstance);
+                if (asset != null) r.Add(asset);
             }
             return r.ToArray();
         }

@@ -1,5 +1,9 @@
 // Stand-in for the engine's textures (not Unity): sizes, settings and pixels kept in memory; nothing is drawn.
 using System;
+using System.Buffers.Binary;
+using System.IO;
+using System.IO.Compression;
+using System.Text;
 
 namespace UnityEngine
 {
@@ -35,7 +39,6 @@ namespace UnityEngine
     public sealed partial class Texture2D : Texture
     {
         Color[] m_Pixels;
-        byte[] m_Encoded;
         TextureFormat m_Format = TextureFormat.ARGB32;
         bool m_MipMap = true;
 
@@ -136,7 +139,7 @@ namespace UnityEngine
         }
         public void Compress(bool highQuality) { }
 
-        // PNG/JPG sizes are read from the header; the bytes are kept as they are.
+        // PNG/JPG sizes are read from the header; the pixels stay blank.
         public bool LoadImage(byte[] data)
         {
             if (data == null || data.Length < 24) return false;
@@ -169,10 +172,54 @@ namespace UnityEngine
             }
             if (w <= 0 || h <= 0) return false;
             Resize(w, h);
-            m_Encoded = (byte[])data.Clone();
             return true;
         }
-        public byte[] EncodeToPNG() { return m_Encoded != null ? (byte[])m_Encoded.Clone() : new byte[0]; }
+        // The pixels as an 8-bit RGBA PNG, top row first.
+        public byte[] EncodeToPNG()
+        {
+            MemoryStream rows = new MemoryStream();
+            using (ZLibStream z = new ZLibStream(rows, CompressionLevel.Optimal, true))
+            {
+                for (int y = m_Height - 1; y >= 0; y--)
+                {
+                    z.WriteByte(0);
+                    for (int x = 0; x < m_Width; x++)
+                    {
+                        Color32 c = m_Pixels[y * m_Width + x];
+                        z.Write(new byte[] { c.r, c.g, c.b, c.a }, 0, 4);
+                    }
+                }
+            }
+            byte[] header = new byte[13];
+            BinaryPrimitives.WriteInt32BigEndian(header, m_Width);
+            BinaryPrimitives.WriteInt32BigEndian(header.AsSpan(4), m_Height);
+            header[8] = 8;
+            header[9] = 6;
+            MemoryStream png = new MemoryStream();
+            png.Write(new byte[] { 0x89, 0x50, 0x4E, 0x47, 0x0D, 0x0A, 0x1A, 0x0A }, 0, 8);
+            PngChunk(png, "IHDR", header);
+            PngChunk(png, "IDAT", rows.ToArray());
+            PngChunk(png, "IEND", new byte[0]);
+            return png.ToArray();
+        }
+        static void PngChunk(Stream png, string type, byte[] data)
+        {
+            byte[] body = new byte[4 + data.Length];
+            Encoding.ASCII.GetBytes(type, 0, 4, body, 0);
+            data.CopyTo(body, 4);
+            uint crc = 0xFFFFFFFF;
+            foreach (byte b in body)
+            {
+                crc ^= b;
+                for (int k = 0; k < 8; k++) crc = (crc & 1) != 0 ? 0xEDB88320 ^ (crc >> 1) : crc >> 1;
+            }
+            byte[] word = new byte[4];
+            BinaryPrimitives.WriteInt32BigEndian(word, data.Length);
+            png.Write(word, 0, 4);
+            png.Write(body, 0, body.Length);
+            BinaryPrimitives.WriteUInt32BigEndian(word, ~crc);
+            png.Write(word, 0, 4);
+        }
         public byte[] EncodeToJPG() { return EncodeToPNG(); }
         public byte[] EncodeToJPG(int quality) { return EncodeToPNG(); }
         public void ReadPixels(Rect source, int destX, int destY, bool recalculateMipMaps) { }
