@@ -1821,7 +1821,7 @@ public class ResourceManager : MonoBehaviour
             uri = Path.Combine(CacheWWWAssetPath, name + assertBundleExtensionName);
         }
 
-        www = new WWW(uri.ToLower());
+        WWW www = new WWW(uri);
         yield return www;
         if (www.error != null)
         {

@@ -916,9 +916,15 @@ public class LuaState : IDisposable {
 
         LuaDLL.lua_rawgeti(L, LuaIndexes.LUA_REGISTRYINDEX, funcRef);
 
+        int selfParam = 0;
+        if (func.parent_table != null) {
+            LuaScriptMgr.Push(L, func.parent_table);
+            selfParam = 1;
+        }
+
         LuaScriptMgr.Push(L, param1);
 
-        int error = LuaDLL.lua_pcall(L, 1, 0, errfunc);
+        int error = LuaDLL.lua_pcall(L, 1 + selfParam, 0, errfunc);
         if (error != 0) {
             LuaDLL.lua_settop(L, oldTop);
             return;

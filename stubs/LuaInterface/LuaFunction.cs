@@ -18,8 +18,6 @@ namespace LuaInterface
         /// <summary>When set, the reference is released once C# no longer holds this object.</summary>
         public bool _AutoDispose;
 
-        private static readonly Queue<KeyValuePair<LuaState, int>> released = new Queue<KeyValuePair<LuaState, int>>();
-
         public LuaFunction(int reference, LuaState interpreter)
         {
             _Reference = reference;
@@ -37,30 +35,7 @@ namespace LuaInterface
         {
             if (_AutoDispose && !disposed && _Reference > 0 && interpreter != null)
             {
-                lock (released)
-                {
-                    released.Enqueue(new KeyValuePair<LuaState, int>(interpreter, _Reference));
-                }
-            }
-        }
-
-        /// <summary>Releases, on the Lua thread, the references of auto-disposed functions the GC has finalized.</summary>
-        internal static void CollectPending(IntPtr L)
-        {
-            if (released.Count == 0)
-            {
-                return;
-            }
-            lock (released)
-            {
-                while (released.Count > 0)
-                {
-                    KeyValuePair<LuaState, int> r = released.Dequeue();
-                    if (!LuaDLL.IsClosed(r.Key.L))
-                    {
-                        LuaDLL.lua_unref(r.Key.L, r.Value);
-                    }
-                }
+                Global.AddGcObjRef(interpreter.L, _Reference);
             }
         }
 

@@ -417,7 +417,6 @@ namespace LuaInterface
             {
                 return null;
             }
-            LuaFunction.CollectPending(L);
             LuaDLL.lua_pushvalue(L, index);
             return new LuaFunction(LuaDLL.luaL_ref(L, LuaIndexes.LUA_REGISTRYINDEX), interpreter);
         }
