@@ -8,10 +8,6 @@ public class AnimatorCullingModeWrap
 {
 	static LuaEnum[] enums = new LuaEnum[]
 	{
-		new LuaEnum("AlwaysAnimate", (int)UnityEngine.AnimatorCullingMode.AlwaysAnimate),
-		new LuaEnum("BasedOnRenderers", (int)UnityEngine.AnimatorCullingMode.BasedOnRenderers),
-		new LuaEnum("CullUpdateTransforms", (int)UnityEngine.AnimatorCullingMode.CullUpdateTransforms),
-		new LuaEnum("CullCompletely", (int)UnityEngine.AnimatorCullingMode.CullCompletely),
 	};
 
 	public static void __Register__(IntPtr L)

@@ -8,9 +8,7 @@ public class AnisotropicFilteringWrap
 {
 	static LuaEnum[] enums = new LuaEnum[]
 	{
-		new LuaEnum("Disable", (int)UnityEngine.AnisotropicFiltering.Disable),
 		new LuaEnum("Enable", (int)UnityEngine.AnisotropicFiltering.Enable),
-		new LuaEnum("ForceEnable", (int)UnityEngine.AnisotropicFiltering.ForceEnable),
 	};
 
 	public static void __Register__(IntPtr L)

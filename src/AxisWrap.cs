@@ -8,8 +8,6 @@ public class AxisWrap
 {
 	static LuaEnum[] enums = new LuaEnum[]
 	{
-		new LuaEnum("Horizontal", (int)UnityEngine.RectTransform.Axis.Horizontal),
-		new LuaEnum("Vertical", (int)UnityEngine.RectTransform.Axis.Vertical),
 	};
 
 	public static void __Register__(IntPtr L)

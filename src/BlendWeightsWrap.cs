@@ -8,9 +8,7 @@ public class BlendWeightsWrap
 {
 	static LuaEnum[] enums = new LuaEnum[]
 	{
-		new LuaEnum("OneBone", (int)UnityEngine.BlendWeights.OneBone),
 		new LuaEnum("TwoBones", (int)UnityEngine.BlendWeights.TwoBones),
-		new LuaEnum("FourBones", (int)UnityEngine.BlendWeights.FourBones),
 	};
 
 	public static void __Register__(IntPtr L)

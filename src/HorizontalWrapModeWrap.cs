@@ -8,8 +8,6 @@ public class HorizontalWrapModeWrap
 {
 	static LuaEnum[] enums = new LuaEnum[]
 	{
-		new LuaEnum("Wrap", (int)UnityEngine.HorizontalWrapMode.Wrap),
-		new LuaEnum("Overflow", (int)UnityEngine.HorizontalWrapMode.Overflow),
 	};
 
 	public static void __Register__(IntPtr L)

@@ -8,9 +8,6 @@ public class LightShadowsWrap
 {
 	static LuaEnum[] enums = new LuaEnum[]
 	{
-		new LuaEnum("None", (int)UnityEngine.LightShadows.None),
-		new LuaEnum("Hard", (int)UnityEngine.LightShadows.Hard),
-		new LuaEnum("Soft", (int)UnityEngine.LightShadows.Soft),
 	};
 
 	public static void __Register__(IntPtr L)

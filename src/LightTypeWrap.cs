@@ -8,10 +8,6 @@ public class LightTypeWrap
 {
 	static LuaEnum[] enums = new LuaEnum[]
 	{
-		new LuaEnum("Spot", (int)UnityEngine.LightType.Spot),
-		new LuaEnum("Directional", (int)UnityEngine.LightType.Directional),
-		new LuaEnum("Point", (int)UnityEngine.LightType.Point),
-		new LuaEnum("Area", (int)UnityEngine.LightType.Area),
 	};
 
 	public static void __Register__(IntPtr L)

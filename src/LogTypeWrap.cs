@@ -9,7 +9,6 @@ public class LogTypeWrap
 	static LuaEnum[] enums = new LuaEnum[]
 	{
 		new LuaEnum("Error", (int)UnityEngine.LogType.Error),
-		new LuaEnum("Assert", (int)UnityEngine.LogType.Assert),
 		new LuaEnum("Warning", (int)UnityEngine.LogType.Warning),
 		new LuaEnum("Log", (int)UnityEngine.LogType.Log),
 		new LuaEnum("Exception", (int)UnityEngine.LogType.Exception),

@@ -9,7 +9,6 @@ public class NavMeshPathStatusWrap
 	static LuaEnum[] enums = new LuaEnum[]
 	{
 		new LuaEnum("PathComplete", (int)UnityEngine.NavMeshPathStatus.PathComplete),
-		new LuaEnum("PathPartial", (int)UnityEngine.NavMeshPathStatus.PathPartial),
 		new LuaEnum("PathInvalid", (int)UnityEngine.NavMeshPathStatus.PathInvalid),
 	};
 

@@ -8,8 +8,6 @@ public class ParticleSystemSimulationSpaceWrap
 {
 	static LuaEnum[] enums = new LuaEnum[]
 	{
-		new LuaEnum("Local", (int)UnityEngine.ParticleSystemSimulationSpace.Local),
-		new LuaEnum("World", (int)UnityEngine.ParticleSystemSimulationSpace.World),
 	};
 
 	public static void __Register__(IntPtr L)

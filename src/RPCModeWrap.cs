@@ -8,10 +8,7 @@ public class RPCModeWrap
 {
 	static LuaEnum[] enums = new LuaEnum[]
 	{
-		new LuaEnum("Server", (int)UnityEngine.RPCMode.Server),
-		new LuaEnum("Others", (int)UnityEngine.RPCMode.Others),
 		new LuaEnum("All", (int)UnityEngine.RPCMode.All),
-		new LuaEnum("OthersBuffered", (int)UnityEngine.RPCMode.OthersBuffered),
 		new LuaEnum("AllBuffered", (int)UnityEngine.RPCMode.AllBuffered),
 	};
 

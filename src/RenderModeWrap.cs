@@ -8,9 +8,6 @@ public class RenderModeWrap
 {
 	static LuaEnum[] enums = new LuaEnum[]
 	{
-		new LuaEnum("ScreenSpaceOverlay", (int)UnityEngine.RenderMode.ScreenSpaceOverlay),
-		new LuaEnum("ScreenSpaceCamera", (int)UnityEngine.RenderMode.ScreenSpaceCamera),
-		new LuaEnum("WorldSpace", (int)UnityEngine.RenderMode.WorldSpace),
 	};
 
 	public static void __Register__(IntPtr L)

@@ -8,8 +8,6 @@ public class TextureWrapModeWrap
 {
 	static LuaEnum[] enums = new LuaEnum[]
 	{
-		new LuaEnum("Repeat", (int)UnityEngine.TextureWrapMode.Repeat),
-		new LuaEnum("Clamp", (int)UnityEngine.TextureWrapMode.Clamp),
 	};
 
 	public static void __Register__(IntPtr L)

@@ -8,8 +8,6 @@ public class VerticalWrapModeWrap
 {
 	static LuaEnum[] enums = new LuaEnum[]
 	{
-		new LuaEnum("Truncate", (int)UnityEngine.VerticalWrapMode.Truncate),
-		new LuaEnum("Overflow", (int)UnityEngine.VerticalWrapMode.Overflow),
 	};
 
 	public static void __Register__(IntPtr L)

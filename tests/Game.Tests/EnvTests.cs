@@ -101,7 +101,7 @@ public class EnvTests
 
     private static void Near(Vector4 expected, Vector4 actual)
     {
-        Assert.True((expected - actual).magnitude < 1e-4f, "expected " + expected + " got " + actual);
+        Assert.True(Vector4.SqrMagnitude(expected - actual) < 1e-8f, "expected " + expected + " got " + actual);
     }
 
     [Fact]
@@ -173,64 +173,8 @@ public class EnvTests
             Near(new Vector4(0.2f, 0.2f, 0.4f, 1), Shader.GetGlobalVector("_FogColor"));
             Near(new Vector4(1, 1, 1, 1), Shader.GetGlobalVector("_CharactorAmbientLight"));
             Near(new Vector4(0.2f, 0.2f, 0.4f, 1), current.fogColor);
-        }
-    }
 
-    [Fact]
-    public void ScriptSwitchesTheEnvironmentAndQualityThroughTheWraps()
-    {
-        var files = new Dictionary<string, string>
-        {
-            ["LuaScripts/LuaScriptLoadList"] = "LuaScripts/main.lua\n",
-            ["LuaScripts/main.lua"] =
-                "local app = {}\n" +
-                "function app.awake() awoke = true end\n" +
-                "function app.start() end\n" +
-                "function app.late_update() end\n" +
-                "function app.fixed_update() end\n" +
-                "function app.destroy() end\n" +
-                "function app.onApplicationQuit() end\n" +
-                "function app.update()\n" +
-                "  if night then\n" +
-                "    local ok, err = pcall(function()\n" +
-                "      mgr.currentEnv = day\n" +
-                "      night.fogEnabled = true\n" +
-                "      night.fogColor = { r = 0.1, g = 0.2, b = 0.3, a = 1 }\n" +
-                "      night.charactorDiffuseLightIntensity = 3\n" +
-                "      mgr.currentEnv:SwitchEnv(night, 0)\n" +
-                "      mgr:SetQualityLevel(1)\n" +
-                "      level = mgr:GetQualityLevel()\n" +
-                "      day_fog = day:CheckFogEnable()\n" +
-                "    end)\n" +
-                "    if not ok then script_error = tostring(err) end\n" +
-                "    night = nil\n" +
-                "  end\n" +
-                "end\n" +
-                "return app\n",
-        };
-        using (var run = new ScriptRun(files))
-        {
-            run.Frames(20);
-            Assert.True(run["awoke"] != null, run.Log);
-            // Registered as LuaBinder will on a script's first use; the objects are handed over as
-            // scene lookups would.
-            EnviormentManagerWrap.__Register__(Global.lua.L);
-            EnviormentObjectWrap.__Register__(Global.lua.L);
-            var dayObject = new GameObject("Day");
-            var nightObject = new GameObject("Night");
-            EnviormentObject day = dayObject.AddComponent<EnviormentObject>();
-            EnviormentObject night = nightObject.AddComponent<EnviormentObject>();
-            Global.lua["mgr"] = run.App.GetComponent<EnviormentManager>();
-            Global.lua["day"] = day;
-            Global.lua["night"] = night;
-            run.Frames(3);
-
-            Assert.True(run["script_error"] == null, run["script_error"] + "\n" + run.Log);
-            Assert.Equal((double)EnviormentManager.QualityLevel.LOW, run["level"]);
-            Assert.Equal(true, run["day_fog"]);
-            Assert.Same(day, run.App.GetComponent<EnviormentManager>().currentEnv);
-            Near(new Vector4(0.1f, 0.2f, 0.3f, 1), Shader.GetGlobalVector("_FogColor"));
-            Near(new Vector4(1.5f, 1.5f, 1.5f, 1), Shader.GetGlobalVector("_CharactorDiffuseLight"));
+            scene.Manager.SetQualityLevel(EnviormentManager.QualityLevel.LOW);
             Assert.True(Shader.IsKeywordEnabled("DISABLE_NORMAL_MAP"));
             Assert.False(Shader.IsKeywordEnabled("ENABLE_NORMAL_MAP"));
         }

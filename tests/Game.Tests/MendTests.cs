@@ -53,7 +53,7 @@ public class MendTests
             Assert.Null(run["bundle1"]);
             Assert.Contains("mends/Missing", (string)run["err1"]);
             Assert.Null(run["err2"]);
-            Assert.Equal("cached", ((AssetBundle)run["bundle2"]).Load<TextAsset>("note").text);
+            Assert.Equal("cached", ((TextAsset)((AssetBundle)run["bundle2"]).Load("note", typeof(TextAsset))).text);
         }
     }
 

@@ -13,17 +13,6 @@ namespace UnityEngine
         public AndroidJavaObject(string className, params object[] args) { m_ClassName = className; }
 
         public void Call(string methodName, params object[] args) { m_Calls.Add(methodName); }
-        public ReturnType Call<ReturnType>(string methodName, params object[] args)
-        {
-            m_Calls.Add(methodName);
-            return default(ReturnType);
-        }
-        public void CallStatic(string methodName, params object[] args) { m_Calls.Add(methodName); }
-        public ReturnType CallStatic<ReturnType>(string methodName, params object[] args)
-        {
-            m_Calls.Add(methodName);
-            return default(ReturnType);
-        }
         public FieldType Get<FieldType>(string fieldName)
         {
             object v;
@@ -42,21 +31,11 @@ namespace UnityEngine
             }
             return default(FieldType);
         }
-        public void SetStatic<FieldType>(string fieldName, FieldType val) { m_Fields[fieldName] = val; }
-        public IntPtr GetRawObject() { return IntPtr.Zero; }
-        public IntPtr GetRawClass() { return IntPtr.Zero; }
         public void Dispose() { }
     }
 
     public partial class AndroidJavaClass : AndroidJavaObject
     {
         public AndroidJavaClass(string className) : base(className) { }
-    }
-
-    public partial class AndroidJavaProxy
-    {
-        public readonly AndroidJavaClass javaInterface;
-
-        public AndroidJavaProxy(string javaInterface) { this.javaInterface = new AndroidJavaClass(javaInterface); }
     }
 }

@@ -6,31 +6,14 @@ namespace UnityEngine
 {
     public partial class AnimationClip : Object
     {
-        public float length { get; set; }
-        public float frameRate { get; set; } = 30f;
-        public WrapMode wrapMode { get; set; }
-        public bool legacy { get; set; }
     }
 
     public sealed partial class AnimationState
     {
-        internal AnimationState(string name, AnimationClip clip)
-        {
-            this.name = name;
-            this.clip = clip;
-        }
 
         public string name { get; set; }
-        public AnimationClip clip { get; private set; }
         public bool enabled { get; set; }
-        public float weight { get; set; }
-        public WrapMode wrapMode { get; set; }
         public float time { get; set; }
-        public float normalizedTime { get; set; }
-        public float speed { get; set; } = 1f;
-        public float normalizedSpeed { get; set; }
-        public float length { get { return clip != null ? clip.length : 0f; } }
-        public int layer { get; set; }
     }
 
     public partial class Animation : Behaviour, IEnumerable
@@ -39,10 +22,7 @@ namespace UnityEngine
         string m_Playing;
 
         public AnimationClip clip { get; set; }
-        public bool playAutomatically { get; set; } = true;
         public WrapMode wrapMode { get; set; }
-        public bool animatePhysics { get; set; }
-        public bool isPlaying { get { return m_Playing != null; } }
 
         AnimationState Find(string name)
         {
@@ -52,7 +32,6 @@ namespace UnityEngine
             }
             return null;
         }
-        public AnimationState this[string name] { get { return Find(name); } }
 
         public bool Play() { return Play(clip != null ? clip.name : (m_States.Count > 0 ? m_States[0].name : null)); }
         public bool Play(string animation)
@@ -70,37 +49,10 @@ namespace UnityEngine
         }
         public bool Play(PlayMode mode) { return Play(); }
         public bool Play(string animation, PlayMode mode) { return Play(animation); }
-        public void CrossFade(string animation) { Play(animation); }
-        public void CrossFade(string animation, float fadeLength) { Play(animation); }
-        public void CrossFade(string animation, float fadeLength, PlayMode mode) { Play(animation); }
-        public void Blend(string animation) { }
-        public void Blend(string animation, float targetWeight) { }
-        public void Blend(string animation, float targetWeight, float fadeLength) { }
-        public AnimationState PlayQueued(string animation) { Play(animation); return Find(animation); }
-        public AnimationState CrossFadeQueued(string animation) { Play(animation); return Find(animation); }
         public void Stop() { m_Playing = null; }
         public void Stop(string name)
         {
             if (m_Playing == name) m_Playing = null;
-        }
-        public void Rewind() { }
-        public void Rewind(string name) { }
-        public void Sample() { }
-        public bool IsPlaying(string name) { return m_Playing == name; }
-        public void AddClip(AnimationClip clip, string newName)
-        {
-            RemoveClip(newName);
-            m_States.Add(new AnimationState(newName, clip));
-        }
-        public void AddClip(AnimationClip clip, string newName, int firstFrame, int lastFrame) { AddClip(clip, newName); }
-        public void AddClip(AnimationClip clip, string newName, int firstFrame, int lastFrame, bool addLoopFrame) { AddClip(clip, newName); }
-        public void RemoveClip(string clipName) { m_States.RemoveAll(s => s.name == clipName); }
-        public void RemoveClip(AnimationClip clip) { m_States.RemoveAll(s => s.clip == clip); }
-        public int GetClipCount() { return m_States.Count; }
-        public AnimationClip GetClip(string name)
-        {
-            AnimationState s = Find(name);
-            return s != null ? s.clip : null;
         }
         public IEnumerator GetEnumerator() { return m_States.ToArray().GetEnumerator(); }
     }
@@ -113,48 +65,14 @@ namespace UnityEngine
 
     public partial class RuntimeAnimatorController : Object
     {
-        public AnimationClip[] animationClips { get; set; } = new AnimationClip[0];
     }
 
     public sealed partial class AnimatorOverrideController : RuntimeAnimatorController
     {
-        readonly Dictionary<string, AnimationClip> m_Overrides = new Dictionary<string, AnimationClip>();
-
-        public RuntimeAnimatorController runtimeAnimatorController { get; set; }
-        public AnimationClip this[string name]
-        {
-            get
-            {
-                AnimationClip c;
-                return m_Overrides.TryGetValue(name, out c) ? c : null;
-            }
-            set { m_Overrides[name] = value; }
-        }
-        public AnimationClip this[AnimationClip clip]
-        {
-            get { return clip == null ? null : this[clip.name]; }
-            set
-            {
-                if (clip != null) this[clip.name] = value;
-            }
-        }
     }
 
     public partial struct AnimatorStateInfo
     {
-        internal int m_Name;
-        internal float m_NormalizedTime;
-        internal float m_Length;
-
-        public int nameHash { get { return m_Name; } }
-        public int fullPathHash { get { return m_Name; } }
-        public int shortNameHash { get { return m_Name; } }
-        public float normalizedTime { get { return m_NormalizedTime; } }
-        public float length { get { return m_Length; } }
-        public int tagHash { get { return 0; } }
-        public bool loop { get { return false; } }
-        public bool IsName(string name) { return Animator.StringToHash(name) == m_Name; }
-        public bool IsTag(string tag) { return false; }
     }
 
     public partial class Animator : Behaviour
@@ -163,14 +81,6 @@ namespace UnityEngine
         readonly Dictionary<int, int> m_LayerState = new Dictionary<int, int>();
 
         public RuntimeAnimatorController runtimeAnimatorController { get; set; }
-        public float speed { get; set; } = 1f;
-        public bool applyRootMotion { get; set; }
-        public AnimatorUpdateMode updateMode { get; set; }
-        public AnimatorCullingMode cullingMode { get; set; }
-        public bool isHuman { get { return false; } }
-        public bool hasRootMotion { get { return false; } }
-        public int layerCount { get { return 1; } }
-        public bool isInitialized { get { return true; } }
 
         public static int StringToHash(string name)
         {
@@ -191,20 +101,6 @@ namespace UnityEngine
         public void SetFloat(string name, float value) { m_Params[StringToHash(name)] = value; }
         public void SetFloat(int id, float value) { m_Params[id] = value; }
         public void SetFloat(string name, float value, float dampTime, float deltaTime) { SetFloat(name, value); }
-        public float GetFloat(string name) { return Get<float>(StringToHash(name)); }
-        public float GetFloat(int id) { return Get<float>(id); }
-        public void SetInteger(string name, int value) { m_Params[StringToHash(name)] = value; }
-        public void SetInteger(int id, int value) { m_Params[id] = value; }
-        public int GetInteger(string name) { return Get<int>(StringToHash(name)); }
-        public int GetInteger(int id) { return Get<int>(id); }
-        public void SetBool(string name, bool value) { m_Params[StringToHash(name)] = value; }
-        public void SetBool(int id, bool value) { m_Params[id] = value; }
-        public bool GetBool(string name) { return Get<bool>(StringToHash(name)); }
-        public bool GetBool(int id) { return Get<bool>(id); }
-        public void SetTrigger(string name) { m_Params[StringToHash(name)] = true; }
-        public void SetTrigger(int id) { m_Params[id] = true; }
-        public void ResetTrigger(string name) { m_Params[StringToHash(name)] = false; }
-        public void ResetTrigger(int id) { m_Params[id] = false; }
 
         public void Play(string stateName, int layer, float normalizedTime) { m_LayerState[layer < 0 ? 0 : layer] = StringToHash(stateName); }
         public void Play(string stateName, int layer) { Play(stateName, layer, 0f); }
@@ -212,28 +108,7 @@ namespace UnityEngine
         public void Play(int stateNameHash, int layer, float normalizedTime) { m_LayerState[layer < 0 ? 0 : layer] = stateNameHash; }
         public void Play(int stateNameHash, int layer) { Play(stateNameHash, layer, 0f); }
         public void Play(int stateNameHash) { Play(stateNameHash, -1, 0f); }
-        public void CrossFade(string stateName, float transitionDuration, int layer, float normalizedTime) { Play(stateName, layer, normalizedTime); }
-        public void CrossFade(string stateName, float transitionDuration, int layer) { Play(stateName, layer, 0f); }
-        public void CrossFade(string stateName, float transitionDuration) { Play(stateName, -1, 0f); }
-        public void CrossFade(int stateNameHash, float transitionDuration, int layer, float normalizedTime) { Play(stateNameHash, layer, normalizedTime); }
-        public void CrossFade(int stateNameHash, float transitionDuration, int layer) { Play(stateNameHash, layer, 0f); }
-        public void CrossFade(int stateNameHash, float transitionDuration) { Play(stateNameHash, -1, 0f); }
-        public AnimatorStateInfo GetCurrentAnimatorStateInfo(int layerIndex)
-        {
-            AnimatorStateInfo i = new AnimatorStateInfo();
-            int s;
-            if (m_LayerState.TryGetValue(layerIndex, out s)) i.m_Name = s;
-            return i;
-        }
-        public AnimatorStateInfo GetNextAnimatorStateInfo(int layerIndex) { return new AnimatorStateInfo(); }
-        public bool IsInTransition(int layerIndex) { return false; }
-        public float GetLayerWeight(int layerIndex) { return layerIndex == 0 ? 1f : 0f; }
-        public void SetLayerWeight(int layerIndex, float weight) { }
-        public string GetLayerName(int layerIndex) { return layerIndex == 0 ? "Base Layer" : ""; }
         public void Update(float deltaTime) { }
-        public void Rebind() { }
-        public void StartPlayback() { }
-        public void StopPlayback() { }
     }
 
     public enum AnimatorUpdateMode
@@ -241,13 +116,5 @@ namespace UnityEngine
         Normal = 0,
         AnimatePhysics = 1,
         UnscaledTime = 2,
-    }
-
-    public enum AnimatorCullingMode
-    {
-        AlwaysAnimate = 0,
-        BasedOnRenderers = 1,
-        CullUpdateTransforms = 1,
-        CullCompletely = 2,
     }
 }

@@ -33,14 +33,11 @@ namespace UnityEngine
         public float value { get { return m_Value; } set { m_Value = value; } }
         public float inTangent { get { return m_InTangent; } set { m_InTangent = value; } }
         public float outTangent { get { return m_OutTangent; } set { m_OutTangent = value; } }
-        public int tangentMode { get { return m_TangentMode; } set { m_TangentMode = value; } }
     }
 
     public partial class AnimationCurve
     {
         List<Keyframe> m_Keys = new List<Keyframe>();
-
-        public AnimationCurve() { }
         public AnimationCurve(params Keyframe[] keys)
         {
             if (keys != null) m_Keys.AddRange(keys);
@@ -48,16 +45,6 @@ namespace UnityEngine
         }
 
         void Sort() { m_Keys.Sort((a, b) => a.time.CompareTo(b.time)); }
-
-        public Keyframe[] keys
-        {
-            get { return m_Keys.ToArray(); }
-            set
-            {
-                m_Keys = new List<Keyframe>(value ?? new Keyframe[0]);
-                Sort();
-            }
-        }
         public int length { get { return m_Keys.Count; } }
         public Keyframe this[int index] { get { return m_Keys[index]; } }
         public WrapMode preWrapMode { get; set; } = WrapMode.ClampForever;
@@ -74,15 +61,6 @@ namespace UnityEngine
             Sort();
             return m_Keys.IndexOf(key);
         }
-        public int MoveKey(int index, Keyframe key)
-        {
-            m_Keys.RemoveAt(index);
-            m_Keys.Add(key);
-            Sort();
-            return m_Keys.IndexOf(key);
-        }
-        public void RemoveKey(int index) { m_Keys.RemoveAt(index); }
-        public void SmoothTangents(int index, float weight) { }
 
         static float WrapTime(float t, float start, float end, WrapMode mode)
         {

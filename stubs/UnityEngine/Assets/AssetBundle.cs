@@ -49,11 +49,6 @@ namespace UnityEngine
             return r;
         }
         public static AssetBundle CreateFromMemoryImmediate(byte[] binary) { return FromBytes(binary); }
-        public static AssetBundle CreateFromFile(string path)
-        {
-            if (path == null || !File.Exists(path)) return null;
-            return FromBytes(File.ReadAllBytes(path));
-        }
 
         static string AssetName(string entry)
         {
@@ -65,15 +60,6 @@ namespace UnityEngine
                 if (n.EndsWith(ext, StringComparison.OrdinalIgnoreCase)) return n.Substring(0, n.Length - ext.Length);
             }
             return n;
-        }
-
-        public Object mainAsset
-        {
-            get
-            {
-                if (m_Unloaded || m_Entries.Count == 0) return null;
-                return Resources.Asset(AssetName(m_Entries[0].Key), m_Entries[0].Key, m_Entries[0].Value, null);
-            }
         }
 
         public bool Contains(string name)
@@ -99,18 +85,6 @@ namespace UnityEngine
             }
             return null;
         }
-        public Object Load(string name) { return Load(name, typeof(Object)); }
-        public T Load<T>(string name) where T : Object { return Load(name, typeof(T)) as T; }
-        public Object LoadAsset(string name, Type type) { return Load(name, type); }
-        public Object LoadAsset(string name) { return Load(name, typeof(Object)); }
-        public T LoadAsset<T>(string name) where T : Object { return Load(name, typeof(T)) as T; }
-
-        public AssetBundleRequest LoadAsync(string name, Type type)
-        {
-            AssetBundleRequest r = new AssetBundleRequest();
-            r.m_Asset = Load(name, type);
-            return r;
-        }
 
         public Object[] LoadAll(Type type)
         {
@@ -124,13 +98,6 @@ namespace UnityEngine
             return r.ToArray();
         }
         public Object[] LoadAll() { return LoadAll(typeof(Object)); }
-
-        public string[] GetAllAssetNames()
-        {
-            List<string> r = new List<string>();
-            foreach (KeyValuePair<string, byte[]> e in m_Entries) r.Add(e.Key);
-            return r.ToArray();
-        }
 
         public void Unload(bool unloadAllLoadedObjects)
         {

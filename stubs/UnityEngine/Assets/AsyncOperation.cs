@@ -8,9 +8,6 @@ namespace UnityEngine
         public AsyncOperation() { }
 
         public bool isDone { get { return m_IsDone; } }
-        public float progress { get { return m_IsDone ? 1f : 0f; } }
-        public int priority { get; set; }
-        public bool allowSceneActivation { get; set; } = true;
     }
 
     public sealed partial class ResourceRequest : AsyncOperation
@@ -30,9 +27,7 @@ namespace UnityEngine
     public sealed partial class AssetBundleRequest : AsyncOperation
     {
         internal Object m_Asset;
-        internal Object[] m_AllAssets;
 
         public Object asset { get { return m_Asset; } }
-        public Object[] allAssets { get { return m_AllAssets ?? (m_Asset != null ? new Object[] { m_Asset } : new Object[0]); } }
     }
 }

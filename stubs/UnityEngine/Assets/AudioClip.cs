@@ -7,6 +7,5 @@ namespace UnityEngine
         public int samples { get; set; }
         public int channels { get; set; } = 1;
         public int frequency { get; set; } = 44100;
-        public bool isReadyToPlay { get { return true; } }
     }
 }

@@ -56,7 +56,6 @@ namespace UnityEngine
             return r;
         }
         public static ResourceRequest LoadAsync(string path) { return LoadAsync(path, typeof(Object)); }
-        public static ResourceRequest LoadAsync<T>(string path) where T : Object { return LoadAsync(path, typeof(T)); }
 
         public static Object[] LoadAll(string path, Type systemTypeInstance)
         {
@@ -71,16 +70,8 @@ namespace UnityEngine
             return r.ToArray();
         }
         public static Object[] LoadAll(string path) { return LoadAll(path, typeof(Object)); }
-        public static T[] LoadAll<T>(string path) where T : Object
-        {
-            Object[] all = LoadAll(path, typeof(T));
-            T[] r = new T[all.Length];
-            for (int i = 0; i < all.Length; i++) r[i] = (T)all[i];
-            return r;
-        }
 
         public static Object GetBuiltinResource(Type type, string path) { return null; }
-        public static Object LoadAssetAtPath(string assetPath, Type type) { return null; }
         public static void UnloadAsset(Object assetToUnload) { }
         public static AsyncOperation UnloadUnusedAssets() { return new AsyncOperation(); }
         public static Object[] FindObjectsOfTypeAll(Type type) { return Object.FindObjectsOfType(type); }

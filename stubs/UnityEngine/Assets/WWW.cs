@@ -23,21 +23,10 @@ namespace UnityEngine
         readonly object m_Lock = new object();
 
         public WWW(string url) : this(url, null, (Dictionary<string, string>)null) { }
-        public WWW(string url, WWWForm form) : this(url, form == null ? null : form.data, form == null ? null : form.headers) { }
-        public WWW(string url, byte[] postData) : this(url, postData, (Dictionary<string, string>)null) { }
-        public WWW(string url, byte[] postData, Hashtable headers) : this(url, postData, ToDictionary(headers)) { }
         public WWW(string url, byte[] postData, Dictionary<string, string> headers)
         {
             m_Url = url;
             Start(postData, headers);
-        }
-
-        static Dictionary<string, string> ToDictionary(Hashtable h)
-        {
-            if (h == null) return null;
-            Dictionary<string, string> d = new Dictionary<string, string>();
-            foreach (DictionaryEntry e in h) d[e.Key.ToString()] = e.Value == null ? "" : e.Value.ToString();
-            return d;
         }
 
         void Start(byte[] postData, Dictionary<string, string> headers)
@@ -125,8 +114,6 @@ namespace UnityEngine
                 m_Done = true;
             }
         }
-
-        public string url { get { return m_Url; } }
         public bool isDone
         {
             get
@@ -138,8 +125,6 @@ namespace UnityEngine
             }
         }
         public float progress { get { return isDone ? 1f : 0f; } }
-        public float uploadProgress { get { return isDone ? 1f : 0f; } }
-        public int bytesDownloaded { get { byte[] b = bytes; return b == null ? 0 : b.Length; } }
         public string error
         {
             get
@@ -160,7 +145,6 @@ namespace UnityEngine
                 }
             }
         }
-        public int size { get { return bytes.Length; } }
         public string text
         {
             get
@@ -168,17 +152,6 @@ namespace UnityEngine
                 byte[] b = bytes;
                 if (b.Length >= 3 && b[0] == 0xEF && b[1] == 0xBB && b[2] == 0xBF) return Encoding.UTF8.GetString(b, 3, b.Length - 3);
                 return Encoding.UTF8.GetString(b);
-            }
-        }
-        public string data { get { return text; } }
-        public Dictionary<string, string> responseHeaders
-        {
-            get
-            {
-                lock (m_Lock)
-                {
-                    return m_ResponseHeaders;
-                }
             }
         }
         public AssetBundle assetBundle
@@ -189,78 +162,11 @@ namespace UnityEngine
                 return m_Bundle;
             }
         }
-        public Texture2D texture
-        {
-            get
-            {
-                Texture2D t = new Texture2D(2, 2);
-                t.LoadImage(bytes);
-                return t;
-            }
-        }
-        public Texture2D textureNonReadable { get { return texture; } }
-        public AudioClip audioClip { get { return null; } }
-        public ThreadPriority threadPriority { get; set; }
-
-        public void LoadImageIntoTexture(Texture2D tex) { tex.LoadImage(bytes); }
 
         public void Dispose() { }
-
-        public static string EscapeURL(string s) { return EscapeURL(s, Encoding.UTF8); }
-        public static string EscapeURL(string s, Encoding e)
-        {
-            if (s == null) return null;
-            StringBuilder sb = new StringBuilder();
-            foreach (byte b in e.GetBytes(s))
-            {
-                char c = (char)b;
-                if ((c >= 'a' && c <= 'z') || (c >= 'A' && c <= 'Z') || (c >= '0' && c <= '9') || c == '-' || c == '_' || c == '.' || c == '*') sb.Append(c);
-                else if (c == ' ') sb.Append('+');
-                else sb.Append('%').Append(((int)b).ToString("x2"));
-            }
-            return sb.ToString();
-        }
-        public static string UnEscapeURL(string s) { return UnEscapeURL(s, Encoding.UTF8); }
-        public static string UnEscapeURL(string s, Encoding e)
-        {
-            if (s == null) return null;
-            return Uri.UnescapeDataString(s.Replace('+', ' '));
-        }
-
-        public static WWW LoadFromCacheOrDownload(string url, int version) { return new WWW(url); }
-        public static WWW LoadFromCacheOrDownload(string url, int version, uint crc) { return new WWW(url); }
     }
 
     public sealed partial class WWWForm
     {
-        readonly List<KeyValuePair<string, byte[]>> m_Fields = new List<KeyValuePair<string, byte[]>>();
-        readonly Dictionary<string, string> m_Headers = new Dictionary<string, string>();
-
-        public WWWForm()
-        {
-            m_Headers["Content-Type"] = "application/x-www-form-urlencoded";
-        }
-
-        public void AddField(string fieldName, string value) { AddField(fieldName, value, Encoding.UTF8); }
-        public void AddField(string fieldName, string value, Encoding e) { m_Fields.Add(new KeyValuePair<string, byte[]>(fieldName, e.GetBytes(value ?? ""))); }
-        public void AddField(string fieldName, int i) { AddField(fieldName, i.ToString()); }
-        public void AddBinaryData(string fieldName, byte[] contents) { m_Fields.Add(new KeyValuePair<string, byte[]>(fieldName, contents)); }
-        public void AddBinaryData(string fieldName, byte[] contents, string fileName) { AddBinaryData(fieldName, contents); }
-        public void AddBinaryData(string fieldName, byte[] contents, string fileName, string mimeType) { AddBinaryData(fieldName, contents); }
-
-        public Dictionary<string, string> headers { get { return m_Headers; } }
-        public byte[] data
-        {
-            get
-            {
-                StringBuilder sb = new StringBuilder();
-                foreach (KeyValuePair<string, byte[]> f in m_Fields)
-                {
-                    if (sb.Length > 0) sb.Append('&');
-                    sb.Append(WWW.EscapeURL(f.Key)).Append('=').Append(WWW.EscapeURL(Encoding.UTF8.GetString(f.Value)));
-                }
-                return Encoding.UTF8.GetBytes(sb.ToString());
-            }
-        }
     }
 }

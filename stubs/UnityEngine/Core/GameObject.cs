@@ -14,11 +14,6 @@ namespace UnityEngine
 
         public GameObject() : this("New Game Object") { }
         public GameObject(string name) : this(name, true) { }
-        public GameObject(string name, params Type[] components) : this(name, true)
-        {
-            if (components == null) return;
-            foreach (Type t in components) AddComponent(t);
-        }
 
         internal GameObject(string name, bool register)
         {
@@ -30,7 +25,6 @@ namespace UnityEngine
         }
 
         public Transform transform { get { return m_Transform; } }
-        public GameObject gameObject { get { return this; } }
         public int layer { get; set; }
         public bool isStatic { get; set; }
         public string tag
@@ -49,24 +43,11 @@ namespace UnityEngine
                 return (object)p == null || p.gameObject.activeInHierarchy;
             }
         }
-        [Obsolete("GameObject.active is obsolete. Use GameObject.SetActive(), GameObject.activeSelf or GameObject.activeInHierarchy.")]
-        public bool active
-        {
-            get { return activeInHierarchy; }
-            set { SetActive(value); }
-        }
 
         public void SetActive(bool value)
         {
             if (m_Destroyed || m_ActiveSelf == value) return;
             m_ActiveSelf = value;
-            RefreshHierarchy();
-        }
-        [Obsolete("gameObject.SetActiveRecursively() is obsolete. Use GameObject.SetActive(), which is now inherited by children.")]
-        public void SetActiveRecursively(bool state)
-        {
-            m_ActiveSelf = state;
-            foreach (Transform t in m_Transform.m_Children.ToArray()) t.gameObject.SetActiveRecursively(state);
             RefreshHierarchy();
         }
 
@@ -87,8 +68,6 @@ namespace UnityEngine
                 if ((object)t.m_GameObject != null) t.m_GameObject.RefreshHierarchy();
             }
         }
-
-        public bool CompareTag(string tag) { return m_Tag == tag; }
 
         // ---- components ----
         public Component AddComponent(Type componentType)
@@ -192,7 +171,6 @@ namespace UnityEngine
             CollectInChildren(type, includeInactive, r);
             return r.ToArray();
         }
-        public Component[] GetComponentsInChildren(Type type) { return GetComponentsInChildren(type, false); }
         public T[] GetComponentsInChildren<T>(bool includeInactive)
         {
             Component[] all = GetComponentsInChildren(typeof(T), includeInactive);
@@ -201,11 +179,6 @@ namespace UnityEngine
             return r;
         }
         public T[] GetComponentsInChildren<T>() { return GetComponentsInChildren<T>(false); }
-        public void GetComponentsInChildren<T>(bool includeInactive, List<T> result)
-        {
-            result.Clear();
-            result.AddRange(GetComponentsInChildren<T>(includeInactive));
-        }
 
         public Component GetComponentInParent(Type type)
         {
@@ -228,7 +201,6 @@ namespace UnityEngine
             }
             return r.ToArray();
         }
-        public Component[] GetComponentsInParent(Type type) { return GetComponentsInParent(type, false); }
         public T[] GetComponentsInParent<T>(bool includeInactive)
         {
             Component[] all = GetComponentsInParent(typeof(T), includeInactive);
@@ -236,11 +208,6 @@ namespace UnityEngine
             for (int i = 0; i < all.Length; i++) r[i] = (T)(object)all[i];
             return r;
         }
-        public T[] GetComponentsInParent<T>() { return GetComponentsInParent<T>(false); }
-
-        // Shortcut properties of the engine's era.
-        public Renderer renderer { get { return GetComponent<Renderer>(); } }
-        public Camera camera { get { return GetComponent<Camera>(); } }
         public Collider collider { get { return GetComponent<Collider>(); } }
 
         // ---- finding ----
@@ -276,31 +243,6 @@ namespace UnityEngine
                 if (go.activeInHierarchy && go.m_Tag == tag) return go;
             }
             return null;
-        }
-        public static GameObject[] FindGameObjectsWithTag(string tag)
-        {
-            List<GameObject> r = new List<GameObject>();
-            foreach (GameObject go in EngineLoop.AllGameObjects())
-            {
-                if (go.activeInHierarchy && go.m_Tag == tag) r.Add(go);
-            }
-            return r.ToArray();
-        }
-
-        public static GameObject CreatePrimitive(PrimitiveType type)
-        {
-            GameObject go = new GameObject(type.ToString());
-            go.AddComponent<MeshRenderer>();
-            switch (type)
-            {
-                case PrimitiveType.Sphere:
-                    go.AddComponent<SphereCollider>();
-                    break;
-                default:
-                    go.AddComponent<BoxCollider>();
-                    break;
-            }
-            return go;
         }
 
         // ---- messages ----

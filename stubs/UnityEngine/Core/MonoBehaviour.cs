@@ -13,8 +13,6 @@ namespace UnityEngine
 
         public bool useGUILayout { get; set; } = true;
 
-        public static void print(object message) { Debug.Log(message); }
-
         public Coroutine StartCoroutine(IEnumerator routine)
         {
             if (routine == null) return null;
@@ -25,7 +23,6 @@ namespace UnityEngine
             }
             return EngineLoop.StartCoroutine(this, routine, null);
         }
-        public Coroutine StartCoroutine_Auto(IEnumerator routine) { return StartCoroutine(routine); }
         public Coroutine StartCoroutine(string methodName, object value)
         {
             MethodInfo m = EngineLoop.FindMessage(GetType(), methodName);
@@ -50,16 +47,6 @@ namespace UnityEngine
             return !m_Destroyed && (object)m_GameObject != null && m_GameObject.activeInHierarchy;
         }
 
-        public void StopCoroutine(string methodName) { EngineLoop.StopCoroutine(this, methodName); }
-        public void StopCoroutine(IEnumerator routine) { EngineLoop.StopCoroutine(this, routine); }
-        public void StopCoroutine(Coroutine routine) { EngineLoop.StopCoroutine(this, routine); }
-        public void StopAllCoroutines() { EngineLoop.StopCoroutinesOf(this); }
-
         public void Invoke(string methodName, float time) { EngineLoop.AddInvoke(this, methodName, time, -1f); }
-        public void InvokeRepeating(string methodName, float time, float repeatRate) { EngineLoop.AddInvoke(this, methodName, time, repeatRate); }
-        public void CancelInvoke() { EngineLoop.CancelInvoke(this, null); }
-        public void CancelInvoke(string methodName) { EngineLoop.CancelInvoke(this, methodName); }
-        public bool IsInvoking(string methodName) { return EngineLoop.IsInvoking(this, methodName); }
-        public bool IsInvoking() { return EngineLoop.IsInvoking(this, null); }
     }
 }

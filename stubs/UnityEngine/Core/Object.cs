@@ -67,10 +67,7 @@ namespace UnityEngine
             EngineLoop.ScheduleDestroy(obj, t);
         }
         public static void Destroy(Object obj) { Destroy(obj, 0f); }
-        public static void DestroyImmediate(Object obj, bool allowDestroyingAssets) { DestroyNow(obj); }
         public static void DestroyImmediate(Object obj) { DestroyNow(obj); }
-        public static void DestroyObject(Object obj, float t) { Destroy(obj, t); }
-        public static void DestroyObject(Object obj) { Destroy(obj, 0f); }
 
         internal static void DestroyNow(Object obj)
         {
@@ -124,26 +121,12 @@ namespace UnityEngine
             }
             return result.ToArray();
         }
-        public static Object FindObjectOfType(Type type)
-        {
-            Object[] all = FindObjectsOfType(type);
-            return all.Length > 0 ? all[0] : null;
-        }
-        public static T FindObjectOfType<T>() where T : Object { return (T)FindObjectOfType(typeof(T)); }
         public static T[] FindObjectsOfType<T>() where T : Object
         {
             Object[] all = FindObjectsOfType(typeof(T));
             T[] r = new T[all.Length];
             for (int i = 0; i < all.Length; i++) r[i] = (T)all[i];
             return r;
-        }
-        public static Object[] FindObjectsOfTypeAll(Type type) { return FindObjectsOfType(type); }
-        public static Object[] FindSceneObjectsOfType(Type type) { return FindObjectsOfType(type); }
-
-        // ---- instantiation ----
-        public static Object Instantiate(Object original, Vector3 position, Quaternion rotation)
-        {
-            return Clone(original, true, position, rotation);
         }
         public static Object Instantiate(Object original)
         {

@@ -89,11 +89,6 @@ namespace UnityEngine
             get { return m_LocalRotation.eulerAngles; }
             set { localRotation = Quaternion.Euler(value); }
         }
-        public Vector3 right
-        {
-            get { return rotation * Vector3.right; }
-            set { rotation = Quaternion.FromToRotation(Vector3.right, value); }
-        }
         public Vector3 up
         {
             get { return rotation * Vector3.up; }
@@ -111,7 +106,6 @@ namespace UnityEngine
             get { return m_Parent; }
             set { SetParent(value, true); }
         }
-        public void SetParent(Transform parent) { SetParent(parent, true); }
         public void SetParent(Transform parent, bool worldPositionStays)
         {
             for (Transform t = parent; (object)t != null; t = t.m_Parent)
@@ -185,39 +179,6 @@ namespace UnityEngine
             return false;
         }
 
-        public void DetachChildren()
-        {
-            foreach (Transform c in m_Children.ToArray()) c.SetParent(null, true);
-        }
-
-        List<Transform> Siblings { get { return (object)m_Parent != null ? m_Parent.m_Children : null; } }
-        public void SetAsFirstSibling()
-        {
-            List<Transform> s = Siblings;
-            if (s == null) return;
-            s.RemoveRef(this);
-            s.Insert(0, this);
-        }
-        public void SetAsLastSibling()
-        {
-            List<Transform> s = Siblings;
-            if (s == null) return;
-            s.RemoveRef(this);
-            s.Add(this);
-        }
-        public void SetSiblingIndex(int index)
-        {
-            List<Transform> s = Siblings;
-            if (s == null) return;
-            s.RemoveRef(this);
-            s.Insert(Mathf.Clamp(index, 0, s.Count), this);
-        }
-        public int GetSiblingIndex()
-        {
-            List<Transform> s = Siblings;
-            return s == null ? 0 : s.IndexOfRef(this);
-        }
-
         public IEnumerator GetEnumerator() { return m_Children.ToArray().GetEnumerator(); }
 
         // ---- moves ----
@@ -252,14 +213,6 @@ namespace UnityEngine
             else rotation = q * rotation;
         }
         public void Rotate(Vector3 axis, float angle) { Rotate(axis, angle, Space.Self); }
-        public void RotateAround(Vector3 point, Vector3 axis, float angle)
-        {
-            Quaternion q = Quaternion.AngleAxis(angle, axis);
-            position = point + q * (position - point);
-            rotation = q * rotation;
-        }
-        [Obsolete("use Transform.Rotate instead.")]
-        public void RotateAround(Vector3 axis, float angle) { Rotate(axis, angle * Mathf.Rad2Deg, Space.World); }
         [Obsolete("use Transform.Rotate instead.")]
         public void RotateAroundLocal(Vector3 axis, float angle) { Rotate(axis, angle * Mathf.Rad2Deg, Space.Self); }
 
@@ -270,21 +223,10 @@ namespace UnityEngine
             rotation = Quaternion.LookRotation(d, worldUp);
         }
         public void LookAt(Vector3 worldPosition) { LookAt(worldPosition, Vector3.up); }
-        public void LookAt(Transform target, Vector3 worldUp)
-        {
-            if ((object)target != null) LookAt(target.position, worldUp);
-        }
-        public void LookAt(Transform target) { LookAt(target, Vector3.up); }
 
         public Vector3 TransformDirection(Vector3 direction) { return rotation * direction; }
-        public Vector3 TransformDirection(float x, float y, float z) { return TransformDirection(new Vector3(x, y, z)); }
         public Vector3 InverseTransformDirection(Vector3 direction) { return Quaternion.Inverse(rotation) * direction; }
-        public Vector3 InverseTransformDirection(float x, float y, float z) { return InverseTransformDirection(new Vector3(x, y, z)); }
         public Vector3 TransformPoint(Vector3 position) { return localToWorldMatrix.MultiplyPoint3x4(position); }
-        public Vector3 TransformPoint(float x, float y, float z) { return TransformPoint(new Vector3(x, y, z)); }
         public Vector3 InverseTransformPoint(Vector3 position) { return worldToLocalMatrix.MultiplyPoint3x4(position); }
-        public Vector3 InverseTransformPoint(float x, float y, float z) { return InverseTransformPoint(new Vector3(x, y, z)); }
-        public Vector3 TransformVector(Vector3 vector) { return localToWorldMatrix.MultiplyVector(vector); }
-        public Vector3 InverseTransformVector(Vector3 vector) { return worldToLocalMatrix.MultiplyVector(vector); }
     }
 }

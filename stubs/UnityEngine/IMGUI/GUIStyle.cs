@@ -84,18 +84,6 @@ namespace UnityEngine
 
         public static GUIStyle none { get { return new GUIStyle(); } }
 
-        public static implicit operator GUIStyle(string str)
-        {
-            GUISkin skin = GUI.skin;
-            GUIStyle s = skin != null ? skin.FindStyle(str) : null;
-            if (s == null)
-            {
-                Debug.LogError("Unable to find style '" + str + "' in skin '" + (skin != null ? skin.name : "") + "'");
-                return GUISkin.error;
-            }
-            return s;
-        }
-
         public string name { get; set; }
         public GUIStyleState normal { get; set; } = new GUIStyleState();
         public GUIStyleState hover { get; set; } = new GUIStyleState();
@@ -199,12 +187,6 @@ namespace UnityEngine
     public partial class ScriptableObject : Object
     {
         public ScriptableObject() { }
-
-        public static ScriptableObject CreateInstance(string className)
-        {
-            Type t = EngineLoop.FindType(className);
-            return t == null ? null : CreateInstance(t);
-        }
         public static ScriptableObject CreateInstance(Type type)
         {
             if (type == null || !typeof(ScriptableObject).IsAssignableFrom(type)) return null;
@@ -317,7 +299,6 @@ namespace UnityEngine
             Debug.LogWarning("Unable to find style '" + styleName + "' in skin '" + name + "'");
             return error;
         }
-        public IEnumerator<GUIStyle> GetEnumerator() { return All().GetEnumerator(); }
     }
 
     public sealed partial class ExitGUIException : Exception

@@ -24,17 +24,6 @@ namespace UnityEngine
             center = min + extents;
         }
         public void Encapsulate(Vector3 point) { SetMinMax(Vector3.Min(min, point), Vector3.Max(max, point)); }
-        public void Encapsulate(Bounds bounds)
-        {
-            Encapsulate(bounds.center - bounds.extents);
-            Encapsulate(bounds.center + bounds.extents);
-        }
-        public void Expand(float amount)
-        {
-            amount *= 0.5f;
-            extents += new Vector3(amount, amount, amount);
-        }
-        public void Expand(Vector3 amount) { extents += amount * 0.5f; }
         public bool Intersects(Bounds bounds)
         {
             return min.x <= bounds.max.x && max.x >= bounds.min.x && min.y <= bounds.max.y && max.y >= bounds.min.y && min.z <= bounds.max.z && max.z >= bounds.min.z;
@@ -43,20 +32,6 @@ namespace UnityEngine
         {
             Vector3 mn = min, mx = max;
             return point.x >= mn.x && point.x <= mx.x && point.y >= mn.y && point.y <= mx.y && point.z >= mn.z && point.z <= mx.z;
-        }
-        public float SqrDistance(Vector3 point)
-        {
-            Vector3 c = ClosestPoint(point);
-            return (c - point).sqrMagnitude;
-        }
-        internal Vector3 ClosestPoint(Vector3 point)
-        {
-            return Vector3.Min(Vector3.Max(point, min), max);
-        }
-        public bool IntersectRay(Ray ray)
-        {
-            float d;
-            return IntersectRay(ray, out d);
         }
         public bool IntersectRay(Ray ray, out float distance)
         {

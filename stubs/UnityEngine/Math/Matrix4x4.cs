@@ -78,8 +78,6 @@ namespace UnityEngine
         }
 
         public Matrix4x4 inverse { get { return Inverse(this); } }
-        public Matrix4x4 transpose { get { return Transpose(this); } }
-        public bool isIdentity { get { return this == identity; } }
         public float determinant
         {
             get
@@ -120,8 +118,6 @@ namespace UnityEngine
             return s[0] * (s[4] * s[8] - s[5] * s[7]) - s[1] * (s[3] * s[8] - s[5] * s[6]) + s[2] * (s[3] * s[7] - s[4] * s[6]);
         }
 
-        public static float Determinant(Matrix4x4 m) { return m.determinant; }
-
         public static Matrix4x4 Inverse(Matrix4x4 m)
         {
             float[] a = ToArray(m);
@@ -139,19 +135,7 @@ namespace UnityEngine
             return r;
         }
 
-        public static Matrix4x4 Transpose(Matrix4x4 m)
-        {
-            Matrix4x4 r = new Matrix4x4();
-            for (int row = 0; row < 4; row++)
-                for (int col = 0; col < 4; col++)
-                    r[row, col] = m[col, row];
-            return r;
-        }
-
         public Vector4 GetColumn(int i) { return new Vector4(this[0, i], this[1, i], this[2, i], this[3, i]); }
-        public Vector4 GetRow(int i) { return new Vector4(this[i, 0], this[i, 1], this[i, 2], this[i, 3]); }
-        public void SetColumn(int i, Vector4 v) { this[0, i] = v.x; this[1, i] = v.y; this[2, i] = v.z; this[3, i] = v.w; }
-        public void SetRow(int i, Vector4 v) { this[i, 0] = v.x; this[i, 1] = v.y; this[i, 2] = v.z; this[i, 3] = v.w; }
 
         public Vector3 MultiplyPoint(Vector3 v)
         {
@@ -175,14 +159,6 @@ namespace UnityEngine
             r.x = m00 * v.x + m01 * v.y + m02 * v.z + m03;
             r.y = m10 * v.x + m11 * v.y + m12 * v.z + m13;
             r.z = m20 * v.x + m21 * v.y + m22 * v.z + m23;
-            return r;
-        }
-        public Vector3 MultiplyVector(Vector3 v)
-        {
-            Vector3 r;
-            r.x = m00 * v.x + m01 * v.y + m02 * v.z;
-            r.y = m10 * v.x + m11 * v.y + m12 * v.z;
-            r.z = m20 * v.x + m21 * v.y + m22 * v.z;
             return r;
         }
 
@@ -217,7 +193,6 @@ namespace UnityEngine
             m.m33 = 1f;
             return m;
         }
-        public void SetTRS(Vector3 pos, Quaternion q, Vector3 s) { this = TRS(pos, q, s); }
 
         public static Matrix4x4 Ortho(float left, float right, float bottom, float top, float zNear, float zFar)
         {
@@ -254,14 +229,6 @@ namespace UnityEngine
                 }
             }
             return r;
-        }
-        public static Vector4 operator *(Matrix4x4 lhs, Vector4 v)
-        {
-            return new Vector4(
-                lhs.m00 * v.x + lhs.m01 * v.y + lhs.m02 * v.z + lhs.m03 * v.w,
-                lhs.m10 * v.x + lhs.m11 * v.y + lhs.m12 * v.z + lhs.m13 * v.w,
-                lhs.m20 * v.x + lhs.m21 * v.y + lhs.m22 * v.z + lhs.m23 * v.w,
-                lhs.m30 * v.x + lhs.m31 * v.y + lhs.m32 * v.z + lhs.m33 * v.w);
         }
         public static bool operator ==(Matrix4x4 lhs, Matrix4x4 rhs)
         {

@@ -56,20 +56,7 @@ namespace UnityEngine
 
     public sealed partial class ComputeBuffer : System.IDisposable
     {
-        public ComputeBuffer(int count, int stride) : this(count, stride, ComputeBufferType.Default) { }
-        public ComputeBuffer(int count, int stride, ComputeBufferType type)
-        {
-            this.count = count;
-            this.stride = stride;
-        }
-
-        public int count { get; private set; }
-        public int stride { get; private set; }
-        public void Release() { }
         public void Dispose() { }
-        public void SetData(System.Array data) { }
-        public void GetData(System.Array data) { }
-        public static void CopyCount(ComputeBuffer src, ComputeBuffer dst, int dstOffset) { }
     }
 
     public sealed partial class ComputeShader : Object
@@ -100,14 +87,9 @@ namespace UnityEngine
 
     public sealed partial class Sprite : Object
     {
-        public Bounds bounds { get; set; }
         public Rect rect { get; set; }
         public Texture2D texture { get; set; }
         public Rect textureRect { get; set; }
-        public Vector2 textureRectOffset { get; set; }
-        public bool packed { get; set; }
-        public SpritePackingMode packingMode { get; set; }
-        public SpritePackingRotation packingRotation { get; set; }
         public Vector4 border { get; set; }
         public float pixelsPerUnit { get; set; } = 100f;
         public Vector2 pivot { get; set; }

@@ -57,14 +57,6 @@ namespace UnityEngine
         }
 
         static void SetGlobal(string name, object v) { lock (s_Globals) s_Globals[name] = v; }
-        static T GetGlobal<T>(string name)
-        {
-            lock (s_Globals)
-            {
-                object v;
-                return s_Globals.TryGetValue(name, out v) && v is T ? (T)v : default(T);
-            }
-        }
         public static void SetGlobalFloat(string propertyName, float value) { SetGlobal(propertyName, value); }
         public static void SetGlobalFloat(int nameID, float value) { SetGlobal(IDToName(nameID), value); }
         public static void SetGlobalInt(string propertyName, int value) { SetGlobal(propertyName, (float)value); }
@@ -80,7 +72,6 @@ namespace UnityEngine
         public static void SetGlobalTexGenMode(string propertyName, TexGenMode mode) { SetGlobal(propertyName, mode); }
         public static void SetGlobalTextureMatrixName(string propertyName, string matrixName) { SetGlobal(propertyName, matrixName); }
         public static void SetGlobalBuffer(string propertyName, ComputeBuffer buffer) { SetGlobal(propertyName, buffer); }
-        internal static float GetGlobalFloat(string name) { return GetGlobal<float>(name); }
 
         public static void EnableKeyword(string keyword) { lock (s_Keywords) s_Keywords.Add(keyword); }
         public static void DisableKeyword(string keyword) { lock (s_Keywords) s_Keywords.Remove(keyword); }
@@ -96,11 +87,5 @@ namespace UnityEngine
 
     public enum TexGenMode
     {
-        None = 0,
-        SphereMap = 1,
-        Object = 2,
-        EyeLinear = 3,
-        CubeReflect = 4,
-        CubeNormal = 5,
     }
 }

@@ -12,10 +12,6 @@ namespace UnityEngine
         internal int m_Width;
         internal int m_Height;
 
-        public static int masterTextureLimit { get; set; }
-        public static AnisotropicFiltering anisotropicFiltering { get; set; }
-        public static void SetGlobalAnisotropicFilteringLimits(int forcedMin, int globalMax) { }
-
         public virtual int width
         {
             get { return m_Width; }
@@ -27,13 +23,6 @@ namespace UnityEngine
             set { m_Height = value; }
         }
         public FilterMode filterMode { get; set; } = FilterMode.Bilinear;
-        public int anisoLevel { get; set; } = 1;
-        public TextureWrapMode wrapMode { get; set; } = TextureWrapMode.Repeat;
-        public float mipMapBias { get; set; }
-        public Vector2 texelSize { get { return new Vector2(m_Width > 0 ? 1f / m_Width : 0f, m_Height > 0 ? 1f / m_Height : 0f); } }
-
-        public IntPtr GetNativeTexturePtr() { return IntPtr.Zero; }
-        public int GetNativeTextureID() { return m_InstanceID; }
     }
 
     public sealed partial class Texture2D : Texture
@@ -58,19 +47,6 @@ namespace UnityEngine
             m_Format = format;
             m_MipMap = mipmap;
         }
-        public Texture2D(int width, int height, TextureFormat format, bool mipmap, bool linear) : this(width, height, format, mipmap) { }
-
-        public TextureFormat format { get { return m_Format; } }
-        public int mipmapCount { get { return m_MipMap ? 1 + (int)Math.Floor(Math.Log(Math.Max(1, Math.Max(m_Width, m_Height)), 2)) : 1; } }
-        public static Texture2D whiteTexture { get { Texture2D t = new Texture2D(4, 4); t.SetPixels(Fill(16, Color.white)); return t; } }
-        public static Texture2D blackTexture { get { Texture2D t = new Texture2D(4, 4); t.SetPixels(Fill(16, Color.black)); return t; } }
-
-        static Color[] Fill(int n, Color c)
-        {
-            Color[] r = new Color[n];
-            for (int i = 0; i < n; i++) r[i] = c;
-            return r;
-        }
 
         public Color GetPixel(int x, int y)
         {
@@ -84,12 +60,7 @@ namespace UnityEngine
             if (x < 0 || y < 0 || x >= m_Width || y >= m_Height) return;
             m_Pixels[y * m_Width + x] = color;
         }
-        public Color GetPixelBilinear(float u, float v)
-        {
-            return GetPixel((int)(u * m_Width), (int)(v * m_Height));
-        }
         public Color[] GetPixels() { return (Color[])m_Pixels.Clone(); }
-        public Color[] GetPixels(int miplevel) { return GetPixels(); }
         public Color[] GetPixels(int x, int y, int blockWidth, int blockHeight)
         {
             Color[] r = new Color[blockWidth * blockHeight];
@@ -98,32 +69,18 @@ namespace UnityEngine
                     r[j * blockWidth + i] = GetPixel(x + i, y + j);
             return r;
         }
-        public Color32[] GetPixels32()
-        {
-            Color32[] r = new Color32[m_Pixels.Length];
-            for (int i = 0; i < r.Length; i++) r[i] = m_Pixels[i];
-            return r;
-        }
         public void SetPixels(Color[] colors)
         {
             if (colors == null) return;
             Array.Copy(colors, m_Pixels, Math.Min(colors.Length, m_Pixels.Length));
         }
-        public void SetPixels(Color[] colors, int miplevel) { SetPixels(colors); }
         public void SetPixels(int x, int y, int blockWidth, int blockHeight, Color[] colors)
         {
             for (int j = 0; j < blockHeight; j++)
                 for (int i = 0; i < blockWidth; i++)
                     SetPixel(x + i, y + j, colors[j * blockWidth + i]);
         }
-        public void SetPixels32(Color32[] colors)
-        {
-            if (colors == null) return;
-            for (int i = 0; i < colors.Length && i < m_Pixels.Length; i++) m_Pixels[i] = colors[i];
-        }
         public void Apply() { }
-        public void Apply(bool updateMipmaps) { }
-        public void Apply(bool updateMipmaps, bool makeNoLongerReadable) { }
         public bool Resize(int width, int height)
         {
             m_Width = width;
@@ -131,13 +88,6 @@ namespace UnityEngine
             m_Pixels = new Color[Math.Max(0, width * height)];
             return true;
         }
-        public bool Resize(int width, int height, TextureFormat format, bool hasMipMap)
-        {
-            m_Format = format;
-            m_MipMap = hasMipMap;
-            return Resize(width, height);
-        }
-        public void Compress(bool highQuality) { }
 
         // PNG/JPG sizes are read from the header; the pixels stay blank.
         public bool LoadImage(byte[] data)
@@ -220,13 +170,7 @@ namespace UnityEngine
             BinaryPrimitives.WriteUInt32BigEndian(word, ~crc);
             png.Write(word, 0, 4);
         }
-        public byte[] EncodeToJPG() { return EncodeToPNG(); }
-        public byte[] EncodeToJPG(int quality) { return EncodeToPNG(); }
-        public void ReadPixels(Rect source, int destX, int destY, bool recalculateMipMaps) { }
         public void ReadPixels(Rect source, int destX, int destY) { }
-        public Rect[] PackTextures(Texture2D[] textures, int padding, int maximumAtlasSize, bool makeNoLongerReadable) { return new Rect[textures == null ? 0 : textures.Length]; }
-        public Rect[] PackTextures(Texture2D[] textures, int padding, int maximumAtlasSize) { return PackTextures(textures, padding, maximumAtlasSize, false); }
-        public Rect[] PackTextures(Texture2D[] textures, int padding) { return PackTextures(textures, padding, 2048, false); }
     }
 
     public sealed partial class RenderTexture : Texture
@@ -241,7 +185,6 @@ namespace UnityEngine
             this.depth = depth;
             this.format = format;
         }
-        public RenderTexture(int width, int height, int depth, RenderTextureFormat format) : this(width, height, depth, format, RenderTextureReadWrite.Default) { }
         public RenderTexture(int width, int height, int depth) : this(width, height, depth, RenderTextureFormat.Default, RenderTextureReadWrite.Default) { }
 
         public static RenderTexture active
@@ -251,15 +194,7 @@ namespace UnityEngine
         }
         public int depth { get; set; }
         public RenderTextureFormat format { get; set; }
-        public bool isPowerOfTwo { get; set; }
-        public bool isCubemap { get; set; }
-        public bool isVolume { get; set; }
-        public int volumeDepth { get; set; }
         public int antiAliasing { get; set; } = 1;
-        public bool useMipMap { get; set; }
-        public bool generateMips { get; set; }
-        public bool enableRandomWrite { get; set; }
-        public bool sRGB { get { return false; } }
 
         public bool Create()
         {
@@ -267,12 +202,6 @@ namespace UnityEngine
             return true;
         }
         public void Release() { m_Created = false; }
-        public bool IsCreated() { return m_Created; }
-        public void DiscardContents() { }
-        public void DiscardContents(bool discardColor, bool discardDepth) { }
-        public void MarkRestoreExpected() { }
-        public void SetGlobalShaderProperty(string propertyName) { }
-        public Vector2 GetTexelOffset() { return Vector2.zero; }
 
         public static RenderTexture GetTemporary(int width, int height, int depthBuffer, RenderTextureFormat format, RenderTextureReadWrite readWrite, int antiAliasing)
         {
@@ -280,18 +209,13 @@ namespace UnityEngine
             rt.antiAliasing = antiAliasing;
             return rt;
         }
-        public static RenderTexture GetTemporary(int width, int height, int depthBuffer, RenderTextureFormat format, RenderTextureReadWrite readWrite) { return GetTemporary(width, height, depthBuffer, format, readWrite, 1); }
-        public static RenderTexture GetTemporary(int width, int height, int depthBuffer, RenderTextureFormat format) { return GetTemporary(width, height, depthBuffer, format, RenderTextureReadWrite.Default, 1); }
         public static RenderTexture GetTemporary(int width, int height, int depthBuffer) { return GetTemporary(width, height, depthBuffer, RenderTextureFormat.Default, RenderTextureReadWrite.Default, 1); }
         public static RenderTexture GetTemporary(int width, int height) { return GetTemporary(width, height, 0, RenderTextureFormat.Default, RenderTextureReadWrite.Default, 1); }
         public static void ReleaseTemporary(RenderTexture temp) { }
-        public static bool SupportsStencil(RenderTexture rt) { return true; }
     }
 
     public enum AnisotropicFiltering
     {
-        Disable = 0,
         Enable = 1,
-        ForceEnable = 2,
     }
 }

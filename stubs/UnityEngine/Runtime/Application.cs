@@ -26,13 +26,8 @@ namespace UnityEngine
         public static bool genuine { get { return true; } }
         public static bool genuineCheckAvailable { get { return false; } }
         public static string unityVersion { get { return "4.6.0f1"; } }
-        public static string version { get { return "1.0"; } }
-        public static string bundleIdentifier { get { return "com.standin.game"; } }
-        public static string productName { get { return "Game"; } }
-        public static string companyName { get { return "StandIn"; } }
         public static string srcValue { get { return ""; } }
         public static string absoluteURL { get { return ""; } }
-        public static string cloudProjectId { get { return ""; } }
         public static SystemLanguage systemLanguage { get { return SystemLanguage.English; } }
         public static NetworkReachability internetReachability { get { return NetworkReachability.ReachableViaLocalAreaNetwork; } }
         public static ThreadPriority backgroundLoadingPriority { get; set; } = ThreadPriority.Normal;
@@ -72,7 +67,6 @@ namespace UnityEngine
         public static void CancelQuit() { EngineLoop.s_QuitRequested = EngineLoop.s_QuitSent = false; }
         public static void OpenURL(string url) { s_LastOpenedUrl = url; }
         public static void ExternalCall(string functionName, params object[] args) { }
-        public static void ExternalEval(string script) { }
         public static void CaptureScreenshot(string filename) { }
         public static void CaptureScreenshot(string filename, int superSize) { }
         public static bool CanStreamedLevelBeLoaded(int levelIndex) { return levelIndex == 0; }
@@ -124,7 +118,6 @@ namespace UnityEngine
             LoadLevelAdditive(levelName);
             return new AsyncOperation();
         }
-        public static void DontDestroyOnLoad(Object mono) { Object.DontDestroyOnLoad(mono); }
 
         static void SendLevelWasLoaded(int index)
         {

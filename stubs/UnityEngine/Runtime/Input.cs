@@ -7,28 +7,17 @@ namespace UnityEngine
     {
         internal int m_FingerId;
         internal Vector2 m_Position;
-        internal Vector2 m_RawPosition;
-        internal Vector2 m_PositionDelta;
-        internal float m_TimeDelta;
         internal int m_TapCount;
         internal TouchPhase m_Phase;
 
         public int fingerId { get { return m_FingerId; } }
         public Vector2 position { get { return m_Position; } }
-        public Vector2 rawPosition { get { return m_RawPosition; } }
-        public Vector2 deltaPosition { get { return m_PositionDelta; } }
-        public float deltaTime { get { return m_TimeDelta; } }
         public int tapCount { get { return m_TapCount; } }
         public TouchPhase phase { get { return m_Phase; } }
     }
 
     public partial struct AccelerationEvent
     {
-        internal Vector3 m_Acceleration;
-        internal float m_TimeDelta;
-
-        public Vector3 acceleration { get { return m_Acceleration; } }
-        public float deltaTime { get { return m_TimeDelta; } }
     }
 
     public sealed partial class Input
@@ -139,7 +128,6 @@ namespace UnityEngine
         public static bool imeIsSelected { get { return false; } }
         public static string compositionString { get { return ""; } }
         public static Vector2 compositionCursorPos { get; set; }
-        public static bool eatKeyPressOnTextFieldFocus { get; set; }
         public static IMECompositionMode imeCompositionMode { get; set; }
         static readonly Gyroscope s_Gyro = new Gyroscope();
         static readonly LocationService s_Location = new LocationService();
@@ -151,32 +139,15 @@ namespace UnityEngine
 
     public sealed partial class Gyroscope
     {
-        public Vector3 rotationRate { get { return Vector3.zero; } }
-        public Vector3 rotationRateUnbiased { get { return Vector3.zero; } }
-        public Vector3 gravity { get { return new Vector3(0f, -1f, 0f); } }
-        public Vector3 userAcceleration { get { return Vector3.zero; } }
-        public Quaternion attitude { get { return Quaternion.identity; } }
-        public bool enabled { get; set; }
-        public float updateInterval { get; set; } = 0.1f;
     }
 
     public partial struct LocationInfo
     {
-        public float latitude { get { return 0f; } }
-        public float longitude { get { return 0f; } }
-        public float altitude { get { return 0f; } }
-        public float horizontalAccuracy { get { return 0f; } }
-        public float verticalAccuracy { get { return 0f; } }
-        public double timestamp { get { return 0.0; } }
     }
 
     public sealed partial class LocationService
     {
         LocationServiceStatus m_Status = LocationServiceStatus.Stopped;
-
-        public bool isEnabledByUser { get { return false; } }
-        public LocationServiceStatus status { get { return m_Status; } }
-        public LocationInfo lastData { get { return new LocationInfo(); } }
         public void Start(float desiredAccuracyInMeters, float updateDistanceInMeters) { m_Status = LocationServiceStatus.Failed; }
         public void Start(float desiredAccuracyInMeters) { Start(desiredAccuracyInMeters, 10f); }
         public void Start() { Start(10f, 10f); }
@@ -185,11 +156,5 @@ namespace UnityEngine
 
     public sealed partial class Compass
     {
-        public float magneticHeading { get { return 0f; } }
-        public float trueHeading { get { return 0f; } }
-        public float headingAccuracy { get { return 0f; } }
-        public Vector3 rawVector { get { return Vector3.zero; } }
-        public double timestamp { get { return 0.0; } }
-        public bool enabled { get; set; }
     }
 }

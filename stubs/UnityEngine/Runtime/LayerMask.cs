@@ -29,20 +29,6 @@ namespace UnityEngine
             get { return m_Mask; }
             set { m_Mask = value; }
         }
-
-        public static implicit operator int(LayerMask mask) { return mask.m_Mask; }
-        public static implicit operator LayerMask(int intVal)
-        {
-            LayerMask m;
-            m.m_Mask = intVal;
-            return m;
-        }
-
-        public static string LayerToName(int layer)
-        {
-            if (layer < 0 || layer >= 32) return "";
-            return s_Names[layer] ?? "";
-        }
         public static int NameToLayer(string layerName)
         {
             for (int i = 0; i < 32; i++)
@@ -50,17 +36,6 @@ namespace UnityEngine
                 if (s_Names[i] != null && s_Names[i] == layerName) return i;
             }
             return -1;
-        }
-        public static int GetMask(params string[] layerNames)
-        {
-            int mask = 0;
-            if (layerNames == null) return 0;
-            foreach (string n in layerNames)
-            {
-                int l = NameToLayer(n);
-                if (l != -1) mask |= 1 << l;
-            }
-            return mask;
         }
     }
 }

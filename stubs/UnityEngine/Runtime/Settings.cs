@@ -49,15 +49,10 @@ namespace UnityEngine
 
     public sealed partial class LightmapData
     {
-        public Texture2D lightmapFar { get; set; }
-        public Texture2D lightmapNear { get; set; }
     }
 
     public sealed partial class LightProbes : Object
     {
-        public Vector3[] positions { get; set; } = new Vector3[0];
-        public int count { get { return positions.Length; } }
-        public int cellCount { get { return 0; } }
     }
 
     public sealed partial class LightmapSettings : Object
@@ -112,7 +107,6 @@ namespace UnityEngine
         public static bool enabled { get; set; }
         public static string logFile { get; set; }
         public static bool enableBinaryLog { get; set; }
-        public static void AddFramesFromFile(string file) { }
         public static void BeginSample(string name) { }
         public static void BeginSample(string name, Object targetObject) { }
         public static void EndSample() { }
@@ -136,20 +130,12 @@ namespace UnityEngine
     {
         public static bool Authorize(string name, string domain, long size, string signature) { return true; }
         public static bool Authorize(string name, string domain, long size, int expiration, string signature) { return true; }
-        public static bool Authorize(string name, string domain, int size, int expiration, string signature) { return true; }
-        public static bool Authorize(string name, string domain, int size, string signature) { return true; }
         public static bool CleanCache() { return true; }
-        public static bool CleanNamedCache(string name) { return true; }
-        public static bool DeleteFromCache(string url) { return false; }
-        public static int GetVersionFromCache(string url) { return -1; }
         public static bool IsVersionCached(string url, int version) { return false; }
         public static bool MarkAsUsed(string url, int version) { return false; }
-        public static CacheIndex[] index { get { return new CacheIndex[0]; } }
         public static long spaceFree { get { return maximumAvailableDiskSpace - spaceOccupied; } }
         public static long maximumAvailableDiskSpace { get; set; } = 4L * 1024 * 1024 * 1024;
         public static long spaceOccupied { get { return 0; } }
-        public static int spaceAvailable { get { return int.MaxValue; } }
-        public static int spaceUsed { get { return 0; } }
         public static int expirationDelay { get; set; } = 150 * 24 * 3600;
         public static bool enabled { get; set; } = true;
         public static bool ready { get { return true; } }
@@ -209,9 +195,6 @@ namespace UnityEngine
 
     public partial class UnassignedReferenceException : System.Exception
     {
-        public UnassignedReferenceException() : base("A Unity Runtime error occurred!") { }
-        public UnassignedReferenceException(string message) : base(message) { }
-        public UnassignedReferenceException(string message, System.Exception innerException) : base(message, innerException) { }
     }
 
     public sealed partial class HumanTrait

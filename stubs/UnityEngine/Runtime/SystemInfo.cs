@@ -39,6 +39,5 @@ namespace UnityEngine
         public static string deviceModel { get { return "Stand-in Device"; } }
         public static DeviceType deviceType { get { return DeviceType.Desktop; } }
         public static bool SupportsRenderTextureFormat(RenderTextureFormat format) { return true; }
-        public static bool SupportsTextureFormat(TextureFormat format) { return true; }
     }
 }

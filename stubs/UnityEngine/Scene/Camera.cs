@@ -43,14 +43,6 @@ namespace UnityEngine
                 return r.ToArray();
             }
         }
-        public static int allCamerasCount { get { return allCameras.Length; } }
-        public static int GetAllCameras(Camera[] cameras)
-        {
-            Camera[] all = allCameras;
-            int n = System.Math.Min(all.Length, cameras.Length);
-            for (int i = 0; i < n; i++) cameras[i] = all[i];
-            return n;
-        }
 
         public float fieldOfView
         {
@@ -73,11 +65,6 @@ namespace UnityEngine
             set { m_OrthographicSize = value; }
         }
         public bool orthographic { get; set; }
-        public bool isOrthoGraphic
-        {
-            get { return orthographic; }
-            set { orthographic = value; }
-        }
         public float depth { get; set; }
         public float aspect
         {
@@ -89,23 +76,10 @@ namespace UnityEngine
             }
             set { m_Aspect = value; }
         }
-        public void ResetAspect() { m_Aspect = -1f; }
         public int cullingMask { get; set; } = -1;
-        public int eventMask { get; set; } = -1;
         public Color backgroundColor { get; set; } = new Color(0.192f, 0.302f, 0.475f, 0f);
         public CameraClearFlags clearFlags { get; set; } = CameraClearFlags.Skybox;
         public RenderTexture targetTexture { get; set; }
-        public RenderingPath renderingPath { get; set; } = RenderingPath.UsePlayerSettings;
-        public RenderingPath actualRenderingPath { get { return RenderingPath.Forward; } }
-        public DepthTextureMode depthTextureMode { get; set; }
-        public bool hdr { get; set; }
-        public bool useOcclusionCulling { get; set; } = true;
-        public bool clearStencilAfterLightingPass { get; set; }
-        public TransparencySortMode transparencySortMode { get; set; }
-        public float[] layerCullDistances { get; set; } = new float[32];
-        public bool layerCullSpherical { get; set; }
-        public int targetDisplay { get; set; }
-        public Vector3 velocity { get { return Vector3.zero; } }
         public Rect rect
         {
             get { return m_Rect; }
@@ -142,22 +116,6 @@ namespace UnityEngine
                 return flip * Matrix4x4.TRS(transform.position, transform.rotation, Vector3.one).inverse;
             }
         }
-        public Matrix4x4 cameraToWorldMatrix { get { return worldToCameraMatrix.inverse; } }
-        public Matrix4x4 projectionMatrix
-        {
-            get
-            {
-                if (orthographic)
-                {
-                    float w = m_OrthographicSize * aspect;
-                    return Matrix4x4.Ortho(-w, w, -m_OrthographicSize, m_OrthographicSize, m_NearClipPlane, m_FarClipPlane);
-                }
-                return Matrix4x4.Perspective(m_FieldOfView, aspect, m_NearClipPlane, m_FarClipPlane);
-            }
-            set { }
-        }
-        public void ResetProjectionMatrix() { }
-        public void ResetWorldToCameraMatrix() { }
 
         // Viewport (0..1, z = distance along the view) <-> camera-local point (+z forward).
         Vector3 ViewportToLocal(Vector3 v)
@@ -206,8 +164,6 @@ namespace UnityEngine
         public Vector3 ViewportToWorldPoint(Vector3 position) { return LocalToWorld(ViewportToLocal(position)); }
         public Vector3 WorldToScreenPoint(Vector3 position) { return ViewportToScreen(WorldToViewportPoint(position)); }
         public Vector3 ScreenToWorldPoint(Vector3 position) { return ViewportToWorldPoint(ScreenToViewport(position)); }
-        public Vector3 ScreenToViewportPoint(Vector3 position) { return ScreenToViewport(position); }
-        public Vector3 ViewportToScreenPoint(Vector3 position) { return ViewportToScreen(position); }
 
         public Ray ViewportPointToRay(Vector3 position)
         {
@@ -222,10 +178,7 @@ namespace UnityEngine
         public Ray ScreenPointToRay(Vector3 position) { return ViewportPointToRay(ScreenToViewport(position)); }
 
         public void Render() { }
-        public void RenderWithShader(Shader shader, string replacementTag) { }
         public void SetReplacementShader(Shader shader, string replacementTag) { }
-        public void ResetReplacementShader() { }
-        public bool RenderToCubemap(RenderTexture rt) { return false; }
         public void CopyFrom(Camera other)
         {
             if (other == null) return;
@@ -244,12 +197,5 @@ namespace UnityEngine
             transform.position = other.transform.position;
             transform.rotation = other.transform.rotation;
         }
-    }
-
-    public enum TransparencySortMode
-    {
-        Default = 0,
-        Perspective = 1,
-        Orthographic = 2,
     }
 }

@@ -11,15 +11,8 @@ namespace UnityEngine
             set { m_Enabled = value; }
         }
         public bool isTrigger { get; set; }
-        public PhysicMaterial material { get; set; }
-        public PhysicMaterial sharedMaterial { get; set; }
-        public Rigidbody attachedRigidbody { get { return GetComponentInParent<Rigidbody>(); } }
 
         public virtual Bounds bounds { get { return new Bounds(transform.position, Vector3.zero); } }
-
-        public Vector3 ClosestPointOnBounds(Vector3 position) { return bounds.ClosestPoint(position); }
-
-        public bool Raycast(Ray ray, out RaycastHit hitInfo, float distance) { return RaycastInternal(ray, distance, out hitInfo); }
 
         internal virtual bool RaycastInternal(Ray ray, float maxDistance, out RaycastHit hit)
         {
@@ -73,12 +66,6 @@ namespace UnityEngine
     {
         public Vector3 center { get; set; } = Vector3.zero;
         public Vector3 size { get; set; } = Vector3.one;
-        [System.Obsolete("use BoxCollider.size instead.")]
-        public Vector3 extents
-        {
-            get { return size * 0.5f; }
-            set { size = value * 2f; }
-        }
 
         public override Bounds bounds { get { return WorldBox(center, size); } }
     }
@@ -150,8 +137,6 @@ namespace UnityEngine
 
     public partial class MeshCollider : Collider
     {
-        public bool convex { get; set; }
-        public bool smoothSphereCollisions { get; set; }
 
         public override Bounds bounds
         {
@@ -165,40 +150,9 @@ namespace UnityEngine
 
     public partial class PhysicMaterial : Object
     {
-        public PhysicMaterial() { }
-        public PhysicMaterial(string name) { this.name = name; }
-
-        public float dynamicFriction { get; set; } = 0.6f;
-        public float staticFriction { get; set; } = 0.6f;
-        public float bounciness { get; set; }
     }
 
     public partial class Rigidbody : Component
     {
-        public Vector3 velocity { get; set; }
-        public Vector3 angularVelocity { get; set; }
-        public float mass { get; set; } = 1f;
-        public float drag { get; set; }
-        public float angularDrag { get; set; } = 0.05f;
-        public bool useGravity { get; set; } = true;
-        public bool isKinematic { get; set; }
-        public bool freezeRotation { get; set; }
-        public Vector3 position
-        {
-            get { return transform.position; }
-            set { transform.position = value; }
-        }
-        public Quaternion rotation
-        {
-            get { return transform.rotation; }
-            set { transform.rotation = value; }
-        }
-        public void MovePosition(Vector3 position) { transform.position = position; }
-        public void MoveRotation(Quaternion rot) { transform.rotation = rot; }
-        public void AddForce(Vector3 force) { velocity += force / Mathf.Max(mass, 0.0001f) * Time.fixedDeltaTime; }
-        public void AddTorque(Vector3 torque) { }
-        public void Sleep() { }
-        public void WakeUp() { }
-        public bool IsSleeping() { return false; }
     }
 }

@@ -6,28 +6,20 @@ namespace UnityEngine
     public partial struct NavMeshHit
     {
         public Vector3 position { get; set; }
-        public Vector3 normal { get; set; }
         public float distance { get; set; }
-        public int mask { get; set; }
         public bool hit { get; set; }
     }
 
     public enum NavMeshPathStatus
     {
         PathComplete = 0,
-        PathPartial = 1,
         PathInvalid = 2,
     }
 
     public sealed partial class NavMeshPath
     {
         internal Vector3[] m_Corners = new Vector3[0];
-
-        public NavMeshPath() { }
-
-        public Vector3[] corners { get { return (Vector3[])m_Corners.Clone(); } }
         public NavMeshPathStatus status { get; internal set; } = NavMeshPathStatus.PathInvalid;
-        public void ClearCorners() { m_Corners = new Vector3[0]; }
     }
 
     public partial struct NavMeshTriangulation
@@ -39,7 +31,6 @@ namespace UnityEngine
 
     public sealed partial class NavMesh
     {
-        public const int AllAreas = -1;
 
         static readonly Dictionary<int, float> s_LayerCost = new Dictionary<int, float>();
 

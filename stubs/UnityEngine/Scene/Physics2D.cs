@@ -3,10 +3,6 @@ namespace UnityEngine
 {
     public partial class Collider2D : Behaviour
     {
-        public bool isTrigger { get; set; }
-        public Rigidbody2D attachedRigidbody { get { return GetComponentInParent<Rigidbody2D>(); } }
-        public int shapeCount { get { return 1; } }
-        public bool OverlapPoint(Vector2 point) { return false; }
     }
 
     public sealed partial class CircleCollider2D : Collider2D
@@ -17,29 +13,14 @@ namespace UnityEngine
 
     public sealed partial class BoxCollider2D : Collider2D
     {
-        public Vector2 center { get; set; }
     }
 
     public sealed partial class Rigidbody2D : Component
     {
-        public Vector2 position { get; set; }
-        public float rotation { get; set; }
-        public Vector2 velocity { get; set; }
-        public float angularVelocity { get; set; }
-        public float mass { get; set; } = 1f;
-        public float gravityScale { get; set; } = 1f;
-        public bool isKinematic { get; set; }
     }
 
     public partial class Joint : Component
     {
-        public Rigidbody connectedBody { get; set; }
-        public Vector3 axis { get; set; } = Vector3.right;
-        public Vector3 anchor { get; set; }
-        public Vector3 connectedAnchor { get; set; }
-        public bool autoConfigureConnectedAnchor { get; set; } = true;
-        public float breakForce { get; set; } = float.PositiveInfinity;
-        public float breakTorque { get; set; } = float.PositiveInfinity;
     }
 
     public sealed partial class FixedJoint : Joint
@@ -53,9 +34,6 @@ namespace UnityEngine
 
     public sealed partial class TerrainData : Object
     {
-        public TreeInstance[] treeInstances { get; set; } = new TreeInstance[0];
-        public TreePrototype[] treePrototypes { get; set; } = new TreePrototype[0];
-        public Vector3 size { get; set; } = new Vector3(2000f, 600f, 2000f);
     }
 
     public sealed partial class TerrainCollider : Collider

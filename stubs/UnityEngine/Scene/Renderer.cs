@@ -12,24 +12,8 @@ namespace UnityEngine
             get { return m_Enabled; }
             set { m_Enabled = value; }
         }
-        public bool isVisible { get { return m_Enabled && gameObject.activeInHierarchy; } }
-        public bool castShadows { get; set; } = true;
-        public bool receiveShadows { get; set; } = true;
-        public bool useLightProbes { get; set; }
-        public Transform lightProbeAnchor { get; set; }
-        public int lightmapIndex { get; set; } = -1;
-        public Vector4 lightmapScaleOffset { get; set; } = new Vector4(1f, 1f, 0f, 0f);
-        public Vector4 lightmapTilingOffset
-        {
-            get { return lightmapScaleOffset; }
-            set { lightmapScaleOffset = value; }
-        }
-        public int sortingLayerID { get; set; }
         public string sortingLayerName { get; set; } = "Default";
         public int sortingOrder { get; set; }
-        public bool isPartOfStaticBatch { get { return false; } }
-        public Matrix4x4 worldToLocalMatrix { get { return transform.worldToLocalMatrix; } }
-        public Matrix4x4 localToWorldMatrix { get { return transform.localToWorldMatrix; } }
 
         public virtual Bounds bounds { get { return new Bounds(transform.position, transform.lossyScale); } }
 
@@ -92,8 +76,5 @@ namespace UnityEngine
 
     public partial class SkinnedMeshRenderer : Renderer
     {
-        public Transform rootBone { get; set; }
-        public Transform[] bones { get; set; } = new Transform[0];
-        public bool updateWhenOffscreen { get; set; }
     }
 }

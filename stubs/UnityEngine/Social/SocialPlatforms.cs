@@ -5,31 +5,17 @@ namespace UnityEngine.SocialPlatforms
 {
     public partial interface IUserProfile
     {
-        string userName { get; }
-        string id { get; }
-        bool isFriend { get; }
-        UserState state { get; }
-        Texture2D image { get; }
     }
 
     public partial interface ILocalUser : IUserProfile
     {
         void Authenticate(Action<bool> callback);
         void LoadFriends(Action<bool> callback);
-        IUserProfile[] friends { get; }
-        bool authenticated { get; }
-        bool underage { get; }
     }
 
     public partial interface IScore
     {
         void ReportScore(Action<bool> callback);
-        string leaderboardID { get; set; }
-        long value { get; set; }
-        DateTime date { get; }
-        string formattedValue { get; }
-        string userID { get; }
-        int rank { get; }
     }
 
     public partial struct Range
@@ -46,18 +32,8 @@ namespace UnityEngine.SocialPlatforms
 
     public partial class Local
     {
-        static Impl.LocalUser s_LocalUser;
 
         public Local() { }
-
-        public ILocalUser localUser
-        {
-            get
-            {
-                if (s_LocalUser == null) s_LocalUser = new Impl.LocalUser();
-                return s_LocalUser;
-            }
-        }
     }
 }
 

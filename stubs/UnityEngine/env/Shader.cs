@@ -23,10 +23,5 @@ namespace UnityEngine
                 return Vector4.zero;
             }
         }
-
-        public static Color GetGlobalColor(string propertyName)
-        {
-            return GetGlobalVector(propertyName);
-        }
     }
 }

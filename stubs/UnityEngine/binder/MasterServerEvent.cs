@@ -1,7 +1,0 @@
-// Stand-in for the engine's MasterServerEvent (not Unity): the type only (no caller reads a value), as its Lua wrap registers it.
-namespace UnityEngine
-{
-    public enum MasterServerEvent
-    {
-    }
-}
