@@ -5,36 +5,19 @@ public class EasyButton : MonoBehaviour
 {
     public enum ButtonAnchor
     {
-        UpperLeft,
-        UpperCenter,
-        UpperRight,
-        MiddleLeft,
-        MiddleCenter,
-        MiddleRight,
-        LowerLeft,
-        LowerCenter,
-        LowerRight
     }
 
     public enum Broadcast
     {
-        SendMessage,
-        SendMessageUpwards,
-        BroadcastMessage
     }
 
     public enum ButtonState
     {
-        Down,
-        Press,
-        Up,
-        None
+        None = 3
     }
 
     public enum InteractionType
     {
-        Event,
-        Include
     }
 
     public bool enable = true;

@@ -34,8 +34,7 @@ public class EasyJoystick : MonoBehaviour
 {
     public enum JoystickAnchor
     {
-        None,
-        UpperLeft,
+        UpperLeft = 1,
         UpperCenter,
         UpperRight,
         MiddleLeft,
@@ -48,8 +47,7 @@ public class EasyJoystick : MonoBehaviour
 
     public enum DynamicArea
     {
-        FullScreen,
-        Left,
+        Left = 1,
         Right,
         Top,
         Bottom,
@@ -61,32 +59,18 @@ public class EasyJoystick : MonoBehaviour
 
     public enum InteractionType
     {
-        Event,
-        Include
     }
 
     public enum AxisInfluenced
     {
-        X,
-        Y,
-        Z,
-        XYZ
     }
 
     public enum Broadcast
     {
-        SendMessage,
-        SendMessageUpwards,
-        BroadcastMessage
     }
 
     public enum PropertiesInfluenced
     {
-        Rotate,
-        RotateLocal,
-        Translate,
-        TranslateLocal,
-        Scale
     }
 
     public delegate void JoystickHandler(MovingJoystick move);

@@ -11,10 +11,7 @@ public class EasyTouch : MonoBehaviour
         Swipe,
         None,
         LongTap,
-        Pinch,
-        Twist,
-        Cancel,
-        Acquisition
+        Cancel = 7
     }
 
     public enum SwipeType

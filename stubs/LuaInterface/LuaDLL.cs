@@ -14,8 +14,6 @@ namespace LuaInterface
         public const string MIMEDLL = "liblua5.1-mime.so.2";
 
         public const int LUA_MULTRET = -1;
-        public const int LUA_REFNIL = -1;
-        public const int LUA_NOREF = -2;
 
         private const int RTLD_NOW = 0x2;
         private const int RTLD_GLOBAL = 0x100;
@@ -96,9 +94,6 @@ namespace LuaInterface
         [DllImport(LUADLL, CallingConvention = CallingConvention.Cdecl)]
         public static extern void luaL_openlibs(IntPtr L);
 
-        [DllImport(LUADLL, CallingConvention = CallingConvention.Cdecl)]
-        public static extern IntPtr lua_newthread(IntPtr L);
-
         [DllImport(LUADLL, CallingConvention = CallingConvention.Cdecl, EntryPoint = "lua_atpanic")]
         private static extern IntPtr lua_atpanic_native(IntPtr L, IntPtr panicf);
 
@@ -135,9 +130,6 @@ namespace LuaInterface
             return lua_checkstack_native(L, sz) != 0;
         }
 
-        [DllImport(LUADLL, CallingConvention = CallingConvention.Cdecl)]
-        public static extern void lua_xmove(IntPtr from, IntPtr to, int n);
-
         // ---- access ----
         [DllImport(LUADLL, CallingConvention = CallingConvention.Cdecl, EntryPoint = "lua_isnumber")]
         private static extern int lua_isnumber_native(IntPtr L, int idx);
@@ -145,30 +137,6 @@ namespace LuaInterface
         public static bool lua_isnumber(IntPtr L, int idx)
         {
             return lua_isnumber_native(L, idx) != 0;
-        }
-
-        [DllImport(LUADLL, CallingConvention = CallingConvention.Cdecl, EntryPoint = "lua_isstring")]
-        private static extern int lua_isstring_native(IntPtr L, int idx);
-
-        public static bool lua_isstring(IntPtr L, int idx)
-        {
-            return lua_isstring_native(L, idx) != 0;
-        }
-
-        [DllImport(LUADLL, CallingConvention = CallingConvention.Cdecl, EntryPoint = "lua_iscfunction")]
-        private static extern int lua_iscfunction_native(IntPtr L, int idx);
-
-        public static bool lua_iscfunction(IntPtr L, int idx)
-        {
-            return lua_iscfunction_native(L, idx) != 0;
-        }
-
-        [DllImport(LUADLL, CallingConvention = CallingConvention.Cdecl, EntryPoint = "lua_isuserdata")]
-        private static extern int lua_isuserdata_native(IntPtr L, int idx);
-
-        public static bool lua_isuserdata(IntPtr L, int idx)
-        {
-            return lua_isuserdata_native(L, idx) != 0;
         }
 
         [DllImport(LUADLL, CallingConvention = CallingConvention.Cdecl)]
@@ -191,21 +159,7 @@ namespace LuaInterface
         public static extern int lua_equal(IntPtr L, int idx1, int idx2);
 
         [DllImport(LUADLL, CallingConvention = CallingConvention.Cdecl)]
-        public static extern int lua_rawequal(IntPtr L, int idx1, int idx2);
-
-        [DllImport(LUADLL, CallingConvention = CallingConvention.Cdecl)]
-        public static extern int lua_lessthan(IntPtr L, int idx1, int idx2);
-
-        [DllImport(LUADLL, CallingConvention = CallingConvention.Cdecl)]
         public static extern double lua_tonumber(IntPtr L, int idx);
-
-        [DllImport(LUADLL, CallingConvention = CallingConvention.Cdecl, EntryPoint = "lua_tointeger")]
-        private static extern IntPtr lua_tointeger_native(IntPtr L, int idx);
-
-        public static int lua_tointeger(IntPtr L, int idx)
-        {
-            return (int)(long)lua_tointeger_native(L, idx);
-        }
 
         [DllImport(LUADLL, CallingConvention = CallingConvention.Cdecl, EntryPoint = "lua_toboolean")]
         private static extern int lua_toboolean_native(IntPtr L, int idx);
@@ -239,20 +193,6 @@ namespace LuaInterface
             return PtrToString(p, len);
         }
 
-        /// <summary>The raw bytes of a Lua string (or number); null if neither.</summary>
-        public static byte[] lua_tobytes(IntPtr L, int idx)
-        {
-            int len;
-            IntPtr p = lua_tolstring(L, idx, out len);
-            if (p == IntPtr.Zero)
-            {
-                return null;
-            }
-            byte[] buf = new byte[len];
-            Marshal.Copy(p, buf, 0, len);
-            return buf;
-        }
-
         internal static string PtrToString(IntPtr p, int len)
         {
             if (len == 0)
@@ -273,16 +213,7 @@ namespace LuaInterface
         }
 
         [DllImport(LUADLL, CallingConvention = CallingConvention.Cdecl)]
-        public static extern IntPtr lua_tocfunction(IntPtr L, int idx);
-
-        [DllImport(LUADLL, CallingConvention = CallingConvention.Cdecl)]
         public static extern IntPtr lua_touserdata(IntPtr L, int idx);
-
-        [DllImport(LUADLL, CallingConvention = CallingConvention.Cdecl)]
-        public static extern IntPtr lua_tothread(IntPtr L, int idx);
-
-        [DllImport(LUADLL, CallingConvention = CallingConvention.Cdecl)]
-        public static extern IntPtr lua_topointer(IntPtr L, int idx);
 
         // ---- push ----
         [DllImport(LUADLL, CallingConvention = CallingConvention.Cdecl)]
@@ -290,14 +221,6 @@ namespace LuaInterface
 
         [DllImport(LUADLL, CallingConvention = CallingConvention.Cdecl)]
         public static extern void lua_pushnumber(IntPtr L, double n);
-
-        [DllImport(LUADLL, CallingConvention = CallingConvention.Cdecl, EntryPoint = "lua_pushinteger")]
-        private static extern void lua_pushinteger_native(IntPtr L, IntPtr n);
-
-        public static void lua_pushinteger(IntPtr L, int n)
-        {
-            lua_pushinteger_native(L, (IntPtr)n);
-        }
 
         [DllImport(LUADLL, CallingConvention = CallingConvention.Cdecl, EntryPoint = "lua_pushlstring")]
         private static extern void lua_pushlstring_native(IntPtr L, byte[] s, UIntPtr len);
@@ -341,9 +264,6 @@ namespace LuaInterface
         [DllImport(LUADLL, CallingConvention = CallingConvention.Cdecl)]
         public static extern void lua_pushlightuserdata(IntPtr L, IntPtr p);
 
-        [DllImport(LUADLL, CallingConvention = CallingConvention.Cdecl)]
-        public static extern int lua_pushthread(IntPtr L);
-
         // ---- get ----
         [DllImport(LUADLL, CallingConvention = CallingConvention.Cdecl)]
         public static extern void lua_gettable(IntPtr L, int idx);
@@ -375,9 +295,6 @@ namespace LuaInterface
 
         [DllImport(LUADLL, CallingConvention = CallingConvention.Cdecl)]
         public static extern int lua_getmetatable(IntPtr L, int objindex);
-
-        [DllImport(LUADLL, CallingConvention = CallingConvention.Cdecl)]
-        public static extern void lua_getfenv(IntPtr L, int idx);
 
         // ---- set ----
         [DllImport(LUADLL, CallingConvention = CallingConvention.Cdecl)]
@@ -427,22 +344,7 @@ namespace LuaInterface
         }
 
         [DllImport(LUADLL, CallingConvention = CallingConvention.Cdecl)]
-        public static extern int lua_yield(IntPtr L, int nresults);
-
-        [DllImport(LUADLL, CallingConvention = CallingConvention.Cdecl)]
-        public static extern int lua_resume(IntPtr L, int narg);
-
-        [DllImport(LUADLL, CallingConvention = CallingConvention.Cdecl)]
-        public static extern int lua_status(IntPtr L);
-
-        [DllImport(LUADLL, CallingConvention = CallingConvention.Cdecl)]
-        public static extern int lua_gc(IntPtr L, LuaGCOptions what, int data);
-
-        [DllImport(LUADLL, CallingConvention = CallingConvention.Cdecl)]
         public static extern int lua_next(IntPtr L, int idx);
-
-        [DllImport(LUADLL, CallingConvention = CallingConvention.Cdecl)]
-        public static extern void lua_concat(IntPtr L, int n);
 
         // ---- auxiliary library ----
         [DllImport(LUADLL, CallingConvention = CallingConvention.Cdecl)]
@@ -459,39 +361,6 @@ namespace LuaInterface
             return luaL_loadbuffer_native(L, buff, (UIntPtr)(uint)size, CString(name));
         }
 
-        public static int luaL_loadstring(IntPtr L, string s)
-        {
-            byte[] b = Encoding.UTF8.GetBytes(s);
-            return luaL_loadbuffer(L, b, b.Length, s);
-        }
-
-        public static int luaL_dostring(IntPtr L, string s)
-        {
-            int r = luaL_loadstring(L, s);
-            return r != 0 ? r : lua_pcall(L, 0, LUA_MULTRET, 0);
-        }
-
-        [DllImport(LUADLL, CallingConvention = CallingConvention.Cdecl, EntryPoint = "luaL_newmetatable")]
-        private static extern int luaL_newmetatable_native(IntPtr L, byte[] tname);
-
-        public static int luaL_newmetatable(IntPtr L, string tname)
-        {
-            return luaL_newmetatable_native(L, CString(tname));
-        }
-
-        public static void luaL_getmetatable(IntPtr L, string tname)
-        {
-            lua_getfield(L, LuaIndexes.LUA_REGISTRYINDEX, tname);
-        }
-
-        [DllImport(LUADLL, CallingConvention = CallingConvention.Cdecl, EntryPoint = "luaL_getmetafield")]
-        private static extern int luaL_getmetafield_native(IntPtr L, int obj, byte[] e);
-
-        public static int luaL_getmetafield(IntPtr L, int obj, string e)
-        {
-            return luaL_getmetafield_native(L, obj, CString(e));
-        }
-
         /// <summary>Raises a Lua error from C#: throws LuaException, which the guard turns into error(message).
         /// While a raised message is pending, a second luaL_error whose text ends with it (the wraps'
         /// catch: "error:" + e.Message) keeps the first message.</summary>
@@ -504,11 +373,6 @@ namespace LuaInterface
             }
             LuaGuard.pending = message;
             throw new LuaException(message);
-        }
-
-        public static int luaL_error(IntPtr L, string fmt, params object[] args)
-        {
-            return luaL_error(L, args == null || args.Length == 0 ? fmt : string.Format(fmt, args));
         }
 
         public static int luaL_argerror(IntPtr L, int narg, string extramsg)
@@ -530,45 +394,9 @@ namespace LuaInterface
             return lua_tonumber(L, narg);
         }
 
-        public static int luaL_checkinteger(IntPtr L, int narg)
-        {
-            return (int)luaL_checknumber(L, narg);
-        }
-
-        public static string luaL_checkstring(IntPtr L, int narg)
-        {
-            if (!lua_isstring(L, narg))
-            {
-                luaL_typerror(L, narg, "string");
-            }
-            return lua_tostring(L, narg);
-        }
-
-        public static void luaL_checktype(IntPtr L, int narg, LuaTypes t)
-        {
-            if (lua_type(L, narg) != t)
-            {
-                luaL_typerror(L, narg, lua_typename(L, t));
-            }
-        }
-
-        public static void luaL_checkany(IntPtr L, int narg)
-        {
-            if (lua_type(L, narg) == LuaTypes.LUA_TNONE)
-            {
-                luaL_argerror(L, narg, "value expected");
-            }
-        }
-
         public static int luaL_getn(IntPtr L, int i)
         {
             return lua_objlen(L, i);
-        }
-
-        // ---- macros ----
-        public static int lua_upvalueindex(int i)
-        {
-            return LuaIndexes.LUA_GLOBALSINDEX - i;
         }
 
         public static void lua_pop(IntPtr L, int n)
@@ -596,44 +424,9 @@ namespace LuaInterface
             return lua_type(L, n) == LuaTypes.LUA_TFUNCTION ? 1 : 0;
         }
 
-        public static bool lua_istable(IntPtr L, int n)
-        {
-            return lua_type(L, n) == LuaTypes.LUA_TTABLE;
-        }
-
-        public static bool lua_islightuserdata(IntPtr L, int n)
-        {
-            return lua_type(L, n) == LuaTypes.LUA_TLIGHTUSERDATA;
-        }
-
         public static bool lua_isnil(IntPtr L, int n)
         {
             return lua_type(L, n) == LuaTypes.LUA_TNIL;
-        }
-
-        public static bool lua_isboolean(IntPtr L, int n)
-        {
-            return lua_type(L, n) == LuaTypes.LUA_TBOOLEAN;
-        }
-
-        public static bool lua_isthread(IntPtr L, int n)
-        {
-            return lua_type(L, n) == LuaTypes.LUA_TTHREAD;
-        }
-
-        public static bool lua_isnone(IntPtr L, int n)
-        {
-            return lua_type(L, n) == LuaTypes.LUA_TNONE;
-        }
-
-        public static bool lua_isnoneornil(IntPtr L, int n)
-        {
-            return (int)lua_type(L, n) <= 0;
-        }
-
-        public static int lua_ref(IntPtr L)
-        {
-            return luaL_ref(L, LuaIndexes.LUA_REGISTRYINDEX);
         }
 
         public static void lua_getref(IntPtr L, int reference)
@@ -652,17 +445,6 @@ namespace LuaInterface
         {
             lua_pushcclosure(L, LuaGuard.Pointer(function), n);
             LuaGuard.WrapTop(L);
-        }
-
-        public static void lua_pushcfunction(IntPtr L, LuaCSFunction function)
-        {
-            lua_pushstdcallcfunction(L, function, 0);
-        }
-
-        public static void lua_register(IntPtr L, string name, LuaCSFunction function)
-        {
-            lua_pushstdcallcfunction(L, function, 0);
-            lua_setglobal(L, name);
         }
 
         // ---- modules (Debian's lua-cjson and lua-socket; need Lua's symbols loaded globally, see the static ctor) ----

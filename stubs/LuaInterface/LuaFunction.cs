@@ -68,11 +68,6 @@ namespace LuaInterface
             }
         }
 
-        public void push()
-        {
-            push(interpreter.L);
-        }
-
         public void Dispose()
         {
             Dispose(true);
@@ -160,11 +155,6 @@ namespace LuaInterface
             this.interpreter = interpreter;
         }
 
-        public int GetReference()
-        {
-            return _Reference;
-        }
-
         /// <summary>Field by (dotted) name.</summary>
         public object this[string field]
         {
@@ -184,18 +174,6 @@ namespace LuaInterface
             return interpreter.rawGetObject(_Reference, field);
         }
 
-        public int Count
-        {
-            get
-            {
-                IntPtr L = interpreter.L;
-                push(L);
-                int n = LuaDLL.lua_objlen(L, -1);
-                LuaDLL.lua_pop(L, 1);
-                return n;
-            }
-        }
-
         /// <summary>Items 1..#t.</summary>
         public object[] ToArray()
         {
@@ -213,17 +191,6 @@ namespace LuaInterface
             }
             LuaDLL.lua_settop(L, oldTop);
             return items;
-        }
-
-        /// <summary>All key/value pairs (one level).</summary>
-        public Dictionary<object, object> ToDictionary()
-        {
-            Dictionary<object, object> dict = new Dictionary<object, object>();
-            foreach (System.Collections.DictionaryEntry e in interpreter.GetTableDict(this))
-            {
-                dict[e.Key] = e.Value;
-            }
-            return dict;
         }
 
         public void push(IntPtr L)

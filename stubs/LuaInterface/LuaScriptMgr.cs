@@ -450,18 +450,6 @@ public partial class LuaScriptMgr
         return o is Quaternion ? (Quaternion)o : default(Quaternion);
     }
 
-    public static Ray GetRay(IntPtr L, int stackPos)
-    {
-        object o = ReadValueTypeOrObject(L, stackPos, "Ray");
-        return o is Ray ? (Ray)o : default(Ray);
-    }
-
-    public static Bounds GetBounds(IntPtr L, int stackPos)
-    {
-        object o = ReadValueTypeOrObject(L, stackPos, "Bounds");
-        return o is Bounds ? (Bounds)o : default(Bounds);
-    }
-
     /// <summary>Writes a changed struct back into the userdata at stackPos.</summary>
     public static void SetValueObject(IntPtr L, int stackPos, object obj)
     {
@@ -533,11 +521,6 @@ public partial class LuaScriptMgr
     public static void Push(IntPtr L, double d)
     {
         LuaDLL.lua_pushnumber(L, d);
-    }
-
-    public static void Push(IntPtr L, IntPtr p)
-    {
-        LuaDLL.lua_pushlightuserdata(L, p);
     }
 
     public static void Push(IntPtr L, LuaCSFunction func)

@@ -38,7 +38,6 @@ namespace LuaInterface
     public static class LuaIndexes
     {
         public const int LUA_REGISTRYINDEX = -10000;
-        public const int LUA_ENVIRONINDEX = -10001;
         public const int LUA_GLOBALSINDEX = -10002;
     }
 
@@ -52,26 +51,10 @@ namespace LuaInterface
         LUA_ERRERR = 5,
     }
 
-    public enum LuaGCOptions
-    {
-        LUA_GCSTOP = 0,
-        LUA_GCRESTART = 1,
-        LUA_GCCOLLECT = 2,
-        LUA_GCCOUNT = 3,
-        LUA_GCCOUNTB = 4,
-        LUA_GCSTEP = 5,
-        LUA_GCSETPAUSE = 6,
-        LUA_GCSETSTEPMUL = 7,
-    }
-
     /// <summary>A Lua error seen on the C# side.</summary>
     public class LuaException : Exception
     {
         public LuaException(string message) : base(message)
-        {
-        }
-
-        public LuaException(string message, Exception innerException) : base(message, innerException)
         {
         }
     }
@@ -82,12 +65,6 @@ namespace LuaInterface
         private readonly string source;
 
         public LuaScriptException(string message, string source) : base(message)
-        {
-            this.source = source;
-        }
-
-        public LuaScriptException(Exception innerException, string source)
-            : base(innerException.Message, innerException)
         {
             this.source = source;
         }

@@ -6,12 +6,6 @@ public partial class BetterList<T>
     public T[] buffer;
     public int size = 0;
 
-    public T this[int i]
-    {
-        get { return buffer[i]; }
-        set { buffer[i] = value; }
-    }
-
     public void Add(T item)
     {
         if (buffer == null || size == buffer.Length)
@@ -68,15 +62,5 @@ public partial class BetterList<T>
     public void Clear()
     {
         size = 0;
-    }
-
-    public T[] ToArray()
-    {
-        T[] arr = new T[size];
-        if (size > 0)
-        {
-            System.Array.Copy(buffer, arr, size);
-        }
-        return arr;
     }
 }

@@ -127,15 +127,9 @@ namespace AnimationOrTween
 
     public enum EnableCondition
     {
-        DoNothing = 0,
-        EnableThenPlay = 1,
-        IgnoreDisabledState = 2,
     }
 
     public enum DisableCondition
     {
-        DisableAfterReverse = global::DisableCondition.DisableAfterReverse,
-        DoNotDisable = global::DisableCondition.DoNotDisable,
-        DisableAfterForward = global::DisableCondition.DisableAfterForward,
     }
 }

@@ -52,11 +52,6 @@ public partial class EventDelegate
         mCachedCallback = call;
     }
 
-    public bool isValid
-    {
-        get { return mCachedCallback != null; }
-    }
-
     public bool Execute()
     {
         if (mCachedCallback == null)

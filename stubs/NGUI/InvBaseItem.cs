@@ -6,15 +6,6 @@ public partial class InvBaseItem
 {
     public enum Slot
     {
-        None = 0,
-        Weapon = 1,
-        Shield = 2,
-        Body = 3,
-        Shoulders = 4,
-        Bracers = 5,
-        Boots = 6,
-        Trinket = 7,
-        _LastDoNotUse = 8,
     }
 
     public int id16;

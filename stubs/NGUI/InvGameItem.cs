@@ -6,19 +6,6 @@ public partial class InvGameItem
 {
     public enum Quality
     {
-        Broken = 0,
-        Cursed = 1,
-        Damaged = 2,
-        Worn = 3,
-        Sturdy = 4,
-        Polished = 5,
-        Improved = 6,
-        Crafted = 7,
-        Superior = 8,
-        Enchanted = 9,
-        Epic = 10,
-        Legendary = 11,
-        _LastDoNotUse = 12,
     }
 
     public InvGameItem.Quality quality;

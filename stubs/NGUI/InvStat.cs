@@ -6,16 +6,6 @@ public partial class InvStat
 {
     public enum Identifier
     {
-        Strength = 0,
-        Constitution = 1,
-        Agility = 2,
-        Intelligence = 3,
-        Damage = 4,
-        Crit = 5,
-        Armor = 6,
-        Health = 7,
-        Mana = 8,
-        Other = 9,
     }
     public enum Modifier
     {

@@ -9,10 +9,6 @@ public partial class PropertyBinding : MonoBehaviour
     }
     public enum UpdateCondition
     {
-        OnStart = global::UpdateCondition.OnStart,
-        OnUpdate = global::UpdateCondition.OnUpdate,
-        OnLateUpdate = global::UpdateCondition.OnLateUpdate,
-        OnFixedUpdate = global::UpdateCondition.OnFixedUpdate,
     }
 
     public PropertyReference source;

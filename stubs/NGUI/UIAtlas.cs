@@ -30,14 +30,4 @@ public partial class UIAtlas : MonoBehaviour
         }
         return null;
     }
-
-    public BetterList<string> GetListOfSprites()
-    {
-        BetterList<string> list = new BetterList<string>();
-        for (int i = 0; i < spriteList.Count; ++i)
-        {
-            list.Add(spriteList[i].name);
-        }
-        return list;
-    }
 }

@@ -9,32 +9,22 @@ public abstract partial class UIBasicSprite : UIWidget
 
     public enum FillDirection
     {
-        LeftToRight = 0,
-        RightToLeft = 1,
-        BottomToTop = 2,
-        TopToBottom = 3,
     }
 
     public enum AdvancedType
     {
-        Invisible = 0,
         Sliced = 1,
-        Tiled = 2,
     }
 
     public enum Flip
     {
         Nothing = 0,
-        Horizontally = 1,
-        Vertically = 2,
-        Both = 3,
     }
 
     public UIBasicSprite.Type type;
     public UIBasicSprite.Flip flip = UIBasicSprite.Flip.Nothing;
     public UIBasicSprite.FillDirection fillDirection;
     public UIBasicSprite.AdvancedType centerType = UIBasicSprite.AdvancedType.Sliced;
-    public bool invert;
     public bool fillGeometry = true;
 
     protected float mFillAmount = 1f;

@@ -6,10 +6,7 @@ public partial class UICamera : MonoBehaviour
 {
     public enum EventType
     {
-        World_3D,
-        UI_3D,
-        World_2D,
-        UI_2D,
+        UI_3D = 1,
     }
 
     public enum ControlScheme
@@ -30,8 +27,6 @@ public partial class UICamera : MonoBehaviour
 
     public partial class Touch
     {
-        public int fingerId;
-        public Vector2 position;
     }
 
     public static BetterList<UICamera> list = new BetterList<UICamera>();

@@ -6,10 +6,6 @@ public partial class UIDragDropItem : MonoBehaviour
 {
     public enum Restriction
     {
-        None = 0,
-        Horizontal = 1,
-        Vertical = 2,
-        PressAndHold = 3,
     }
 
     public UIDragDropItem.Restriction restriction;

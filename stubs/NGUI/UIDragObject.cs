@@ -6,9 +6,6 @@ public partial class UIDragObject : MonoBehaviour
 {
     public enum DragEffect
     {
-        None = global::DragEffect.None,
-        Momentum = global::DragEffect.Momentum,
-        MomentumAndSpring = global::DragEffect.MomentumAndSpring,
     }
 
     public Transform target;

@@ -5,8 +5,6 @@ public partial class UIEventListener : MonoBehaviour
 {
     public delegate void VoidDelegate(GameObject go);
     public delegate void BoolDelegate(GameObject go, bool state);
-
-    public object parameter;
     public VoidDelegate onClick;
     public VoidDelegate onDoubleClick;
     public BoolDelegate onHover;

@@ -6,13 +6,10 @@ public partial class UIGrid : UIWidgetContainer
 {
     public enum Arrangement
     {
-        Horizontal = 0,
         Vertical = 1,
-        CellSnap = 2,
     }
     public enum Sorting
     {
-        None = 0,
         Alphabetic = 1,
         Horizontal = 2,
         Vertical = 3,

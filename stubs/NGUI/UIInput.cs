@@ -7,30 +7,16 @@ public partial class UIInput : MonoBehaviour
     public delegate char OnValidate(string text, int charIndex, char addedChar);
     public enum InputType
     {
-        Standard = 0,
-        AutoCorrect = 1,
         Password = 2,
     }
     public enum KeyboardType
     {
-        Default = global::KeyboardType.Default,
-        ASCIICapable = global::KeyboardType.ASCIICapable,
-        NumbersAndPunctuation = global::KeyboardType.NumbersAndPunctuation,
-        URL = global::KeyboardType.URL,
-        NumberPad = global::KeyboardType.NumberPad,
-        PhonePad = global::KeyboardType.PhonePad,
-        NamePhonePad = global::KeyboardType.NamePhonePad,
-        EmailAddress = global::KeyboardType.EmailAddress,
     }
     public enum OnReturnKey
     {
-        Default = global::OnReturnKey.Default,
-        Submit = global::OnReturnKey.Submit,
-        NewLine = global::OnReturnKey.NewLine,
     }
     public enum Validation
     {
-        None = global::Validation.None,
         Integer = global::Validation.Integer,
         Float = global::Validation.Float,
         Alphanumeric = global::Validation.Alphanumeric,

@@ -6,9 +6,6 @@ public partial class UIKeyBinding : MonoBehaviour
 {
     public enum Action
     {
-        PressAndClick = 0,
-        Select = 1,
-        All = 2,
     }
     public enum Modifier
     {

@@ -6,10 +6,6 @@ public partial class UIKeyNavigation : MonoBehaviour
 {
     public enum Constraint
     {
-        None = global::Constraint.None,
-        Vertical = global::Constraint.Vertical,
-        Horizontal = global::Constraint.Horizontal,
-        Explicit = global::Constraint.Explicit,
     }
 
     public static BetterList<UIKeyNavigation> list = new BetterList<UIKeyNavigation>();

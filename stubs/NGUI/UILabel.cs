@@ -6,9 +6,6 @@ public partial class UILabel : UIWidget
     public enum Effect
     {
         None = 0,
-        Shadow = 1,
-        Outline = 2,
-        Outline8 = 3,
     }
 
     public enum Overflow
@@ -27,9 +24,7 @@ public partial class UILabel : UIWidget
     public FontStyle fontStyle;
     public UILabel.Effect effectStyle = UILabel.Effect.None;
     public Color effectColor = Color.black;
-    public UILabel.Overflow overflowMethod = UILabel.Overflow.ShrinkContent;
     public bool supportEncoding = true;
-    public int maxLineCount;
 
     public virtual string text
     {

@@ -6,16 +6,9 @@ public partial class UIPopupList : UIWidgetContainer
 {
     public enum OpenOn
     {
-        ClickOrTap = global::OpenOn.ClickOrTap,
-        RightClick = global::OpenOn.RightClick,
-        DoubleClick = global::OpenOn.DoubleClick,
-        Manual = global::OpenOn.Manual,
     }
     public enum Position
     {
-        Auto = 0,
-        Above = 1,
-        Below = 2,
     }
 
     public static UIPopupList current;

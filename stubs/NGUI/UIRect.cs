@@ -3,12 +3,6 @@ using UnityEngine;
 
 public abstract partial class UIRect : MonoBehaviour
 {
-    public enum AnchorUpdate
-    {
-        OnEnable = 0,
-        OnUpdate = 1,
-        OnStart = 2,
-    }
 
     protected float mAlpha = 1f;
 
@@ -34,11 +28,6 @@ public abstract partial class UIRect : MonoBehaviour
     public Transform cachedTransform
     {
         get { return transform; }
-    }
-
-    public GameObject cachedGameObject
-    {
-        get { return gameObject; }
     }
 
     public virtual void MarkAsChanged()

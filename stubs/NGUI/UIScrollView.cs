@@ -6,9 +6,6 @@ public partial class UIScrollView : MonoBehaviour
 {
     public enum DragEffect
     {
-        None = global::DragEffect.None,
-        Momentum = global::DragEffect.Momentum,
-        MomentumAndSpring = global::DragEffect.MomentumAndSpring,
     }
     public enum Movement
     {
@@ -20,9 +17,6 @@ public partial class UIScrollView : MonoBehaviour
     public delegate void OnDragNotification();
     public enum ShowCondition
     {
-        Always = 0,
-        OnlyIfNeeded = 1,
-        WhenDragging = 2,
     }
 
     public bool considerInactive;

@@ -7,12 +7,10 @@ public partial class UITable : UIWidgetContainer
     public enum Direction
     {
         Down = global::Direction.Down,
-        Up = global::Direction.Up,
     }
     public delegate void OnReposition();
     public enum Sorting
     {
-        None = 0,
         Alphabetic = 1,
         Horizontal = 2,
         Vertical = 3,

@@ -46,12 +46,6 @@ public abstract partial class UITweener : MonoBehaviour
         }
     }
 
-    public float tweenFactor
-    {
-        get { return mFactor; }
-        set { mFactor = Mathf.Clamp01(value); }
-    }
-
     /// <summary>
     /// Advances the factor by the frame's time (real time when ignoreTimeScale is set) and samples.
     /// </summary>
@@ -113,11 +107,6 @@ public abstract partial class UITweener : MonoBehaviour
         {
             Sample(mFactor, false);
         }
-    }
-
-    public void SetOnFinished(EventDelegate.Callback del)
-    {
-        EventDelegate.Add(onFinished, del);
     }
 
     /// <summary>

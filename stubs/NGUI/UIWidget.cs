@@ -11,7 +11,6 @@ public partial class UIWidget : UIRect
         Left = 3,
         Center = 4,
         Right = 5,
-        BottomLeft = 6,
         Bottom = 7,
         BottomRight = 8,
     }
@@ -125,12 +124,6 @@ public partial class UIWidget : UIRect
             float y0 = -po.y * mHeight;
             return new Vector4(x0, y0, x0 + mWidth, y0 + mHeight);
         }
-    }
-
-    public void SetDimensions(int w, int h)
-    {
-        mWidth = w;
-        mHeight = h;
     }
 
     /// <summary>

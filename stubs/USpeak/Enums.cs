@@ -1,8 +1,7 @@
 // Stand-in for USpeak's settings enums (not the plug-in): Local is the default mode of a speaker the game doesn't mark Remote.
 public enum SpeakerMode
 {
-    Local,
-    Remote,
+    Remote = 1,
 }
 
 public enum BandMode

@@ -47,17 +47,12 @@ public partial class iTween : MonoBehaviour
     public enum LoopType
     {
         none,
-        loop,
-        pingPong
+        pingPong = 2
     }
 
     public enum NamedValueColor
     {
-        _Color,
-        _SpecColor,
-        _Emission,
-        _ReflectColor
-    }
+        _Color    }
 
     /// <summary>
     /// Values a tween takes when its arguments leave them out.

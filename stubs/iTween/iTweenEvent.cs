@@ -7,43 +7,9 @@ public class iTweenEvent : MonoBehaviour
 {
     public enum TweenType
     {
-        AudioFrom,
-        AudioTo,
-        AudioUpdate,
-        CameraFadeFrom,
+        CameraFadeFrom = 3,
         CameraFadeTo,
-        ColorFrom,
-        ColorTo,
-        ColorUpdate,
-        FadeFrom,
-        FadeTo,
-        FadeUpdate,
-        LookFrom,
-        LookTo,
-        LookUpdate,
-        MoveAdd,
-        MoveBy,
-        MoveFrom,
-        MoveTo,
-        MoveUpdate,
-        PunchPosition,
-        PunchRotation,
-        PunchScale,
-        RotateAdd,
-        RotateBy,
-        RotateFrom,
-        RotateTo,
-        RotateUpdate,
-        ScaleAdd,
-        ScaleBy,
-        ScaleFrom,
-        ScaleTo,
-        ScaleUpdate,
-        ShakePosition,
-        ShakeRotation,
-        ShakeScale,
-        Stab
-    }
+        MoveTo = 17    }
 
     public const string VERSION = "stand-in";
 
