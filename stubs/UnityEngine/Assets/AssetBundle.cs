@@ -55,9 +55,9 @@ namespace UnityEngine
             string n = entry.Replace('\\', '/');
             int slash = n.LastIndexOf('/');
             if (slash >= 0) n = n.Substring(slash + 1);
-            foreach (string ext in new[] { ".bytes", ".txt", ".prefab", ".png", ".jpg" })
+            foreach (string ext in Resources.s_Extensions)
             {
-                if (n.EndsWith(ext, StringComparison.OrdinalIgnoreCase)) return n.Substring(0, n.Length - ext.Length);
+                if (ext.Length > 0 && n.EndsWith(ext, StringComparison.OrdinalIgnoreCase)) return n.Substring(0, n.Length - ext.Length);
             }
             return n;
         }

@@ -7,7 +7,7 @@ namespace UnityEngine
 {
     public sealed partial class Resources
     {
-        static readonly string[] s_Extensions = { "", ".bytes", ".txt", ".prefab", ".png", ".jpg" };
+        internal static readonly string[] s_Extensions = { "", ".bytes", ".txt", ".prefab", ".png", ".jpg" };
 
         // The asset a file holds, or null when it is not of `type`: an image (.png/.jpg) is a Texture2D
         // through LoadImage (its header's size, blank pixels), a .prefab a blank, inactive GameObject
