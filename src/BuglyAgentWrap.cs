@@ -40,6 +40,8 @@ public class BuglyAgentWrap
 	/// Each field has a getter and a null setter. The getter reads the current static value from
 	/// BuglyAgent on every access.
 	/// </summary>
+	static List<KeyValuePair<LuaFunction, BuglyAgent.LogCallbackDelegate>> logCallbacks = new List<KeyValuePair<LuaFunction, BuglyAgent.LogCallbackDelegate>>();
+
 	static LuaField[] fields = new LuaField[]
 	{
 		new LuaField("PluginVersion_s", get_PluginVersion_s, null),
@@ -204,6 +206,7 @@ public class BuglyAgentWrap
 				{
 					handler.Call(param0, param1, param2);
 				};
+				logCallbacks.Add(new KeyValuePair<LuaFunction, BuglyAgent.LogCallbackDelegate>(handler, arg0));
 			}
 			
 			BuglyAgent.RegisterLogCallback(arg0);
@@ -300,12 +303,22 @@ public class BuglyAgentWrap
 			if (handler != null)
 			{
 				handler._AutoDispose = true;
-				// Builds a new delegate around the given Lua function, in the same way
-				// RegisterLogCallback_s does.
+				// Uses the delegate built by RegisterLogCallback_s for the same Lua function, or
+				// builds a new one in the same way when none is found.
 				arg0 = delegate(String param0, String param1, LogType param2)
 				{
 					handler.Call(param0, param1, param2);
 				};
+
+				for (int i = 0; i < logCallbacks.Count; i++)
+				{
+					if (logCallbacks[i].Key.Equals(handler))
+					{
+						arg0 = logCallbacks[i].Value;
+						logCallbacks.RemoveAt(i);
+						break;
+					}
+				}
 			}
 			
 			BuglyAgent.UnregisterLogCallback(arg0);
