@@ -59,9 +59,9 @@ public class CanvasWrap
 
 			if (count == 0)
 			{
-				// A component built with new is not attached to any GameObject, so the pushed
-				// object is not placed in a scene.
-				Canvas obj = new Canvas();
+				// A component must be added to a GameObject to have an engine counterpart, so a
+				// new GameObject is created to hold it.
+				Canvas obj = new GameObject("Canvas").AddComponent<Canvas>();
 				LuaScriptMgr.Push(L, obj);
 				return 1;
 			}
