@@ -36,7 +36,7 @@ public class Enviorment : MonoBehaviour
 	public float fogFalloff = 1;
 	[Range(0.0f,1.0f)]
 	public float fogMaxOpacity = 1;
-	Color oldFogColor = Color.gray;
+	Color oldFogColor = new Color(-1, -1, -1, -1);
 	Vector4 oldParameter;
 	
 	float deltaTime;
