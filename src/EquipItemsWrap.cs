@@ -62,8 +62,8 @@ public class EquipItemsWrap
 			}
 
 			EquipItems obj = (EquipItems)o;
-			// The array is wrapped in a one-element object array before being pushed.
-			LuaScriptMgr.PushArray(L, new object[]{obj.itemIDs});
+			// The array is pushed directly so scripts see its elements.
+			LuaScriptMgr.PushArray(L, obj.itemIDs);
 		}
 		catch (Exception e)
 		{
