@@ -97,7 +97,7 @@ public partial class GameApp : MonoBehaviour
         }
         else
         {
-            OnResourceInited(resUid, resPath, resType, resObj);
+            StartCoroutine(OnResourceInited(resUid, resPath, resType, resObj));
         }
 	}
 
