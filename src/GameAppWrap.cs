@@ -453,9 +453,8 @@ public class GameAppWrap
 			GameApp app = LuaScriptMgr.GetNetObject<GameApp>(L, 1);
 			string path = LuaScriptMgr.GetLuaString(L, 2);
 			byte[] content = app.GetLuaFile(path);
-			// The bytes are wrapped in a one-element object array, so Lua receives that array
-			// rather than the byte array itself.
-			LuaScriptMgr.PushArray(L, new object[] { content });
+			// The byte array itself is pushed to Lua.
+			LuaScriptMgr.PushArray(L, content);
 		}
 		catch (Exception e)
 		{
