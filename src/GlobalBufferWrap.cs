@@ -68,9 +68,8 @@ public class GlobalBufferWrap
 			LuaScriptMgr.CheckArgsCount(L, 1);
 			System.Int32 arg0 = (int)LuaScriptMgr.GetNumber(L, 1);
 			System.Byte[] o = veldaza.net.GlobalBuffer.get(arg0);
-			// The byte array is wrapped in a one-element object array, so Lua receives an array
-			// whose only element is the byte array, not the bytes themselves.
-			LuaScriptMgr.PushArray(L, new object[] { o });
+			// The byte array is pushed as it is, so Lua receives the bytes themselves.
+			LuaScriptMgr.PushArray(L, o);
 			return 1;
 		}
 		catch(Exception e)
