@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using UnityEngine;
 using LuaInterface;
 using Logic;
@@ -21,6 +22,16 @@ public class GlobalEventHandlerWrap
 	};
 
 	static LuaField[] fields = new LuaField[0];
+
+	private class LuaHandlerEntry
+	{
+		public Logic.GlobalEventHandler owner;
+		public int id;
+		public LuaFunction func;
+		public EventHandler handler;
+	}
+
+	static List<LuaHandlerEntry> luaHandlers = new List<LuaHandlerEntry>();
 
 	/// <summary>
 	/// Takes no arguments. Any argument count other than zero raises a Lua error instead of
@@ -92,6 +103,7 @@ public class GlobalEventHandlerWrap
 					// that order.
 					arg1.Call(new object[] { o0, o1 });
 				};
+				luaHandlers.Add(new LuaHandlerEntry { owner = obj, id = arg0, func = arg1, handler = arg1_d });
 			}
 
 			obj.addEventHandler(arg0, arg1_d);
@@ -121,10 +133,23 @@ public class GlobalEventHandlerWrap
 			if (arg1 != null)
 			{
 				arg1._AutoDispose = true;
-				arg1_d = delegate(System.Object o0, System.EventArgs o1)
+				for (int i = luaHandlers.Count - 1; i >= 0; i--)
 				{
-					arg1.Call(new object[] { o0, o1 });
-				};
+					LuaHandlerEntry entry = luaHandlers[i];
+					if (entry.owner == obj && entry.id == arg0 && entry.func.Equals(arg1))
+					{
+						arg1_d = entry.handler;
+						luaHandlers.RemoveAt(i);
+						break;
+					}
+				}
+				if (arg1_d == null)
+				{
+					arg1_d = delegate(System.Object o0, System.EventArgs o1)
+					{
+						arg1.Call(new object[] { o0, o1 });
+					};
+				}
 			}
 
 			obj.delEventHandler(arg0, arg1_d);
