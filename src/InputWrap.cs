@@ -294,10 +294,7 @@ public class InputWrap
 		int result;
 		try
 		{
-			LuaScriptMgr.PushArray(L, new object[]
-			{
-				Input.accelerationEvents
-			});
+			LuaScriptMgr.PushArray(L, Input.accelerationEvents);
 			result = 1;
 		}
 		catch (Exception ex)
@@ -331,10 +328,7 @@ public class InputWrap
 		int result;
 		try
 		{
-			LuaScriptMgr.PushArray(L, new object[]
-			{
-				Input.touches
-			});
+			LuaScriptMgr.PushArray(L, Input.touches);
 			result = 1;
 		}
 		catch (Exception ex)
