@@ -126,6 +126,6 @@ public class InteractionWaterAdvanceSimulation : MonoBehaviour {
 			}
 		}
 		// The newest calculated heights are converted to normals for the water material.
-		Graphics.Blit (waterObj.heightCalTexture, dest, waterHeightToNormalMat);
+		Graphics.Blit (waterObj.heightCurTexture, dest, waterHeightToNormalMat);
 	}
 }
