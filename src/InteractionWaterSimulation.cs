@@ -135,6 +135,6 @@ public class InteractionWaterSimulation : MonoBehaviour
 			}
 		}
 
-		Graphics.Blit(waterObj.heightCalTexture,dest,waterHeightToNormalMat);
+		Graphics.Blit(waterObj.heightCurTexture,dest,waterHeightToNormalMat);
 	}	
 }
