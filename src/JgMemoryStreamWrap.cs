@@ -206,8 +206,8 @@ public class JgMemoryStreamWrap
         try
         {
             JgMemoryStream stream = GetSelf(L, "Buffer");
-            // stream.Buffer is wrapped in a one-element object array before being pushed.
-            LuaScriptMgr.PushArray(L, new object[] { stream.Buffer });
+            // stream.Buffer is pushed as an array of its bytes.
+            LuaScriptMgr.PushArray(L, stream.Buffer);
         }
         catch (Exception e)
         {
@@ -325,7 +325,15 @@ public class JgMemoryStreamWrap
             int offset = (int)LuaScriptMgr.GetNumber(L, 3);
             int length = (int)LuaScriptMgr.GetNumber(L, 4);
             int readCount = stream.Read(buffer, offset, length);
-            // Only the count read is pushed; the buffer filled here is not pushed back to Lua.
+            // A Lua table given as the buffer gets the bytes read at the same positions.
+            if (LuaDLL.lua_type(L, 2) == LuaTypes.LUA_TTABLE)
+            {
+                for (int i = offset; i < offset + readCount; i++)
+                {
+                    LuaScriptMgr.Push(L, (int)buffer[i]);
+                    LuaDLL.lua_rawseti(L, 2, i + 1);
+                }
+            }
             LuaScriptMgr.Push(L, readCount);
         }
         catch (Exception e)
