@@ -200,7 +200,7 @@ public class LuaDebug : MonoBehaviour
         // The getter must return exactly two values and the second is displayed; otherwise the key
         // is not added.
         object[] retVal = getFunc.Call();
-        if (retVal == null || (retVal != null && retVal.Length != 2))
+        if (retVal == null || (retVal != null && retVal.Length != 2) || retVal[1] == null)
         {
             Debug.LogError("error: [" + keyName + "] getValueFunc exec failed. Please check error.");
             LuaDLL.lua_settop(L, oldTop);
