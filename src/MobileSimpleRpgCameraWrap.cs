@@ -417,8 +417,8 @@ public class MobileSimpleRpgCameraWrap {
 	}
 
 	/// <summary>
-	/// Unlike the other getters, this one goes through PushArray with the field wrapped in a
-	/// one-element object array.
+	/// Unlike the other getters, this one goes through PushArray with the field's int array
+	/// passed directly.
 	/// </summary>
 	[LuaInterface.MonoPInvokeCallback(typeof(LuaInterface.LuaCSFunction))]
 	static int get_layerList(System.IntPtr L) {
@@ -428,7 +428,7 @@ public class MobileSimpleRpgCameraWrap {
 				LuaInterface.LuaDLL.luaL_error(L, "unknown member name layerList");
 			}
 			MobileSimpleRpgCamera camera = (MobileSimpleRpgCamera)luaObject;
-			LuaScriptMgr.PushArray(L, new object[]{camera.layerList});
+			LuaScriptMgr.PushArray(L, camera.layerList);
 		} catch (System.Exception e) {
 			LuaInterface.LuaDLL.luaL_error(L, "error:" + e.Message);
 			return 0;
