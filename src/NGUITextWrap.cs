@@ -1367,10 +1367,8 @@ public class NGUITextWrap
 			if (count == 2)
 			{
 				string text = LuaScriptMgr.GetLuaString(L, 1);
-				// Reads the value through GetNetObject and unboxes it as int. A Lua number that
-				// does not box to Int32 makes this cast throw, and the catch turns that into a Lua
-				// error.
-				int symbolEnd = (int)LuaScriptMgr.GetNetObject(L, 2);
+				// Reads the value as a Lua number and truncates it to int.
+				int symbolEnd = (int)LuaScriptMgr.GetNumber(L, 2);
 				// The ref value can't come back through the stack slot it was read from, so Lua
 				// receives the success flag and the updated end position as two results.
 				bool result = NGUIText.ParseSymbol(text, ref symbolEnd);
@@ -1381,12 +1379,12 @@ public class NGUITextWrap
 			if (count == 10)
 			{
 				string text2 = LuaScriptMgr.GetLuaString(L, 1);
-				int symbolEnd2 = (int)LuaScriptMgr.GetNetObject(L, 2);
+				int symbolEnd2 = (int)LuaScriptMgr.GetNumber(L, 2);
 				// The colour list is passed by reference. Any push or pop that ParseSymbol makes
 				// to it is visible to the Lua caller.
 				BetterList<UnityEngine.Color> colors = (BetterList<UnityEngine.Color>)LuaScriptMgr.GetNetObject(L, 3);
 				bool premultiply = LuaScriptMgr.GetBoolean(L, 4);
-				int subscriptMode = (int)LuaScriptMgr.GetNetObject(L, 5);
+				int subscriptMode = (int)LuaScriptMgr.GetNumber(L, 5);
 				// Each ref bool is read through an unboxing cast, so the Lua value has to box to
 				// Boolean.
 				bool styleFlag = (bool)LuaScriptMgr.GetNetObject(L, 6);
