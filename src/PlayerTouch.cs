@@ -77,12 +77,12 @@ public class PlayerTouch
         if (UIEventCamGameObj == null)
         {
             Debuger.LogError("error: UICamera not found.");
-            // Returning here leaves the handler arrays unallocated, so any later add, delete or
-            // Breathe call would hit null arrays.
-            return;
+            // uiCamera stays null here; the handler arrays are still allocated below.
         }
-
-		uiCamera = GameObject.Find("UICamera").GetComponent<Camera>();
+        else
+        {
+		    uiCamera = UIEventCamGameObj.GetComponent<Camera>();
+        }
 
 		// Only the first 32 counters are reset; the full-screen counter starts at zero from array
 		// creation anyway.
