@@ -17,7 +17,7 @@ public class RotateGameObject : MonoBehaviour {
 	/// </summary>
 	void FixedUpdate () {
 		if(local){
-			transform.RotateAroundLocal(transform.up,Time.fixedDeltaTime * rot_speed_x);
+			transform.RotateAroundLocal(Vector3.up,Time.fixedDeltaTime * rot_speed_x);
 		}else{
 			// Speeds are degrees per second about world axes.
 			transform.Rotate(Time.fixedDeltaTime * new Vector3(rot_speed_x,rot_speed_y,rot_speed_z), Space.World);
