@@ -220,7 +220,11 @@ public class TorbetiaSDK : MonoBehaviour {
 		IntPtr L = Global.lua.L;
 		LuaDLL.lua_getglobal(L, funcName);
         LuaDLL.lua_pushstring(L, str);
-		LuaDLL.lua_pcall(L, 1, 0, 0);
+		if (LuaDLL.lua_pcall(L, 1, 0, 0) != 0)
+		{
+			Debuger.LogError(funcName + ": " + LuaDLL.lua_tostring(L, -1));
+			LuaDLL.lua_pop(L, 1);
+		}
     }
 
     // Update is called once per frame
