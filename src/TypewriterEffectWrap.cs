@@ -449,7 +449,7 @@ public class TypewriterEffectWrap
 
 			if (type == LuaTypes.LUA_TNIL)
 			{
-				obj.onFinished = null;
+				obj.onFinished.Clear();
 			}
 			else if (type == LuaTypes.LUA_TFUNCTION)
             {
