@@ -22,7 +22,7 @@ public class UIButtonKeysWrap {
             // Only a call with no arguments creates an instance. Any argument count above zero
             // ends in the error below.
             if (count == 0) {
-                UIButtonKeys keys = new UIButtonKeys();
+                UIButtonKeys keys = new UnityEngine.GameObject("UIButtonKeys").AddComponent<UIButtonKeys>();
                 // The cast makes the compiler choose the UnityEngine.Object overload of Push for
                 // the new instance.
                 LuaScriptMgr.Push(L, (UnityEngine.Object)keys);
