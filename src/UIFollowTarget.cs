@@ -22,7 +22,7 @@ public class UIFollowTarget : MonoBehaviour
 
     void Awake()
     {
-        mIsVisible = false;
+        mIsVisible = true;
     }
 
     void LateUpdate()
@@ -37,7 +37,7 @@ public class UIFollowTarget : MonoBehaviour
         Vector3 pos = gameCamera.WorldToViewportPoint(target.position);
         // Passing the same viewport point through the UI camera puts the widget over the target on
         // screen.
-        Vector3 uiWorldPos = uiCamera.ViewportToWorldPoint(pos);
+        Vector3 uiWorldPos = uiCamera.ViewportToWorldPoint(new Vector3(pos.x, pos.y, 0.0f));
         transform.position = uiWorldPos;
         if (disableIfInvisible)
         {
@@ -46,9 +46,8 @@ public class UIFollowTarget : MonoBehaviour
 
             if (mIsVisible != vis)
             {
-                mIsVisible = vis;
+                SetVisible(vis);
             }
-            NGUITools.SetActive(this.gameObject, mIsVisible);
         }
     }
 
