@@ -1005,7 +1005,7 @@ public class UIInputWrap
             // onSubmit unchanged and raises no error.
             if (type == LuaTypes.LUA_TNIL)
             {
-                obj.onSubmit = null;
+                obj.onSubmit.Clear();
             }
             else if (type == LuaTypes.LUA_TFUNCTION)
             {
@@ -1080,7 +1080,7 @@ public class UIInputWrap
             // functions appends each one; other types change nothing.
             if (type == LuaTypes.LUA_TNIL)
             {
-                obj.onChange = null;
+                obj.onChange.Clear();
             }
             else if (type == LuaTypes.LUA_TFUNCTION)
             {
