@@ -611,7 +611,7 @@ public class UIPlayTweenWrap
 		
 		if (funcType == LuaTypes.LUA_TNIL)
 		{
-			obj.onFinished = null;
+			obj.onFinished.Clear();
 		}
 		else if (funcType == LuaTypes.LUA_TFUNCTION)
 		{	
