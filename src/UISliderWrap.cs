@@ -34,7 +34,7 @@ public class UISliderWrap
 			// Only a call with no arguments builds a slider. Any arguments raise an error.
 			if (count == 0)
 			{
-				UISlider obj = new UISlider();
+				UISlider obj = new UnityEngine.GameObject("UISlider").AddComponent<UISlider>();
 				LuaScriptMgr.Push(L, obj);
 				return 1;
 			}
