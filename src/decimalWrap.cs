@@ -264,7 +264,7 @@ public class decimalWrap
 				// The four ints are lo, mid, hi and flags. Flags hold the scale in bits 16-23 and
 				// the sign in bit 31.
 				int[] o = decimal.GetBits(arg0);
-				LuaScriptMgr.PushArray(L,  new object[] { o });
+				LuaScriptMgr.PushArray(L, o);
 				return 1;
 			}
 		}
