@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using LuaInterface;
 
 public class EventHandlerGroupWrap
@@ -26,6 +27,16 @@ public class EventHandlerGroupWrap
 	{
 		new LuaField("GlobalHandler", null, set_GlobalHandler),
 	};
+
+	private class LuaHandlerEntry
+	{
+		public Logic.EventHandlerGroup owner;
+		public int id;
+		public LuaFunction func;
+		public System.EventHandler handler;
+	}
+
+	static List<LuaHandlerEntry> luaHandlers = new List<LuaHandlerEntry>();
 
 	[MonoPInvokeCallback(typeof(LuaCSFunction))]
 	static int __Create__(System.IntPtr L)
@@ -182,6 +193,7 @@ public class EventHandlerGroupWrap
 				{
 					func.Call(new object[] { param0, param1 });
 				};
+				luaHandlers.Add(new LuaHandlerEntry { owner = obj, id = arg0, func = func, handler = arg1 });
 			}
 
 			obj.addEventHandler(arg0, arg1);
@@ -208,10 +220,23 @@ public class EventHandlerGroupWrap
 			if (func != null)
 			{
 				func._AutoDispose = true;
-				arg1 = (param0, param1) =>
+				for (int i = luaHandlers.Count - 1; i >= 0; i--)
 				{
-					func.Call(new object[] { param0, param1 });
-				};
+					LuaHandlerEntry entry = luaHandlers[i];
+					if (entry.owner == obj && entry.id == arg0 && entry.func.Equals(func))
+					{
+						arg1 = entry.handler;
+						luaHandlers.RemoveAt(i);
+						break;
+					}
+				}
+				if (arg1 == null)
+				{
+					arg1 = (param0, param1) =>
+					{
+						func.Call(new object[] { param0, param1 });
+					};
+				}
 			}
 
 			obj.delEventHandler(arg0, arg1);
