@@ -310,6 +310,15 @@ public class PieceBufferWrap
 			System.Int32 arg2 = (System.Int32)LuaScriptMgr.GetNumber(L, 4);
 			// Returns the Int32 result of PieceBuffer.read to Lua as the only value.
 			System.Int32 o = obj.read(arg0, arg1, arg2);
+			// A Lua table given as the array gets the bytes read at the same positions.
+			if (LuaDLL.lua_type(L, 2) == LuaTypes.LUA_TTABLE)
+			{
+				for (int i = arg1; i < arg1 + o; i++)
+				{
+					LuaScriptMgr.Push(L, (int)arg0[i]);
+					LuaDLL.lua_rawseti(L, 2, i + 1);
+				}
+			}
 			LuaScriptMgr.Push(L, o);
 			return 1;
 		}
