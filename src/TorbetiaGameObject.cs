@@ -96,11 +96,15 @@ public class TorbetiaGameObject : MonoBehaviour
     public void CallMethod(string funcName, string str)
     {
         IntPtr L = Global.lua.L;
-        // Calls a Lua global with one string argument and no results. The pcall status is not
-        // checked, so a missing global fails silently.
+        // Calls a Lua global with one string argument and no results. A failing call, such as a
+        // missing global, is logged and its error message popped.
         LuaDLL.lua_getglobal(L, funcName);
         LuaDLL.lua_pushstring(L, str);
-        LuaDLL.lua_pcall(L, 1, 0, 0);
+        if (LuaDLL.lua_pcall(L, 1, 0, 0) != 0)
+        {
+            Debuger.LogError(funcName + ": " + LuaDLL.lua_tostring(L, -1));
+            LuaDLL.lua_pop(L, 1);
+        }
     }
 
     public void torbetiaSDKLoginFunction(string str)
