@@ -395,8 +395,8 @@ public class UIEventTriggerWrap
     }
 
     /// <summary>
-    /// Setter for onHoverOver. The assigned value is read from stack index 3. A nil value assigns
-    /// null to the list. A function appends one handler, and a table appends one handler per array
+    /// Setter for onHoverOver. The assigned value is read from stack index 3. A nil value clears
+    /// the list. A function appends one handler, and a table appends one handler per array
     /// element. Any other type is ignored and the call returns with no effect. Assigning a function
     /// or table therefore adds to the handlers already present rather than replacing them.
     /// </summary>
@@ -409,7 +409,7 @@ public class UIEventTriggerWrap
             if (o == null) LuaDLL.luaL_error(L, "unknown member name onHoverOver");
             UIEventTrigger self = (UIEventTrigger)o;
 			LuaTypes lt = LuaDLL.lua_type(L, 3);
-			if (lt == LuaTypes.LUA_TNIL)self.onHoverOver = null;
+			if (lt == LuaTypes.LUA_TNIL)self.onHoverOver.Clear();
 			else if(lt==LuaTypes.LUA_TFUNCTION)
 			{
 				 LuaFunction luafunc = LuaScriptMgr.GetLuaFunction(L, 3);
@@ -475,7 +475,7 @@ public class UIEventTriggerWrap
             if (o == null) LuaDLL.luaL_error(L, "unknown member name onHoverOut");
             UIEventTrigger self = (UIEventTrigger)o;
 			LuaTypes lt = LuaDLL.lua_type(L, 3);
-			if (lt == LuaTypes.LUA_TNIL)self.onHoverOut = null;
+			if (lt == LuaTypes.LUA_TNIL)self.onHoverOut.Clear();
 			else if(lt==LuaTypes.LUA_TFUNCTION)
 			{
 				 LuaFunction luafunc = LuaScriptMgr.GetLuaFunction(L, 3);
@@ -523,7 +523,7 @@ public class UIEventTriggerWrap
             if (o == null) LuaDLL.luaL_error(L, "unknown member name onPress");
             UIEventTrigger self = (UIEventTrigger)o;
 			LuaTypes lt = LuaDLL.lua_type(L, 3);
-			if (lt == LuaTypes.LUA_TNIL)self.onPress = null;
+			if (lt == LuaTypes.LUA_TNIL)self.onPress.Clear();
 			else if(lt==LuaTypes.LUA_TFUNCTION)
 			{
 				 LuaFunction luafunc = LuaScriptMgr.GetLuaFunction(L, 3);
@@ -571,7 +571,7 @@ public class UIEventTriggerWrap
             if (o == null) LuaDLL.luaL_error(L, "unknown member name onRelease");
             UIEventTrigger self = (UIEventTrigger)o;
 			LuaTypes lt = LuaDLL.lua_type(L, 3);
-			if (lt == LuaTypes.LUA_TNIL)self.onRelease = null;
+			if (lt == LuaTypes.LUA_TNIL)self.onRelease.Clear();
 			else if(lt==LuaTypes.LUA_TFUNCTION)
 			{
 				 LuaFunction luafunc = LuaScriptMgr.GetLuaFunction(L, 3);
@@ -619,7 +619,7 @@ public class UIEventTriggerWrap
             if (o == null) LuaDLL.luaL_error(L, "unknown member name onSelect");
             UIEventTrigger self = (UIEventTrigger)o;
 			LuaTypes lt = LuaDLL.lua_type(L, 3);
-			if (lt == LuaTypes.LUA_TNIL)self.onSelect = null;
+			if (lt == LuaTypes.LUA_TNIL)self.onSelect.Clear();
 			else if(lt==LuaTypes.LUA_TFUNCTION)
 			{
 				 LuaFunction luafunc = LuaScriptMgr.GetLuaFunction(L, 3);
@@ -667,7 +667,7 @@ public class UIEventTriggerWrap
             if (o == null) LuaDLL.luaL_error(L, "unknown member name onDeselect");
             UIEventTrigger self = (UIEventTrigger)o;
 			LuaTypes lt = LuaDLL.lua_type(L, 3);
-			if (lt == LuaTypes.LUA_TNIL)self.onDeselect = null;
+			if (lt == LuaTypes.LUA_TNIL)self.onDeselect.Clear();
 			else if(lt==LuaTypes.LUA_TFUNCTION)
 			{
 				 LuaFunction luafunc = LuaScriptMgr.GetLuaFunction(L, 3);
@@ -715,7 +715,7 @@ public class UIEventTriggerWrap
             if (o == null) LuaDLL.luaL_error(L, "unknown member name onClick");
             UIEventTrigger self = (UIEventTrigger)o;
 			LuaTypes lt = LuaDLL.lua_type(L, 3);
-			if (lt == LuaTypes.LUA_TNIL)self.onClick = null;
+			if (lt == LuaTypes.LUA_TNIL)self.onClick.Clear();
 			else if(lt==LuaTypes.LUA_TFUNCTION)
 			{
 				 LuaFunction luafunc = LuaScriptMgr.GetLuaFunction(L, 3);
@@ -763,7 +763,7 @@ public class UIEventTriggerWrap
             if (o == null) LuaDLL.luaL_error(L, "unknown member name onDoubleClick");
             UIEventTrigger self = (UIEventTrigger)o;
 			LuaTypes lt = LuaDLL.lua_type(L, 3);
-			if (lt == LuaTypes.LUA_TNIL)self.onDoubleClick = null;
+			if (lt == LuaTypes.LUA_TNIL)self.onDoubleClick.Clear();
 			else if(lt==LuaTypes.LUA_TFUNCTION)
 			{
 				 LuaFunction luafunc = LuaScriptMgr.GetLuaFunction(L, 3);
@@ -811,7 +811,7 @@ public class UIEventTriggerWrap
             if (o == null) LuaDLL.luaL_error(L, "unknown member name onDragStart");
             UIEventTrigger self = (UIEventTrigger)o;
 			LuaTypes lt = LuaDLL.lua_type(L, 3);
-			if (lt == LuaTypes.LUA_TNIL)self.onDragStart = null;
+			if (lt == LuaTypes.LUA_TNIL)self.onDragStart.Clear();
 			else if(lt==LuaTypes.LUA_TFUNCTION)
 			{
 				 LuaFunction luafunc = LuaScriptMgr.GetLuaFunction(L, 3);
@@ -859,7 +859,7 @@ public class UIEventTriggerWrap
             if (o == null) LuaDLL.luaL_error(L, "unknown member name onDragEnd");
             UIEventTrigger self = (UIEventTrigger)o;
 			LuaTypes lt = LuaDLL.lua_type(L, 3);
-			if (lt == LuaTypes.LUA_TNIL)self.onDragEnd = null;
+			if (lt == LuaTypes.LUA_TNIL)self.onDragEnd.Clear();
 			else if(lt==LuaTypes.LUA_TFUNCTION)
 			{
 				 LuaFunction luafunc = LuaScriptMgr.GetLuaFunction(L, 3);
@@ -907,7 +907,7 @@ public class UIEventTriggerWrap
             if (o == null) LuaDLL.luaL_error(L, "unknown member name onDragOver");
             UIEventTrigger self = (UIEventTrigger)o;
 			LuaTypes lt = LuaDLL.lua_type(L, 3);
-			if (lt == LuaTypes.LUA_TNIL)self.onDragOver = null;
+			if (lt == LuaTypes.LUA_TNIL)self.onDragOver.Clear();
 			else if(lt==LuaTypes.LUA_TFUNCTION)
 			{
 				 LuaFunction luafunc = LuaScriptMgr.GetLuaFunction(L, 3);
@@ -955,7 +955,7 @@ public class UIEventTriggerWrap
             if (o == null) LuaDLL.luaL_error(L, "unknown member name onDragOut");
             UIEventTrigger self = (UIEventTrigger)o;
 			LuaTypes lt = LuaDLL.lua_type(L, 3);
-			if (lt == LuaTypes.LUA_TNIL)self.onDragOut = null;
+			if (lt == LuaTypes.LUA_TNIL)self.onDragOut.Clear();
 			else if(lt==LuaTypes.LUA_TFUNCTION)
 			{
 				 LuaFunction luafunc = LuaScriptMgr.GetLuaFunction(L, 3);
@@ -1003,7 +1003,7 @@ public class UIEventTriggerWrap
             if (o == null) LuaDLL.luaL_error(L, "unknown member name onDrag");
             UIEventTrigger self = (UIEventTrigger)o;
 			LuaTypes lt = LuaDLL.lua_type(L, 3);
-			if (lt == LuaTypes.LUA_TNIL)self.onDrag = null;
+			if (lt == LuaTypes.LUA_TNIL)self.onDrag.Clear();
 			else if(lt==LuaTypes.LUA_TFUNCTION)
 			{
 				 LuaFunction luafunc = LuaScriptMgr.GetLuaFunction(L, 3);
