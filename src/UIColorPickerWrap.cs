@@ -256,7 +256,7 @@ public class UIColorPickerWrap
             }
             else if(funcType == LuaTypes.LUA_TNIL)
             {
-                obj.onChange = null;
+                obj.onChange.Clear();
             }
 
 			return 0;
