@@ -582,7 +582,7 @@ public class UIPlayAnimationWrap
 			
 			if (funcType == LuaTypes.LUA_TNIL)
 			{
-				obj.onFinished = null;
+				obj.onFinished.Clear();
 			}
 			else if (funcType == LuaTypes.LUA_TFUNCTION) 
 			{
