@@ -1168,7 +1168,7 @@ public class UIPopupListWrap
 			{
 				// Assigning nil is the only way from Lua to remove handlers, because the other
 				// branches only add to the existing list.
-				obj.onChange = null;
+				obj.onChange.Clear();
 			}
 			else if (funcType3 == LuaTypes.LUA_TFUNCTION)
 			{ 
