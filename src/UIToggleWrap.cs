@@ -651,7 +651,7 @@ public class UIToggleWrap
 			
 			if (funcType == LuaTypes.LUA_TNIL)
 			{
-				obj.onChange = null;
+				obj.onChange.Clear();
 			}
 			else if (funcType == LuaTypes.LUA_TFUNCTION)
 			{
