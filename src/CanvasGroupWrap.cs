@@ -39,7 +39,7 @@ public class CanvasGroupWrap
 
 			if (count == 0)
 			{
-				UnityEngine.CanvasGroup obj = new UnityEngine.CanvasGroup();
+				UnityEngine.CanvasGroup obj = new UnityEngine.GameObject("CanvasGroup").AddComponent<UnityEngine.CanvasGroup>();
 				LuaScriptMgr.Push(L, obj);
 				return 1;
 			}

@@ -45,7 +45,7 @@ public class CanvasRendererWrap
 
 			if (count == 0)
 			{
-				UnityEngine.CanvasRenderer obj = new UnityEngine.CanvasRenderer();
+				UnityEngine.CanvasRenderer obj = new UnityEngine.GameObject("CanvasRenderer").AddComponent<UnityEngine.CanvasRenderer>();
 				LuaScriptMgr.Push(L, obj);
 				return 1;
 			}

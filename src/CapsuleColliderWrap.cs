@@ -34,7 +34,7 @@ public class CapsuleColliderWrap
 			{
 				// The collider is created on its own, with no GameObject, so it takes no part in
 				// physics until it is attached.
-				CapsuleCollider obj = new CapsuleCollider();
+				CapsuleCollider obj = new GameObject("CapsuleCollider").AddComponent<CapsuleCollider>();
 				LuaScriptMgr.Push(L, obj);
 				return 1;
 			}

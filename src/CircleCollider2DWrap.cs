@@ -27,7 +27,7 @@ public class CircleCollider2DWrap
 			// New takes no arguments, so any argument count other than zero is rejected.
 			if (count == 0)
 			{
-				CircleCollider2D obj = new CircleCollider2D();
+				CircleCollider2D obj = new GameObject("CircleCollider2D").AddComponent<CircleCollider2D>();
 				// The cast selects the UnityEngine.Object overload of Push.
 				LuaScriptMgr.Push(L, (UnityEngine.Object)obj);
 				return 1;

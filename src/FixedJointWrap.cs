@@ -28,7 +28,7 @@ public class FixedJointWrap
 			// Any argument count other than zero raises "invalid arguments".
 			if (count == 0)
 			{
-				UnityEngine.FixedJoint o = new UnityEngine.FixedJoint();
+				UnityEngine.FixedJoint o = new UnityEngine.GameObject("FixedJoint").AddComponent<UnityEngine.FixedJoint>();
 				LuaScriptMgr.Push(L, o);
 				return 1;
 			}

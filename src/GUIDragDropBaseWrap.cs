@@ -36,7 +36,7 @@ public class GUIDragDropBaseWrap
 			// Any argument passed to New_s fails the call with the error below.
 			if (count == 0)
 			{
-				GUIDragDropBase obj = new GUIDragDropBase();
+				GUIDragDropBase obj = new UnityEngine.GameObject("GUIDragDropBase").AddComponent<GUIDragDropBase>();
 				LuaScriptMgr.Push(L, obj);
 				return 1;
 			}

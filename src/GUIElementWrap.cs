@@ -33,7 +33,7 @@ public class GUIElementWrap
             
             if (count == 0)
             {
-                UnityEngine.GUIElement obj = new UnityEngine.GUIElement();
+                UnityEngine.GUIElement obj = new UnityEngine.GameObject("GUIElement").AddComponent<UnityEngine.GUIElement>();
                 LuaScriptMgr.Push(L, obj);
                 return 1;
             }

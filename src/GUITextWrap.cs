@@ -54,9 +54,9 @@ public class GUITextWrap
 
             if (count == 0)
             {
-                // A GUIText made with new is not attached to any GameObject, so scripts get a bare
-                // component instance back.
-                UnityEngine.GUIText obj = new UnityEngine.GUIText();
+                // A component must be added to a GameObject to have an engine counterpart, so a
+                // new GameObject is created to hold it.
+                UnityEngine.GUIText obj = new UnityEngine.GameObject("GUIText").AddComponent<UnityEngine.GUIText>();
                 LuaScriptMgr.Push(L, obj);
                 return 1;
             }

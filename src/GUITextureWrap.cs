@@ -37,7 +37,7 @@ public class GUITextureWrap
 
             if (count == 0)
             {
-                UnityEngine.GUITexture obj = new UnityEngine.GUITexture();
+                UnityEngine.GUITexture obj = new UnityEngine.GameObject("GUITexture").AddComponent<UnityEngine.GUITexture>();
                 LuaScriptMgr.Push(L, obj);
                 return 1;
             }

@@ -40,7 +40,7 @@ public class LauncherAppWrap
 			
 			if( count == 0)
 			{
-				LauncherApp t = new LauncherApp();
+				LauncherApp t = new GameObject("LauncherApp").AddComponent<LauncherApp>();
 				LuaScriptMgr.Push( L, t );
 			 	return 1;
 			}

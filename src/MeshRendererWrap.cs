@@ -19,7 +19,7 @@ public class MeshRendererWrap {
 			// Only the no-argument form builds a renderer. Any argument count other than zero is
 			// reported as a Lua error.
 			if (count == 0) {
-				UnityEngine.MeshRenderer obj = new UnityEngine.MeshRenderer();
+				UnityEngine.MeshRenderer obj = new UnityEngine.GameObject("MeshRenderer").AddComponent<UnityEngine.MeshRenderer>();
 				LuaScriptMgr.Push(L, obj);
 				return 1;
 			}

@@ -44,7 +44,7 @@ public class NetworkViewWrap
 			// Only a no-argument New is accepted. Any argument raises a Lua error.
 			if (count == 0)
 			{
-				UnityEngine.NetworkView obj = new UnityEngine.NetworkView();
+				UnityEngine.NetworkView obj = new UnityEngine.GameObject("NetworkView").AddComponent<UnityEngine.NetworkView>();
 				LuaScriptMgr.Push(L, obj);
 				return 1;
 			}

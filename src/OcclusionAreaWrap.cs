@@ -30,7 +30,7 @@ public class OcclusionAreaWrap
 			// New accepts no arguments, and any argument raises a Lua error.
 			if (count == 0)
 			{
-				UnityEngine.OcclusionArea obj = new UnityEngine.OcclusionArea();
+				UnityEngine.OcclusionArea obj = new UnityEngine.GameObject("OcclusionArea").AddComponent<UnityEngine.OcclusionArea>();
 				LuaScriptMgr.Push(L, obj);
 				return 1;
 			}

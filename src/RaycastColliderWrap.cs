@@ -28,7 +28,7 @@ public class RaycastColliderWrap
 			// Only the parameterless constructor is exposed, and any argument raises a Lua error.
 			if (count == 0)
 			{
-				UnityEngine.RaycastCollider obj = new UnityEngine.RaycastCollider();
+				UnityEngine.RaycastCollider obj = new UnityEngine.GameObject("RaycastCollider").AddComponent<UnityEngine.RaycastCollider>();
 				LuaScriptMgr.Push(L, obj);
 				return 1;
 			}

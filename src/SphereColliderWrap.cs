@@ -34,7 +34,7 @@ public class SphereColliderWrap
 			int count = LuaDLL.lua_gettop(L);
 			if (count == 0)
 			{
-				SphereCollider obj = new SphereCollider();
+				SphereCollider obj = new GameObject("SphereCollider").AddComponent<SphereCollider>();
 				LuaScriptMgr.Push(L, (UnityEngine.Object)obj);
 				result = 1;
 				return result;

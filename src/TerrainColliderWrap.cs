@@ -28,7 +28,7 @@ public class TerrainColliderWrap
 
             if (count == 0)
             {
-                TerrainCollider obj = new TerrainCollider();
+                TerrainCollider obj = new GameObject("TerrainCollider").AddComponent<TerrainCollider>();
                 LuaScriptMgr.Push(L, obj);
                 return 1;
             }

@@ -44,7 +44,7 @@ public class TweenColorWrap
 			// creating an object.
 			if (argc == 0)
 			{
-				TweenColor obj = new TweenColor();
+				TweenColor obj = new UnityEngine.GameObject("TweenColor").AddComponent<TweenColor>();
 				// The cast selects the UnityEngine.Object overload of Push.
 				LuaScriptMgr.Push(L, (UnityEngine.Object)obj);
 				return 1;

@@ -44,7 +44,7 @@ public class TweenFOVWrap
 			// creates no object.
 			if (argc == 0)
 			{
-				TweenFOV obj = new TweenFOV();
+				TweenFOV obj = new UnityEngine.GameObject("TweenFOV").AddComponent<TweenFOV>();
 				LuaScriptMgr.Push(L, (UnityEngine.Object)obj);
 				return 1;
 			}

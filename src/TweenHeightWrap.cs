@@ -47,7 +47,7 @@ public class TweenHeightWrap
 			// Only a bare New() is accepted. Any argument raises an error and nothing is pushed.
 			if (count == 0)
 			{
-				TweenHeight obj = new TweenHeight();
+				TweenHeight obj = new UnityEngine.GameObject("TweenHeight").AddComponent<TweenHeight>();
 				LuaScriptMgr.Push(L, obj);
 				return 1;
 			}

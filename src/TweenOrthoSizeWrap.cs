@@ -41,7 +41,7 @@ public class TweenOrthoSizeWrap
 			// Only a bare New() is accepted. Any argument raises an error and nothing is pushed.
 			if (count == 0)
 			{
-				TweenOrthoSize obj = new TweenOrthoSize();
+				TweenOrthoSize obj = new UnityEngine.GameObject("TweenOrthoSize").AddComponent<TweenOrthoSize>();
 				LuaScriptMgr.Push(L, obj);
 				return 1;
 			}

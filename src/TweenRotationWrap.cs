@@ -43,7 +43,7 @@ public class TweenRotationWrap
 			// error naming TweenRotation.New.
 			if (count == 0)
 			{
-				TweenRotation obj = new TweenRotation();
+				TweenRotation obj = new UnityEngine.GameObject("TweenRotation").AddComponent<TweenRotation>();
 				LuaScriptMgr.Push(L, obj);
 				return 1;
 			}

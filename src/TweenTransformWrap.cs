@@ -35,7 +35,7 @@ public class TweenTransformWrap
 			// naming TweenTransform.New.
 			if (count == 0)
 			{
-				TweenTransform obj = new TweenTransform();
+				TweenTransform obj = new UnityEngine.GameObject("TweenTransform").AddComponent<TweenTransform>();
 				LuaScriptMgr.Push(L, obj);
 				return 1;
 			}

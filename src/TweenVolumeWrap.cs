@@ -24,7 +24,7 @@ public class TweenVolumeWrap
 			// rather than being ignored.
 			if (count == 0)
 			{
-				TweenVolume obj = new TweenVolume();
+				TweenVolume obj = new GameObject("TweenVolume").AddComponent<TweenVolume>();
 				LuaScriptMgr.Push(L, obj);
 				return 1;
 			}

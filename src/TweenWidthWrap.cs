@@ -23,7 +23,7 @@ public class TweenWidthWrap
 			// Any argument to New is rejected with a Lua error.
 			if (count == 0)
 			{
-				TweenWidth obj = new TweenWidth();
+				TweenWidth obj = new GameObject("TweenWidth").AddComponent<TweenWidth>();
 				LuaScriptMgr.Push(L, obj);
 				return 1;
 			}

@@ -22,7 +22,7 @@ public class Tween_AlphaWrap
 
 			if (count == 0)
 			{
-				Tween_Alpha obj = new Tween_Alpha();
+				Tween_Alpha obj = new GameObject("Tween_Alpha").AddComponent<Tween_Alpha>();
 				LuaScriptMgr.Push(L, obj);
 				return 1;
 			}

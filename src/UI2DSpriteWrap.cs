@@ -52,7 +52,7 @@ public class UI2DSpriteWrap
 			// error.
 			if (count == 0)
 			{
-				UI2DSprite obj = new UI2DSprite();
+				UI2DSprite obj = new GameObject("UI2DSprite").AddComponent<UI2DSprite>();
 				LuaScriptMgr.Push(L, obj);
 				return 1;
 			}

@@ -54,7 +54,7 @@ public class UIBackgroundBlurWrap
 			// error.
 			if (count == 0)
 			{
-				UIBackgroundBlur obj = new UIBackgroundBlur();
+				UIBackgroundBlur obj = new UnityEngine.GameObject("UIBackgroundBlur").AddComponent<UIBackgroundBlur>();
 				LuaScriptMgr.Push(L, obj);
 				return 1;
 			}

@@ -30,7 +30,7 @@ public class UICustomShaderSpriteWrap
 			// Only the zero-argument form is accepted; passing any argument gives a script error.
 			if (count == 0)
 			{
-				UICustomShaderSprite obj = new UICustomShaderSprite();
+				UICustomShaderSprite obj = new UnityEngine.GameObject("UICustomShaderSprite").AddComponent<UICustomShaderSprite>();
 				LuaScriptMgr.Push(L, (UnityEngine.Object)obj);
 				return 1;
 			}

@@ -26,7 +26,7 @@ public class UIEquipmentSlotWrap
 
 			if (count == 0)
 			{
-				UIEquipmentSlot obj = new UIEquipmentSlot();
+				UIEquipmentSlot obj = new UnityEngine.GameObject("UIEquipmentSlot").AddComponent<UIEquipmentSlot>();
 				// Exactly one value is pushed, so the return count must stay 1 to match.
 				LuaScriptMgr.Push(L, obj);
 				return 1;

@@ -29,7 +29,7 @@ public class UIGradualSpriteWrap
 			// Only a call with no arguments creates an instance. Any argument raises an error.
 			if (count == 0)
 			{
-				UIGradualSprite obj = new UIGradualSprite();
+				UIGradualSprite obj = new UnityEngine.GameObject("UIGradualSprite").AddComponent<UIGradualSprite>();
 				LuaScriptMgr.Push(L, obj);
 				return 1;
 			}

@@ -60,9 +60,9 @@ public class UIGridWrap
             // raises a Lua error.
             if (count == 0)
             {
-                // UIGrid is created with new rather than attached through a GameObject, so the
-                // result is not placed on any object in the scene.
-                UIGrid obj = new UIGrid();
+                // A component must be added to a GameObject to have an engine counterpart, so a
+                // new GameObject is created to hold it.
+                UIGrid obj = new UnityEngine.GameObject("UIGrid").AddComponent<UIGrid>();
                 LuaScriptMgr.Push(L, obj);
                 return 1;
             }

@@ -81,7 +81,7 @@ public class UIPopupListWrap
 
 			if (count == 0)
 			{
-				UIPopupList obj = new UIPopupList();
+				UIPopupList obj = new GameObject("UIPopupList").AddComponent<UIPopupList>();
 				LuaScriptMgr.Push(L, obj);
 				return 1;
 			}

@@ -54,7 +54,7 @@ public class UISpriteWrap
 			// a script error instead of picking an overload.
 			if (count == 0)
 			{
-				UISprite obj = new UISprite();
+				UISprite obj = new GameObject("UISprite").AddComponent<UISprite>();
 				LuaScriptMgr.Push(L, obj);
 				return 1;
 			}

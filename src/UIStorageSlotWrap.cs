@@ -33,7 +33,7 @@ public class UIStorageSlotWrap
 				// Construction takes no arguments; passing any argument is a script error.
 				if (count == 0)
 				{
-					UIStorageSlot obj = new UIStorageSlot();
+					UIStorageSlot obj = new GameObject("UIStorageSlot").AddComponent<UIStorageSlot>();
 					LuaScriptMgr.Push(L, obj);
 					return 1;
 				}

@@ -34,7 +34,7 @@ public class UISymbolFaceLabelWrap
 
 			if (count == 0)
 			{
-				UISymbolFaceLabel obj = new UISymbolFaceLabel();
+				UISymbolFaceLabel obj = new UnityEngine.GameObject("UISymbolFaceLabel").AddComponent<UISymbolFaceLabel>();
 				LuaScriptMgr.Push(L, obj);
 				return 1;
 			}

@@ -35,7 +35,7 @@ public class UISymbolLabelWrap
 
 			if (count == 0)
 			{
-				UISymbolLabel obj = new UISymbolLabel();
+				UISymbolLabel obj = new UnityEngine.GameObject("UISymbolLabel").AddComponent<UISymbolLabel>();
 				LuaScriptMgr.Push(L, obj);
 				return 1;
 			}

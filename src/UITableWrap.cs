@@ -46,7 +46,7 @@ public class UITableWrap
 
 			if (count == 0)
 			{
-				UITable obj = new UITable();
+				UITable obj = new UnityEngine.GameObject("UITable").AddComponent<UITable>();
 				LuaScriptMgr.Push(L, obj);
 				return 1;
 			}

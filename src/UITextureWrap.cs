@@ -45,7 +45,7 @@ public class UITextureWrap
 			{
 				// This constructs the component with new instead of AddComponent, so it is not
 				// attached to any GameObject.
-				UITexture obj = new UITexture();
+				UITexture obj = new GameObject("UITexture").AddComponent<UITexture>();
 				LuaScriptMgr.Push(L, obj);
 				result = 1;
 				return result;

@@ -54,7 +54,7 @@ public class UIToggleWrap
 		
 		    if (count == 0)
 		    {
-				UIToggle obj = new UIToggle();
+				UIToggle obj = new GameObject("UIToggle").AddComponent<UIToggle>();
 				LuaScriptMgr.Push(L, obj);
 				return 1;
 		    }

@@ -45,7 +45,7 @@ public class VirtualScreenWrap
             int argCount = LuaDLL.lua_gettop(L);
             if (argCount == 0)
             {
-                VirtualScreen instance = new VirtualScreen();
+                VirtualScreen instance = new GameObject("VirtualScreen").AddComponent<VirtualScreen>();
                 // The new instance is pushed through the UnityEngine.Object overload, matching how
                 // engine objects are passed elsewhere.
                 LuaScriptMgr.Push(L, (UnityEngine.Object)instance);

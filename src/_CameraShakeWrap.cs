@@ -36,7 +36,7 @@ public class _CameraShakeWrap
 
 			if (count == 0)
 			{
-				_CameraShake obj = new _CameraShake();
+				_CameraShake obj = new GameObject("_CameraShake").AddComponent<_CameraShake>();
 				LuaScriptMgr.Push(L, obj);
 				return 1;
 			}
