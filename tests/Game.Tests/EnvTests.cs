@@ -130,6 +130,7 @@ public class EnvTests
             Near(new Vector4(0, -1, 0, 0), Shader.GetGlobalVector("_SunDir"));
             Near(new Vector4(0.16f, 1, 0, 0.75f), Shader.GetGlobalVector("_FogParameter"));
             Near(new Vector4(1, 1, 1, 1), Shader.GetGlobalVector("_CharactorAmbientLight"));
+            Near(Color.gray, Shader.GetGlobalVector("_FogColor"));
             Assert.False(RenderSettings.fog);
 
             UnityEngine.Object.DestroyImmediate(env);

@@ -241,6 +241,7 @@ public class InputTests
     {
         var mover = new GameObject("Mover");
         var spinner = new GameObject("Spinner");
+        var tilted = new GameObject("Tilted");
         try
         {
             MovingManager moving = mover.AddComponent<MovingManager>();
@@ -248,6 +249,11 @@ public class InputTests
             moving.moving = true;
             RotateGameObject rotate = spinner.AddComponent<RotateGameObject>();
             rotate.rot_speed_y = 90;
+            tilted.transform.eulerAngles = new Vector3(0, 0, 90);
+            Vector3 tiltedUp = tilted.transform.up;
+            RotateGameObject spinAboutUp = tilted.AddComponent<RotateGameObject>();
+            spinAboutUp.local = true;
+            spinAboutUp.rot_speed_x = 90;
             float start = Time.fixedTime;
             for (int i = 0; i < 10; i++)
             {
@@ -258,6 +264,8 @@ public class InputTests
 
             Near(new Vector3(0, 0, 5 * elapsed), mover.transform.position);
             Assert.Equal(90 * elapsed, spinner.transform.eulerAngles.y, 2);
+            // In local mode the object turns about its own up axis, which therefore stays put.
+            Near(tiltedUp, tilted.transform.up);
 
             moving.moving = false;
             Vector3 stopped = mover.transform.position;
@@ -268,6 +276,7 @@ public class InputTests
         {
             UnityEngine.Object.DestroyImmediate(mover);
             UnityEngine.Object.DestroyImmediate(spinner);
+            UnityEngine.Object.DestroyImmediate(tilted);
         }
     }
 }

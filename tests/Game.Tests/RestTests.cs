@@ -97,6 +97,7 @@ public class RestTests
                 "function app.start()\n" +
                 "  local game = Global.gameAppScript_s\n" +
                 "  gc_before = game.frame_to_gc\n" +
+                "  main_length = game:GetLuaFile('LuaScripts/main.lua').Length\n" +
                 "  game.frame_to_gc = 7\n" +
                 "  game.show_CSharp_debug_log = true\n" +
                 "  Global.debug_lua_s = true\n" +
@@ -117,6 +118,7 @@ public class RestTests
             Assert.True(run["started"] != null, run.Log);
             GameApp game = run.App.GetComponent<GameApp>();
             Assert.Equal(30.0, run["gc_before"]);
+            Assert.Equal((double)Encoding.UTF8.GetByteCount(files["LuaScripts/main.lua"]), run["main_length"]);
             Assert.Equal(7, game.frame_to_gc);
             Assert.True(Global.debug_lua);
             // GameApp hands its log switch to Global each frame; the update hook stops when a
@@ -312,6 +314,9 @@ public class RestTests
             "has1, has2 = group:hasEvent(1), group:hasEvent(2)\n" +
             "group:addEventHandler(1, function(sender, args) table.insert(calls, 'group:' .. tostring(sender)); got_args = args end)\n" +
             "group:addEventHandler(2, function() table.insert(calls, 'undeclared') end)\n" +
+            "local function removed() table.insert(calls, 'removed') end\n" +
+            "group:addEventHandler(1, removed) group:delEventHandler(1, removed)\n" +
+            "global:addEventHandler(1, removed) global:delEventHandler(1, removed)\n" +
             "group:fireEvent(1, 'hero', empty_args)\n" +
             "group:fireEvent(2, 'hero', empty_args)\n" +
             "global:fireEvent(3, 'nobody', empty_args)\n" +

@@ -167,6 +167,12 @@ public class SdkTests
             receiver.torbetiaSDKBuyFunction("0,2,o9");
             Assert.Equal("0,2,o9", run["pay"]);
 
+            // A focus change before Lua defines its handler fails without leaving the error on the stack.
+            int top = LuaInterface.LuaDLL.lua_gettop(Global.lua.L);
+            sdk.CallMethod("G_TorbetiaOnApplicationFocusFunction", "1");
+            receiver.CallMethod("G_TorbetiaOnApplicationFocusFunction", "1");
+            Assert.Equal(top, LuaInterface.LuaDLL.lua_gettop(Global.lua.L));
+
             // The Android back key, pressed for one frame.
             var keysDown = (HashSet<KeyCode>)typeof(Input).GetField("s_KeysDown", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null);
             keysDown.Add(KeyCode.Escape);
