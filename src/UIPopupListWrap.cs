@@ -81,7 +81,7 @@ public class UIPopupListWrap
 
 			if (count == 0)
 			{
-				UIPopupList obj = new UIPopupList();
+				UIPopupList obj = new GameObject("UIPopupList").AddComponent<UIPopupList>();
 				LuaScriptMgr.Push(L, obj);
 				return 1;
 			}
@@ -1168,7 +1168,7 @@ public class UIPopupListWrap
 			{
 				// Assigning nil is the only way from Lua to remove handlers, because the other
 				// branches only add to the existing list.
-				obj.onChange = null;
+				obj.onChange.Clear();
 			}
 			else if (funcType3 == LuaTypes.LUA_TFUNCTION)
 			{ 

@@ -54,7 +54,7 @@ public class UIToggleWrap
 		
 		    if (count == 0)
 		    {
-				UIToggle obj = new UIToggle();
+				UIToggle obj = new GameObject("UIToggle").AddComponent<UIToggle>();
 				LuaScriptMgr.Push(L, obj);
 				return 1;
 		    }
@@ -651,7 +651,7 @@ public class UIToggleWrap
 			
 			if (funcType == LuaTypes.LUA_TNIL)
 			{
-				obj.onChange = null;
+				obj.onChange.Clear();
 			}
 			else if (funcType == LuaTypes.LUA_TFUNCTION)
 			{
