@@ -178,7 +178,7 @@ public class GUIDragDropBaseWrap
 			LuaScriptMgr.CheckArgsCount(L, 1);
 			// Slot 1 must hold a GUIDragDropBase; it is fetched as that type before StartDragging
 			// runs.
-			GUIDragDropBase obj = (GUIDragDropBase)LuaScriptMgr.GetNetObject<GUIDragDropBase>(L, 1);
+			GUIDragDropBase obj = LuaScriptMgr.GetNetObject<GUIDragDropBase>(L, 1);
 			obj.StartDragging();
 			return 0;
 		}

@@ -87,7 +87,7 @@ public class GlobalEventHandlerWrap
 		try
 		{
 			LuaScriptMgr.CheckArgsCount(L, 3);
-			Logic.GlobalEventHandler obj = (Logic.GlobalEventHandler)LuaScriptMgr.GetNetObject<Logic.GlobalEventHandler>(L, 1);
+			Logic.GlobalEventHandler obj = LuaScriptMgr.GetNetObject<Logic.GlobalEventHandler>(L, 1);
 			// A fractional Lua number is truncated toward zero, so 3.9 registers under event id 3.
 			int arg0 = (int)LuaScriptMgr.GetNumber(L, 2);
 			LuaFunction arg1 = LuaScriptMgr.GetLuaFunction(L, 3);
@@ -125,7 +125,7 @@ public class GlobalEventHandlerWrap
 		try
 		{
 			LuaScriptMgr.CheckArgsCount(L, 3);
-			Logic.GlobalEventHandler obj = (Logic.GlobalEventHandler)LuaScriptMgr.GetNetObject<Logic.GlobalEventHandler>(L, 1);
+			Logic.GlobalEventHandler obj = LuaScriptMgr.GetNetObject<Logic.GlobalEventHandler>(L, 1);
 			int arg0 = (int)LuaScriptMgr.GetNumber(L, 2);
 			LuaFunction arg1 = LuaScriptMgr.GetLuaFunction(L, 3);
 			EventHandler arg1_d = null;
@@ -172,7 +172,7 @@ public class GlobalEventHandlerWrap
 		try
 		{
 			LuaScriptMgr.CheckArgsCount(L, 4);
-			Logic.GlobalEventHandler obj = (Logic.GlobalEventHandler)LuaScriptMgr.GetNetObject<Logic.GlobalEventHandler>(L, 1);
+			Logic.GlobalEventHandler obj = LuaScriptMgr.GetNetObject<Logic.GlobalEventHandler>(L, 1);
 			int arg0 = (int)LuaScriptMgr.GetNumber(L, 2);
 			object arg1 = LuaScriptMgr.GetVarObject(L, 3);
 			// Slot 4 must hold a .NET System.EventArgs object. Any other type fails the cast and

@@ -211,8 +211,8 @@ public class LuaDebug : MonoBehaviour
         getValueFuncList.Add(getFunc);
         setValueFuncList.Add(setFunc);
         // Both copies start equal, so the key begins clean.
-        values.Add((string)retVal[1].ToString());
-        _values.Add((string)retVal[1].ToString());
+        values.Add(retVal[1].ToString());
+        _values.Add(retVal[1].ToString());
 		needUpdate.Add(false);
         LuaDLL.lua_settop(L, oldTop);
     }

@@ -94,10 +94,10 @@ public class PlayerTouch
 		layerTouchEventHandler = new OnPlayerTouchFunc[(int)EPlayerTouchExtraLayer.ptelCount][];
 		for(int i=0; i < (int)EPlayerTouchExtraLayer.ptelCount; i++)
 		{
-			layerTouchEventHandler[i] = new OnPlayerTouchFunc[(int)System.Enum.GetValues(typeof(EPlayerTouchEventType)).Length];
+			layerTouchEventHandler[i] = new OnPlayerTouchFunc[System.Enum.GetValues(typeof(EPlayerTouchEventType)).Length];
 		}
 
-		for(int i=0; i < (int)System.Enum.GetValues(typeof(EPlayerTouchEventType)).Length; i++)
+		for(int i=0; i < System.Enum.GetValues(typeof(EPlayerTouchEventType)).Length; i++)
 		{
 			objTouchEventHandler[i] = new Dictionary<int, OnPlayerTouchFunc>();
 		}

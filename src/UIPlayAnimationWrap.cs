@@ -646,7 +646,7 @@ public class UIPlayAnimationWrap
 			if (count == 2)
 			{
 
-				UIPlayAnimation obj = (UIPlayAnimation)LuaScriptMgr.GetNetObject<UIPlayAnimation>(L, 1);
+				UIPlayAnimation obj = LuaScriptMgr.GetNetObject<UIPlayAnimation>(L, 1);
 				System.Boolean arg0 = (System.Boolean)LuaScriptMgr.GetBoolean(L, 2);
 				
 				obj.Play(arg0);
@@ -656,7 +656,7 @@ public class UIPlayAnimationWrap
 			else if (count == 3)
 			{
 
-				UIPlayAnimation obj = (UIPlayAnimation)LuaScriptMgr.GetNetObject<UIPlayAnimation>(L, 1);
+				UIPlayAnimation obj = LuaScriptMgr.GetNetObject<UIPlayAnimation>(L, 1);
 				System.Boolean arg0 = (System.Boolean)LuaScriptMgr.GetBoolean(L, 2);
 				System.Boolean arg1 = (System.Boolean)LuaScriptMgr.GetBoolean(L, 3);
 				
@@ -688,7 +688,7 @@ public class UIPlayAnimationWrap
 			// playback starts.
 			LuaScriptMgr.CheckArgsCount(L, 1);
 
-			UIPlayAnimation obj = (UIPlayAnimation)LuaScriptMgr.GetNetObject<UIPlayAnimation>(L, 1);
+			UIPlayAnimation obj = LuaScriptMgr.GetNetObject<UIPlayAnimation>(L, 1);
 			obj.PlayForward();
 
 		}
@@ -708,7 +708,7 @@ public class UIPlayAnimationWrap
 
 			LuaScriptMgr.CheckArgsCount(L, 1);
 
-			UIPlayAnimation obj = (UIPlayAnimation)LuaScriptMgr.GetNetObject<UIPlayAnimation>(L, 1);
+			UIPlayAnimation obj = LuaScriptMgr.GetNetObject<UIPlayAnimation>(L, 1);
 			obj.PlayReverse();
 
 		}

@@ -258,7 +258,7 @@ public class UIPlaySoundWrap
 		{
 			// Play takes no arguments besides the object, and any others raise a Lua error.
 			LuaScriptMgr.CheckArgsCount(L, 1);
-			UIPlaySound obj = (UIPlaySound)LuaScriptMgr.GetNetObject<UIPlaySound>(L, 1);
+			UIPlaySound obj = LuaScriptMgr.GetNetObject<UIPlaySound>(L, 1);
 			obj.Play();
 			return 0;
 		}

@@ -230,12 +230,12 @@ namespace LuaInterface
 
         public static void lua_pushlstring(IntPtr L, byte[] s, int len)
         {
-            lua_pushlstring_native(L, s, (UIntPtr)(uint)len);
+            lua_pushlstring_native(L, s, (uint)len);
         }
 
         public static void lua_pushlstring(IntPtr L, IntPtr s, int len)
         {
-            lua_pushlstring_ptr(L, s, (UIntPtr)(uint)len);
+            lua_pushlstring_ptr(L, s, (uint)len);
         }
 
         /// <summary>Pushes the string as UTF-8 (embedded zeros kept); null pushes nil.</summary>
@@ -247,7 +247,7 @@ namespace LuaInterface
                 return;
             }
             byte[] b = Encoding.UTF8.GetBytes(s);
-            lua_pushlstring_native(L, b, (UIntPtr)(uint)b.Length);
+            lua_pushlstring_native(L, b, (uint)b.Length);
         }
 
         [DllImport(LUADLL, CallingConvention = CallingConvention.Cdecl)]
@@ -290,7 +290,7 @@ namespace LuaInterface
 
         public static IntPtr lua_newuserdata(IntPtr L, int size)
         {
-            return lua_newuserdata_native(L, (UIntPtr)(uint)size);
+            return lua_newuserdata_native(L, (uint)size);
         }
 
         [DllImport(LUADLL, CallingConvention = CallingConvention.Cdecl)]
@@ -358,7 +358,7 @@ namespace LuaInterface
 
         public static int luaL_loadbuffer(IntPtr L, byte[] buff, int size, string name)
         {
-            return luaL_loadbuffer_native(L, buff, (UIntPtr)(uint)size, CString(name));
+            return luaL_loadbuffer_native(L, buff, (uint)size, CString(name));
         }
 
         /// <summary>Raises a Lua error from C#: throws LuaException, which the guard turns into error(message).

@@ -104,7 +104,7 @@ namespace LuaInterface
                 System.Linq.Expressions.Expression.Constant(this), typeof(LuaFunction).GetMethod("CallForDelegate", BindingFlags.NonPublic | BindingFlags.Instance),
                 argArray, System.Linq.Expressions.Expression.Constant(invoke.ReturnType, typeof(Type)));
             System.Linq.Expressions.Expression body = invoke.ReturnType == typeof(void)
-                ? (System.Linq.Expressions.Expression)call
+                ? call
                 : System.Linq.Expressions.Expression.Convert(call, invoke.ReturnType);
             return System.Linq.Expressions.Expression.Lambda(t, body, pe).Compile();
         }

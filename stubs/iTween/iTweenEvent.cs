@@ -104,7 +104,7 @@ public class iTweenEvent : MonoBehaviour
         Vector3OrTransform one = value as Vector3OrTransform;
         if (one != null)
         {
-            return one.selected == Vector3OrTransform.transformSelected ? (object)one.transform : one.vector;
+            return one.selected == Vector3OrTransform.transformSelected ? one.transform : one.vector;
         }
         Vector3OrTransformArray many = value as Vector3OrTransformArray;
         if (many != null)

@@ -22,7 +22,7 @@ namespace UnityEngine
         Dictionary<string, string> m_ResponseHeaders = new Dictionary<string, string>();
         readonly object m_Lock = new object();
 
-        public WWW(string url) : this(url, null, (Dictionary<string, string>)null) { }
+        public WWW(string url) : this(url, null, null) { }
         public WWW(string url, byte[] postData, Dictionary<string, string> headers)
         {
             m_Url = url;
