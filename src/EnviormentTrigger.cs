@@ -5,7 +5,7 @@ public class EnviormentTrigger : MonoBehaviour {
 
 	public EnviormentObject env;
 
-	private int mainPlayerLayer = 17;
+	private int mainPlayerLayer = (int)Layers.MainPlayer;
 	public float switchTime = 2.0f;
 
 

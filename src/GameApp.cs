@@ -100,8 +100,8 @@ public class GameApp : MonoBehaviour
                 int status = LuaDLL.luaL_loadbuffer(luaState, buffer, buffer.Length, fileName);
                 if (status == 0)
                 {
-                    // -1 keeps every value the chunk returns; the settop below discards them.
-                    if (LuaDLL.lua_pcall(luaState, 0, -1, errfunc) == 0)
+                    // LUA_MULTRET keeps every value the chunk returns; the settop below discards them.
+                    if (LuaDLL.lua_pcall(luaState, 0, LuaDLL.LUA_MULTRET, errfunc) == 0)
                     {
                         // Hooks are resolved, and awake and start are run, right after the main
                         // script. Scripts listed after it therefore run later than those hooks.

@@ -9,7 +9,7 @@ public class SceneAreaTrigger : MonoBehaviour {
     /// <summary>
     /// Only colliders on layer 17 count; other objects entering the trigger are ignored.
     /// </summary>
-    int mainPlayerLayer = 17;
+    int mainPlayerLayer = (int)Layers.MainPlayer;
 
     // Use this for initialization
 	void Start () {

@@ -280,7 +280,7 @@ public class LuaState : IDisposable {
                 LuaDLL.lua_setfenv(L, -2);
             }
 
-            if (LuaDLL.lua_pcall(L, 0, -1, 0) == 0) {
+            if (LuaDLL.lua_pcall(L, 0, LuaDLL.LUA_MULTRET, 0) == 0) {
                 return translator.popValues(L, oldTop);
             }
             else {
@@ -318,7 +318,7 @@ public class LuaState : IDisposable {
             }
 
             // At call time the chunk is at -1, so -2 is the handler the caller pushed.
-            if (LuaDLL.lua_pcall(L, 0, -1, -2) == 0) {
+            if (LuaDLL.lua_pcall(L, 0, LuaDLL.LUA_MULTRET, -2) == 0) {
                 object[] result = translator.popValues(L, oldTop);
                 // popValues has cut the stack back to `oldTop`, where the handler sits. This
                 // removes it.
@@ -560,7 +560,7 @@ public class LuaState : IDisposable {
             }
         }
 
-        int error = LuaDLL.lua_pcall(L, nArgs + (bUsedSelf ? 1 : 0), -1, errfunc);
+        int error = LuaDLL.lua_pcall(L, nArgs + (bUsedSelf ? 1 : 0), LuaDLL.LUA_MULTRET, errfunc);
         if (error != 0)
         {
             LuaDLL.lua_settop(L, oldTop);

@@ -233,11 +233,11 @@ namespace veldaza.net
 
             // Any message whose payload plus the 8-byte header goes over 1024 bytes is sent as a
             // chain of assemble frames.
-            if (8 + len > 1024)
+            if (8 + len > JgPacketConst.NetPacketSize_s)
             {
                 int offset = 0;
                 bool isFirst = true;
-                JgBinaryWriter bw = GlobalWriter.get(1024);
+                JgBinaryWriter bw = GlobalWriter.get(JgPacketConst.NetPacketSize_s);
                 while (len > 0)
                 {
                     bw.reset();
@@ -245,7 +245,7 @@ namespace veldaza.net
                     {
                         isFirst = false;
                         //write first header (asmCmd, asmLen)
-                        bw.writePacketHead(1, 1016, checkSumNum, ticks2);
+                        bw.writePacketHead(1, JgPacketConst.MaxNetDataSize_s, checkSumNum, ticks2);
                         bw.writePacketHead(cmd, len, checkSumNum, ticks2);
                         int writeLen = 1008;
                         bw.Write(data, offset, writeLen);
@@ -258,7 +258,7 @@ namespace veldaza.net
                         // Each later frame holds up to 1016 data bytes, and the last one is tagged
                         // 2. Example: a 3000-byte payload goes out as 1008, 1016 (cmd 1) and 976
                         // (cmd 2).
-                        int rlen = Math.Min(len, 1016);
+                        int rlen = Math.Min(len, JgPacketConst.MaxNetDataSize_s);
                         len -= rlen;
                         int asmCmd = len > 0 ? 1 : 2;
                         bw.writePacketHead(asmCmd, rlen, checkSumNum, ticks2);

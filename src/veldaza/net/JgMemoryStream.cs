@@ -30,10 +30,10 @@ namespace veldaza.net
             {
                 long length = _length - OriginOffset;
 
-                // Capped at 32759, the value of JgPacketConst.MaxAppDataSize_s; _length 40000 with
-                // OriginOffset 0 reports 32759.
-                if (length > 32759L)
-                    return 32759;
+                // Capped at JgPacketConst.MaxAppDataSize_s (32759); _length 40000 with OriginOffset 0
+                // reports 32759.
+                if (length > JgPacketConst.MaxAppDataSize_s)
+                    return JgPacketConst.MaxAppDataSize_s;
                 return length;
             }
         }
