@@ -1,4 +1,4 @@
-// The binding job: scripts reach wraps by name (regLuaWrap, loadWrapFunction, loadWrapField -> LuaBinder.BindByName).
+// Binding: scripts reach wraps by name (regLuaWrap, loadWrapFunction, loadWrapField -> LuaBinder.BindByName).
 using System.Collections.Generic;
 using UnityEngine;
 using Xunit;

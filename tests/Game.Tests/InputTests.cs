@@ -1,4 +1,4 @@
-// The input part's jobs run through the engine's frames: joystick -> Lua globals, screen press -> Lua,
+// Input runs through the engine's frames: joystick -> Lua globals, screen press -> Lua,
 // the cameras and the movers.
 using System.Collections.Generic;
 using System.Reflection;

@@ -1,11 +1,11 @@
-// Mends seen while running the program with own scripts: bundle requests from Lua, a method called with a Vector2.
+// What scripts' calls reach: bundles requested from Lua, a method called with a Vector2.
 using System.Collections.Generic;
 using System.IO;
 using System.IO.Compression;
 using UnityEngine;
 using Xunit;
 
-public class MendTests
+public class LuaCallTests
 {
     private static Dictionary<string, string> Scripts(string body)
     {
@@ -28,13 +28,13 @@ public class MendTests
             "function app.start()\n" +
             "  regLuaWrap('ResourceManager')\n" +
             "  local rm = regLuaWrap('Global').resourceManager_s\n" +
-            "  rm:ReqWWWLoadBundle(1, 'mends/Missing', answer)\n" +
-            "  rm:ReqWWWLoadBundle(2, 'mends/Cached', answer)\n" +
+            "  rm:ReqWWWLoadBundle(1, 'bundles/Missing', answer)\n" +
+            "  rm:ReqWWWLoadBundle(2, 'bundles/Cached', answer)\n" +
             "end\n");
         using (var run = new ScriptRun(files))
         {
             // The cache folder under the persistent data path has capitals on every platform.
-            string folder = Global.resourceManager.CacheAssetPath + "mends";
+            string folder = Global.resourceManager.CacheAssetPath + "bundles";
             Directory.CreateDirectory(folder);
             try
             {
@@ -51,7 +51,7 @@ public class MendTests
             }
 
             Assert.Null(run["bundle1"]);
-            Assert.Contains("mends/Missing", (string)run["err1"]);
+            Assert.Contains("bundles/Missing", (string)run["err1"]);
             Assert.Null(run["err2"]);
             Assert.Equal("cached", ((TextAsset)((AssetBundle)run["bundle2"]).Load("note", typeof(TextAsset))).text);
         }

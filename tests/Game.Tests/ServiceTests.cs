@@ -10,7 +10,7 @@ using System.Threading;
 using UnityEngine;
 using Xunit;
 
-public class RestTests
+public class ServiceTests
 {
     /// <summary>
     /// main.lua runs `body` in its start hook (after GameApp registered the window enums); pcall
