@@ -2,9 +2,9 @@ using System.Collections.Generic;
 using System.Reflection;
 using UnityEngine;
 
-// Own class, second part (environment issue), from EnviormentObjectWrap and the callers
-// (EnviormentManager, EnviormentTrigger, EnviormentChange, PointLightTrigger, PostProcess,
-// RadialBlur): a scene's lighting, fog, shadow and post-process settings. UpdateEnv (first part)
+// Own class, from EnviormentObjectWrap and the callers (EnviormentManager, EnviormentTrigger,
+// EnviormentChange, PointLightTrigger, PostProcess, RadialBlur): a scene's lighting, fog, shadow
+// and post-process settings. UpdateEnv (EnviormentObject.cs)
 // advances a running switch and the flash each frame and, when dirty, sends the settings to the
 // shader globals; the post-process values go to the material PostProcess renders with.
 public partial class EnviormentObject

@@ -1,4 +1,4 @@
-// Stand-in for the engine's AudioSource (not Unity), as far as the input part uses it beyond the ngui part: nothing plays.
+// Stand-in for the engine's AudioSource (not Unity), as far as iTween's Stab uses it: nothing plays.
 namespace UnityEngine
 {
     public partial class AudioSource : Behaviour

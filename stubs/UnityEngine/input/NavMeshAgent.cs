@@ -1,4 +1,4 @@
-// Stand-in for the engine's NavMeshAgent (not Unity), as far as the input part uses it: a component MovingManager looks up.
+// Stand-in for the engine's NavMeshAgent (not Unity), as far as MovingManager uses it: a component MovingManager looks up.
 namespace UnityEngine
 {
     public partial class NavMeshAgent : Behaviour

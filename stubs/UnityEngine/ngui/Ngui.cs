@@ -1,4 +1,4 @@
-// Engine stand-in (ngui part): the members the NGUI stand-in names that the engine has not got; they keep the values set on them.
+// Engine stand-in: the members the NGUI stand-in names that the engine has not got; they keep the values set on them.
 namespace UnityEngine
 {
     public partial class AudioSource : Behaviour
