@@ -305,11 +305,6 @@ public class BuglyAgentWrap
 				handler._AutoDispose = true;
 				// Uses the delegate built by RegisterLogCallback_s for the same Lua function, or
 				// builds a new one in the same way when none is found.
-				arg0 = delegate(String param0, String param1, LogType param2)
-				{
-					handler.Call(param0, param1, param2);
-				};
-
 				for (int i = 0; i < logCallbacks.Count; i++)
 				{
 					if (logCallbacks[i].Key.Equals(handler))
@@ -318,6 +313,13 @@ public class BuglyAgentWrap
 						logCallbacks.RemoveAt(i);
 						break;
 					}
+				}
+				if (arg0 == null)
+				{
+					arg0 = delegate(String param0, String param1, LogType param2)
+					{
+						handler.Call(param0, param1, param2);
+					};
 				}
 			}
 			
