@@ -52,8 +52,8 @@ public static class GameHost
     }
 
     /// <summary>
-    /// The scene: the UI root tagged UICamera with its child camera UICamera, as Global looks them up, a
-    /// main camera, then the app object with the services that GameApp's Awake already uses.
+    /// The scene: the UI root tagged UICamera with its child camera UICamera, orthographic as NGUI's UI
+    /// camera is, as Global looks them up, a main camera, then the app object with the services that GameApp's Awake already uses.
     /// </summary>
     public static GameObject BuildScene(bool launcher)
     {
@@ -62,7 +62,7 @@ public static class GameHost
         uiRoot.AddComponent<UIRoot>();
         var uiCamera = new GameObject("UICamera");
         uiCamera.transform.parent = uiRoot.transform;
-        uiCamera.AddComponent<Camera>();
+        uiCamera.AddComponent<Camera>().orthographic = true;
         uiCamera.AddComponent<UICamera>();
 
         var mainCamera = new GameObject("Main Camera");

@@ -201,6 +201,29 @@ public class InputTests
     }
 
     [Fact]
+    public void FollowTargetKeepsItsWidgetOverTheTargetOnTheUiCamera()
+    {
+        using (var run = new ScriptRun(Scripts("")))
+        {
+            Ready(run);
+            var hero = new GameObject("Hero");
+            var bar = new GameObject("HPBar");
+            hero.transform.position = new Vector3(5, 0, 10);
+            UIFollowTarget follow = bar.AddComponent<UIFollowTarget>();
+            follow.target = hero.transform;
+            follow.gameCamera = Global.Camera;
+            follow.uiCamera = Global.uiCamera;
+            run.Frames(2);
+            float centre = Global.uiCamera.transform.position.x;
+            Assert.True(bar.transform.position.x > centre, "widget at " + bar.transform.position);
+
+            hero.transform.position = new Vector3(-5, 0, 10);
+            run.Frames(2);
+            Assert.True(bar.transform.position.x < centre, "widget at " + bar.transform.position);
+        }
+    }
+
+    [Fact]
     public void RpgCameraFollowsItsTargetAndClampsThePinchZoom()
     {
         var target = new GameObject("Player");
