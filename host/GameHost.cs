@@ -53,7 +53,8 @@ public static class GameHost
 
     /// <summary>
     /// The scene: the UI root tagged UICamera with its child camera UICamera, orthographic as NGUI's UI
-    /// camera is, as Global looks them up, a main camera, then the app object with the services that GameApp's Awake already uses.
+    /// camera is, as Global looks them up, a main camera, then the app object with the services that
+    /// GameApp's Awake already uses.
     /// </summary>
     public static GameObject BuildScene(bool launcher)
     {
