@@ -326,14 +326,7 @@ public class JgMemoryStreamWrap
             int length = (int)LuaScriptMgr.GetNumber(L, 4);
             int readCount = stream.Read(buffer, offset, length);
             // A Lua table given as the buffer gets the bytes read at the same positions.
-            if (LuaDLL.lua_type(L, 2) == LuaTypes.LUA_TTABLE)
-            {
-                for (int i = offset; i < offset + readCount; i++)
-                {
-                    LuaScriptMgr.Push(L, (int)buffer[i]);
-                    LuaDLL.lua_rawseti(L, 2, i + 1);
-                }
-            }
+            LuaScriptMgr.SetArrayNumber(L, 2, buffer, offset, readCount);
             LuaScriptMgr.Push(L, readCount);
         }
         catch (Exception e)

@@ -311,14 +311,7 @@ public class PieceBufferWrap
 			// Returns the Int32 result of PieceBuffer.read to Lua as the only value.
 			System.Int32 o = obj.read(arg0, arg1, arg2);
 			// A Lua table given as the array gets the bytes read at the same positions.
-			if (LuaDLL.lua_type(L, 2) == LuaTypes.LUA_TTABLE)
-			{
-				for (int i = arg1; i < arg1 + o; i++)
-				{
-					LuaScriptMgr.Push(L, (int)arg0[i]);
-					LuaDLL.lua_rawseti(L, 2, i + 1);
-				}
-			}
+			LuaScriptMgr.SetArrayNumber(L, 2, arg0, arg1, o);
 			LuaScriptMgr.Push(L, o);
 			return 1;
 		}

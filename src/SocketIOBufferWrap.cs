@@ -170,7 +170,7 @@ public class SocketIOBufferWrap
 			
 			// The int the buffer returns goes back to Lua as the single result.
 			int gen_ret = gen_to_be_invoked.read( output, off, len );
-			CopyToLuaTable(L, 2, output);
+			LuaScriptMgr.SetArrayNumber(L, 2, output, off, gen_ret);
 			LuaScriptMgr.Push(L, gen_ret);
 			return 1;
 		} catch(Exception gen_e) {
@@ -191,7 +191,7 @@ public class SocketIOBufferWrap
 			int len = (int)LuaScriptMgr.GetNumber(L, 4);
 			
 			int gen_ret = gen_to_be_invoked.peek( output, off, len );
-			CopyToLuaTable(L, 2, output);
+			LuaScriptMgr.SetArrayNumber(L, 2, output, off, gen_ret);
 			LuaScriptMgr.Push(L, gen_ret);
 			return 1;
 		} catch(Exception gen_e) {
@@ -218,19 +218,6 @@ public class SocketIOBufferWrap
 		} catch(Exception gen_e) {
 			LuaAPI.luaL_error(L, "error:" + gen_e.Message);
 			return 0;
-		}
-	}
-
-	private static void CopyToLuaTable(RealStatePtr L, int stackPos, byte[] data)
-	{
-		if (data == null || LuaAPI.lua_type(L, stackPos) != LuaTypes.LUA_TTABLE)
-		{
-			return;
-		}
-		for (int i = 0; i < data.Length; i++)
-		{
-			LuaAPI.lua_pushnumber(L, data[i]);
-			LuaAPI.lua_rawseti(L, stackPos, i + 1);
 		}
 	}
 

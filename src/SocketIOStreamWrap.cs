@@ -168,12 +168,8 @@ public class SocketIOStreamWrap {
             int offset = (int)LuaScriptMgr.GetNumber(L, 3);
             int count = (int)LuaScriptMgr.GetNumber(L, 4);
             int bytesRead = stream.Read(buffer, offset, count);
-            if (LuaInterface.LuaDLL.lua_type(L, 2) == LuaInterface.LuaTypes.LUA_TTABLE) {
-                for (int i = offset; i < offset + bytesRead; i++) {
-                    LuaScriptMgr.Push(L, (int)buffer[i]);
-                    LuaInterface.LuaDLL.lua_rawseti(L, 2, i + 1);
-                }
-            }
+            // A Lua table given as the buffer gets the bytes read at the same positions.
+            LuaScriptMgr.SetArrayNumber(L, 2, buffer, offset, bytesRead);
             // Pushes the number of bytes actually read. This can be less than the count requested,
             // and it is 0 at the end of the stream.
             LuaScriptMgr.Push(L, bytesRead);

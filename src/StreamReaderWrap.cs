@@ -291,14 +291,7 @@ public class StreamReaderWrap
 			// Returns how many characters were read, which is 0 at end of stream.
 			int pd = obj.Read(arg0, arg1, arg2);
 			// A Lua table given as the buffer gets the character codes read at the same positions.
-			if (LuaDLL.lua_type(L, 2) == LuaTypes.LUA_TTABLE)
-			{
-				for (int i = arg1; i < arg1 + pd; i++)
-				{
-					LuaScriptMgr.Push(L, (int)arg0[i]);
-					LuaDLL.lua_rawseti(L, 2, i + 1);
-				}
-			}
+			LuaScriptMgr.SetArrayNumber(L, 2, arg0, arg1, pd);
 			LuaScriptMgr.Push(L, pd);
 			return 1;
 		}

@@ -345,6 +345,24 @@ public partial class LuaScriptMgr
         return (T[])GetArray(L, stackPos, typeof(T));
     }
 
+    /// <summary>
+    /// Writes items start..start+count-1 of an array of numbers back into the Lua table at stackPos, at the
+    /// positions GetArrayNumber read them from, so a buffer a method filled reaches the script's table.
+    /// Anything other than a table at stackPos is left alone.
+    /// </summary>
+    public static void SetArrayNumber(IntPtr L, int stackPos, Array array, int start, int count)
+    {
+        if (LuaDLL.lua_type(L, stackPos) != LuaTypes.LUA_TTABLE)
+        {
+            return;
+        }
+        for (int i = start; i < start + count; i++)
+        {
+            LuaDLL.lua_pushnumber(L, Convert.ToInt32(array.GetValue(i)));
+            LuaDLL.lua_rawseti(L, stackPos, i + 1);
+        }
+    }
+
     public static string[] GetArrayString(IntPtr L, int stackPos)
     {
         return (string[])GetArray(L, stackPos, typeof(string));
