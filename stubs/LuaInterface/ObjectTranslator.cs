@@ -494,6 +494,11 @@ namespace LuaInterface
             {
                 return v.ToString();
             }
+            if (u == typeof(char) && v is double)
+            {
+                // A Lua number is a character code; Convert.ChangeType has no double-to-char conversion.
+                return (char)(double)v;
+            }
             if (u.IsPrimitive || u == typeof(decimal))
             {
                 if (v is IConvertible)

@@ -713,6 +713,9 @@ public class ServiceTests
             "rest = reader:ReadToEnd()\n" +
             "at_end = reader.EndOfStream\n" +
             "reader:Close()\n" +
+            "local chars = {0, 0, 0, 0}\n" +
+            "chars_count = StreamReader.New_s(text_stream):Read(chars, 1, 2)\n" +
+            "chars_read = table.concat(chars, ',')\n" +
             "dist = Extensions.Distance_s({x=0, y=0, z=0}, {x=3, y=4, z=12})\n" +
             "dist_xz = Extensions.DistanceXZ_s({x=0, y=0, z=0}, {x=3, y=4, z=12})\n" +
             "local flat = Extensions.ToVector2_s({x=3, y=4, z=12})\n" +
@@ -724,7 +727,8 @@ public class ServiceTests
             var root = new GameObject("Root");
             var child = new GameObject("Child");
             child.transform.parent = root.transform;
-            Register(CustomStreamReaderWrap.__Register__, ExtensionsWrap.__Register__);
+            Register(CustomStreamReaderWrap.__Register__, StreamReaderWrap.__Register__, ExtensionsWrap.__Register__);
+            Global.lua["text_stream"] = new MemoryStream(Encoding.UTF8.GetBytes("hi"));
             Global.lua["text_bytes"] = Encoding.UTF8.GetBytes("\uFEFFfirst line\r\nsecond\nthe rest\n");
             Global.lua["root"] = root;
             Started(run);
@@ -733,6 +737,8 @@ public class ServiceTests
             Assert.Equal("second", run["line2"]);
             Assert.Equal("the rest\n", run["rest"]);
             Assert.Equal(true, run["at_end"]);
+            Assert.Equal(2.0, run["chars_count"]);
+            Assert.Equal("0,104,105,0", run["chars_read"]);
             Assert.InRange((double)run["dist"], 12.999, 13.001);
             Assert.InRange((double)run["dist_xz"], 12.369, 12.370);
             Assert.Equal(3.0, run["fx"]);
