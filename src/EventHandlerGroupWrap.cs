@@ -1,5 +1,4 @@
 using System;
-using System.Collections.Generic;
 using LuaInterface;
 
 public class EventHandlerGroupWrap
@@ -27,16 +26,6 @@ public class EventHandlerGroupWrap
 	{
 		new LuaField("GlobalHandler", null, set_GlobalHandler),
 	};
-
-	private class LuaHandlerEntry
-	{
-		public Logic.EventHandlerGroup owner;
-		public int id;
-		public LuaFunction func;
-		public System.EventHandler handler;
-	}
-
-	static List<LuaHandlerEntry> luaHandlers = new List<LuaHandlerEntry>();
 
 	[MonoPInvokeCallback(typeof(LuaCSFunction))]
 	static int __Create__(System.IntPtr L)
@@ -193,7 +182,7 @@ public class EventHandlerGroupWrap
 				{
 					func.Call(new object[] { param0, param1 });
 				};
-				luaHandlers.Add(new LuaHandlerEntry { owner = obj, id = arg0, func = func, handler = arg1 });
+				GlobalEventHandlerWrap.KeepLuaHandler(obj, arg0, func, arg1);
 			}
 
 			obj.addEventHandler(arg0, arg1);
@@ -220,16 +209,7 @@ public class EventHandlerGroupWrap
 			if (func != null)
 			{
 				func._AutoDispose = true;
-				for (int i = luaHandlers.Count - 1; i >= 0; i--)
-				{
-					LuaHandlerEntry entry = luaHandlers[i];
-					if (entry.owner == obj && entry.id == arg0 && entry.func.Equals(func))
-					{
-						arg1 = entry.handler;
-						luaHandlers.RemoveAt(i);
-						break;
-					}
-				}
+				arg1 = GlobalEventHandlerWrap.TakeLuaHandler(obj, arg0, func);
 				if (arg1 == null)
 				{
 					arg1 = (param0, param1) =>

@@ -25,13 +25,40 @@ public class GlobalEventHandlerWrap
 
 	private class LuaHandlerEntry
 	{
-		public Logic.GlobalEventHandler owner;
+		public object owner;
 		public int id;
 		public LuaFunction func;
 		public EventHandler handler;
 	}
 
 	static List<LuaHandlerEntry> luaHandlers = new List<LuaHandlerEntry>();
+
+	/// <summary>
+	/// Keeps the delegate built around a Lua function for an owner (a GlobalEventHandler or an
+	/// EventHandlerGroup) and event id, so that removing the same function later finds it.
+	/// </summary>
+	internal static void KeepLuaHandler(object owner, int id, LuaFunction func, EventHandler handler)
+	{
+		luaHandlers.Add(new LuaHandlerEntry { owner = owner, id = id, func = func, handler = handler });
+	}
+
+	/// <summary>
+	/// The delegate kept for this owner, event id and Lua function, taken off the list; null when
+	/// none was kept.
+	/// </summary>
+	internal static EventHandler TakeLuaHandler(object owner, int id, LuaFunction func)
+	{
+		for (int i = luaHandlers.Count - 1; i >= 0; i--)
+		{
+			LuaHandlerEntry entry = luaHandlers[i];
+			if (entry.owner == owner && entry.id == id && entry.func.Equals(func))
+			{
+				luaHandlers.RemoveAt(i);
+				return entry.handler;
+			}
+		}
+		return null;
+	}
 
 	/// <summary>
 	/// Takes no arguments. Any argument count other than zero raises a Lua error instead of
@@ -103,7 +130,7 @@ public class GlobalEventHandlerWrap
 					// that order.
 					arg1.Call(new object[] { o0, o1 });
 				};
-				luaHandlers.Add(new LuaHandlerEntry { owner = obj, id = arg0, func = arg1, handler = arg1_d });
+				KeepLuaHandler(obj, arg0, arg1, arg1_d);
 			}
 
 			obj.addEventHandler(arg0, arg1_d);
@@ -133,16 +160,7 @@ public class GlobalEventHandlerWrap
 			if (arg1 != null)
 			{
 				arg1._AutoDispose = true;
-				for (int i = luaHandlers.Count - 1; i >= 0; i--)
-				{
-					LuaHandlerEntry entry = luaHandlers[i];
-					if (entry.owner == obj && entry.id == arg0 && entry.func.Equals(arg1))
-					{
-						arg1_d = entry.handler;
-						luaHandlers.RemoveAt(i);
-						break;
-					}
-				}
+				arg1_d = TakeLuaHandler(obj, arg0, arg1);
 				if (arg1_d == null)
 				{
 					arg1_d = delegate(System.Object o0, System.EventArgs o1)
