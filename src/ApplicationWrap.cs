@@ -956,11 +956,13 @@ public class ApplicationWrap
 			if (func1 != null)
 			{
 				func1._AutoDispose = true;
-				// Unity may invoke this handler off the main thread, and each call enters the Lua
-				// function on whichever thread raised the log message.
+				// Unity may invoke this handler off the main thread. The Lua state is not thread
+				// safe, so only messages raised on the registering (main) thread enter the function.
+				int mainThread = System.Threading.Thread.CurrentThread.ManagedThreadId;
 				arg0 = (string p0, string p1, LogType p2) =>
 				{
-					func1.Call(p0,p1,p2);
+					if (System.Threading.Thread.CurrentThread.ManagedThreadId == mainThread)
+						func1.Call(p0,p1,p2);
 				};
 			}
 

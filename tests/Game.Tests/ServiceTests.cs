@@ -636,6 +636,30 @@ public class ServiceTests
     }
 
     [Fact]
+    public void AThreadedLogCallbackGetsOnlyTheMainThreadsMessages()
+    {
+        using (var run = new ScriptRun(Scripts(
+            "regLuaWrap('Application').RegisterLogCallbackThreaded_s(function(msg) logged = (logged or '') .. msg .. ';' end)\n")))
+        {
+            try
+            {
+                Started(run);
+                var worker = new Thread(() => Debug.Log("worker"));
+                worker.Start();
+                worker.Join();
+                Debug.Log("main");
+
+                Assert.Contains("main;", (string)run["logged"]);
+                Assert.DoesNotContain("worker;", (string)run["logged"]);
+            }
+            finally
+            {
+                Application.RegisterLogCallbackThreaded(null);
+            }
+        }
+    }
+
+    [Fact]
     public void LuaSetComponentsTurnAndFollowOverFrames()
     {
         using (var run = new ScriptRun(Scripts(
