@@ -941,10 +941,8 @@ public class decimalWrap
 
 			if (LuaDLL.lua_isnumber(L, 2))
 			{
-				// The number is narrowed to float before becoming a decimal, so only about 7
-				// significant digits take part. For example, 16777217 becomes 16777216, and then a
-				// decimal 16777216.5 does not count as less than it.
-				float arg1 = (float)LuaDLL.lua_tonumber(L, 2);
+				// The number becomes a decimal through new decimal(double), as in the constructor.
+				double arg1 = LuaDLL.lua_tonumber(L, 2);
 				decimal temp = new decimal(arg1);
 				o = arg0 < temp;
 			}
@@ -974,9 +972,8 @@ public class decimalWrap
 
 			if (LuaDLL.lua_isnumber(L, 2))
 			{
-				// The same float narrowing as in __lt applies, so large or finely fractional
-				// numbers are rounded before the comparison.
-				float arg1 = (float)LuaDLL.lua_tonumber(L, 2);
+				// The number becomes a decimal as in __lt.
+				double arg1 = LuaDLL.lua_tonumber(L, 2);
 				decimal temp = new decimal(arg1);
 				o = arg0 <= temp;
 			}

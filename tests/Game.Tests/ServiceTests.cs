@@ -636,6 +636,22 @@ public class ServiceTests
     }
 
     [Fact]
+    public void DecimalsCompareWithLuaNumbersAtFullPrecision()
+    {
+        using (var run = new ScriptRun(Scripts(
+            "local d = Decimal.New_s(1234567.2)\n" +
+            "lt = getmetatable(d).__lt(d, 1234567.4)\n" +
+            "le = getmetatable(d).__le(d, 1234567.3)\n")))
+        {
+            Register(decimalWrap.__Register__);
+            Started(run);
+
+            Assert.Equal(true, run["lt"]);
+            Assert.Equal(true, run["le"]);
+        }
+    }
+
+    [Fact]
     public void AThreadedLogCallbackGetsOnlyTheMainThreadsMessages()
     {
         using (var run = new ScriptRun(Scripts(
