@@ -24,7 +24,8 @@ public class LuaDebug : MonoBehaviour
 
     /// <summary>
     /// A snippet is wrapped into a chunk returning a closure. For example, "t.hp = value" becomes
-    /// "return function(value) t.hp = value end".
+    /// "return function(value) do t.hp = value end return true end"; a setter returns true when it
+    /// ran, so one that returns nothing itself still counts as set.
     /// </summary>
     private string getPrefix = "return function() ";
     private string setPrefix = "return function(value) ";
@@ -176,7 +177,7 @@ public class LuaDebug : MonoBehaviour
         }
         else
         {
-            setValueFunc = setPrefix + setValueFunc + end;
+            setValueFunc = setPrefix + "do " + setValueFunc + " end return true" + end;
             byte[] buffer2 = System.Text.Encoding.UTF8.GetBytes(setValueFunc);
             int status2 = LuaDLL.luaL_loadbuffer(L, buffer2, buffer2.Length, "LuaDebug.setValueFunc[" + keyName + "]");
             if (status2 == 0 && LuaDLL.lua_pcall(L, 0, 1, 0) == 0)

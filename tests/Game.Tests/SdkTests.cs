@@ -186,7 +186,7 @@ public class SdkTests
     {
         var files = Scripts(
             "function __GM_CALL_FUNC(...) gm_args = table.concat({...}, '|') end\n" +
-            "hp = 10\n");
+            "hp = 10\nmp = 3\n");
         using (var run = new ScriptRun(files))
         {
             run.Frames(20);
@@ -211,6 +211,14 @@ public class SdkTests
             inspector.UpdateValue(0);
             Assert.Equal(40.0, run["hp"]);
             Assert.False(inspector.needUpdate[0]);
+
+            // A setter that is a plain assignment returns nothing and still counts as set.
+            inspector.AddKeyByTotal("mp@return 'mp', mp@mp = tonumber(value)");
+            inspector.values[1] = "5";
+            inspector.CheckValue(1);
+            inspector.UpdateValue(1);
+            Assert.Equal(5.0, run["mp"]);
+            Assert.False(inspector.needUpdate[1]);
 
             Global.lua.DoString("hp = 7");
             inspector.RefreshAllValues();
