@@ -155,7 +155,9 @@ public class VoiceChatMgr:MonoBehaviour
     /// </summary>
     public static VoiceChatMgr GetInstance()
     {
-        if (instance == null)
+        // Made with new, it is never a live engine object and so always equals null; the
+        // reference is tested instead.
+        if ((object)instance == null)
         {
             instance = new VoiceChatMgr();
             instance.RegistUploadLuaFunc();
