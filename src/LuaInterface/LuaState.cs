@@ -166,8 +166,10 @@ public class LuaState : IDisposable {
 	}
 	
 	public void Close() {
-		if (L != IntPtr.Zero)
+		if (L != IntPtr.Zero) {
 			LuaDLL.lua_close(L);
+			L = IntPtr.Zero;
+		}
 	}
 
 	public ObjectTranslator GetTranslator() {
@@ -847,7 +849,20 @@ public class LuaState : IDisposable {
     {
         if (func == null)
             return;
-        CallMethod(func.GetReference());
+
+        int oldTop = LuaDLL.lua_gettop(L);
+        int errfunc = pushErrorFunction();
+
+        LuaDLL.lua_rawgeti(L, LuaIndexes.LUA_REGISTRYINDEX, func.GetReference());
+
+        int selfParam = 0;
+        if (func.parent_table != null) {
+            LuaScriptMgr.Push(L, func.parent_table);
+            selfParam = 1;
+        }
+
+        LuaDLL.lua_pcall(L, selfParam, 0, errfunc);
+        LuaDLL.lua_settop(L, oldTop);
     }
 	
 	public void CallMethod(LuaFunction func,GameObject param1)
@@ -1240,15 +1255,17 @@ public class LuaState : IDisposable {
 	}
 
     /// <summary>
-    /// No error handler is used. `resultSum` results are requested and then popped unread.
+    /// No error handler is used. `resultSum` results are requested and then dropped unread, as is
+    /// the error of a failed call.
     /// </summary>
     public static void CallLuaMethod(IntPtr pL, int funcRef,int resultSum)
     {
+        int oldTop = LuaDLL.lua_gettop(pL);
         LuaDLL.lua_rawgeti(pL, LuaIndexes.LUA_REGISTRYINDEX, funcRef);
 
         LuaDLL.lua_pcall(pL, 0, resultSum, 0);
 
-        LuaDLL.lua_pop(pL, resultSum);
+        LuaDLL.lua_settop(pL, oldTop);
     }
 	
     internal object[] Call(string funcName,params object[] args)

@@ -1,7 +1,9 @@
-// What scripts' calls reach: bundles requested from Lua, a method called with a Vector2.
+// What scripts' calls reach: bundles requested from Lua, methods called from C#, a closed Lua state.
+using System;
 using System.Collections.Generic;
 using System.IO;
 using System.IO.Compression;
+using LuaInterface;
 using UnityEngine;
 using Xunit;
 
@@ -72,5 +74,52 @@ public class LuaCallTests
             Assert.Equal(3.0, run["moved_x"]);
             Assert.Equal(4.0, run["moved_y"]);
         }
+    }
+
+    [Fact]
+    public void AMethodCalledWithNoArgumentsGetsItsSelf()
+    {
+        var files = Scripts(
+            "pad = { name = 'pad' }\n" +
+            "function pad:tapped() tapped_self = self.name end\n");
+        using (var run = new ScriptRun(files))
+        {
+            run.Frames(10);
+            Global.lua.CallMethod(Global.lua.GetFunction("pad:tapped"));
+
+            Assert.Equal("pad", run["tapped_self"]);
+        }
+    }
+
+    [Fact]
+    public void AFailedCallLuaMethodLeavesTheStackAsItFoundIt()
+    {
+        var files = Scripts("function boom() error('boom') end\n");
+        using (var run = new ScriptRun(files))
+        {
+            run.Frames(10);
+            IntPtr L = Global.lua.L;
+            int top = LuaDLL.lua_gettop(L);
+            LuaState.CallLuaMethod(L, Global.lua.GetFunction("boom").GetReference(), 0);
+
+            Assert.Equal(top, LuaDLL.lua_gettop(L));
+        }
+    }
+
+    [Fact]
+    public void AFunctionOfAClosedStateLeavesTheNextStateAlone()
+    {
+        var old = new LuaState();
+        old.DoString("function f() end");
+        LuaFunction f = old.GetFunction("f");
+        old.Close();
+        // The new state may take the closed one's address and its first free reference.
+        var state = new LuaState();
+        state.DoString("function g() return 'g' end");
+        LuaFunction g = state.GetFunction("g");
+        f.Dispose();
+
+        Assert.Equal(new object[] { "g" }, g.Call());
+        state.Close();
     }
 }
