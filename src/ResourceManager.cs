@@ -609,6 +609,16 @@ public class ResourceManager : MonoBehaviour
         }
         request = null;
 
+        // 等待中已被同步加载：卸掉这份，按已加载的回调
+        if (errMsg == null && (alreadyLoadList.ContainsKey(req.name) || alreadyUnLoadList.ContainsKey(req.name)))
+        {
+            if (obj)
+                ((AssetBundle)obj).Unload(true);
+            isLoadingResource = false;
+            _TryLoadResource(req, out obj);
+            yield break;
+        }
+
         // make load unit
         LoadedUnit load = _AllocLoadedUnit();
         load.id = req.id;
@@ -729,13 +739,13 @@ public class ResourceManager : MonoBehaviour
         {
             alreadyLoadList.Add(load.name, load);
         }
-        else
-        {
-            Debuger.LogError(errMsg);
-        }
         load.func = req.func;
         load.luaFunc = req.luaFunc;
         _FreeRequestUnit(req);
+        if (errMsg != null)
+        {
+            _CallBackFunc(load, errMsg);    // 失败也回调，记下错误并释放
+        }
 
         if (load.is_to_get_bundle)  // 获得AssetBundle则不返回资源
         {
