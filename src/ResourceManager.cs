@@ -609,7 +609,7 @@ public class ResourceManager : MonoBehaviour
         }
         request = null;
 
-        // 等待中已被同步加载：卸掉这份，按已加载的回调
+        // Loaded at once while this load waited: drop this copy and answer from the loaded unit.
         if (errMsg == null && (alreadyLoadList.ContainsKey(req.name) || alreadyUnLoadList.ContainsKey(req.name)))
         {
             if (obj)
@@ -744,7 +744,7 @@ public class ResourceManager : MonoBehaviour
         _FreeRequestUnit(req);
         if (errMsg != null)
         {
-            _CallBackFunc(load, errMsg);    // 失败也回调，记下错误并释放
+            _CallBackFunc(load, errMsg);    // a failure is answered too: logged, and the unit freed
         }
 
         if (load.is_to_get_bundle)  // 获得AssetBundle则不返回资源
