@@ -9,7 +9,7 @@ using Xunit;
 
 public class LuaCallTests
 {
-    private static Dictionary<string, string> Scripts(string body)
+    internal static Dictionary<string, string> Scripts(string body)
     {
         return new Dictionary<string, string>
         {

@@ -7,19 +7,6 @@ using Xunit;
 
 public class ResourceTests
 {
-    private static Dictionary<string, string> Scripts(string body)
-    {
-        return new Dictionary<string, string>
-        {
-            ["LuaScripts/LuaScriptLoadList"] = "LuaScripts/main.lua\n",
-            ["LuaScripts/main.lua"] =
-                "local function none() end\n" +
-                "local app = { awake = none, start = none, update = none, late_update = none,\n" +
-                "  fixed_update = none, destroy = none, onApplicationQuit = none }\n" +
-                body + "return app\n",
-        };
-    }
-
     // The bundle `name` as ResourceManager looks for it: each asset a text entry holding its own name.
     private static void Bundle(string name, bool encrypt, params string[] assets)
     {
@@ -51,7 +38,7 @@ public class ResourceTests
         Bundle("restest/two", false, "two");
         Bundle("restest/secret", true, "secret");
         Bundle("restest/pack", false, "pack", "note");
-        var files = Scripts(
+        var files = LuaCallTests.Scripts(
             "function app.start()\n" +
             "  regLuaWrap('ResourceManager')\n" +
             "  local rm = regLuaWrap('Global').resourceManager_s\n" +
